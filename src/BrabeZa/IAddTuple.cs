@@ -1,0 +1,7 @@
+namespace BrabeZa
+{
+	interface IAddTuple
+	{
+        int AddTuple(int pFontColor, int rectX, int rectY, DrawItems pDrawItems);
+	}
+}

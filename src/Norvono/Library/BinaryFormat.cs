@@ -1,0 +1,68 @@
+namespace Norvono.Library
+{
+    /// <summary>
+    /// About Binaryシリアライズ
+    /// </summary>
+    static class BinaryFormat
+    {
+        /// <summary>
+        /// 指定されたオブジェクトを Binaryシリアライズして base64形式の文字に変換する
+        /// </summary>
+        /// <param name="instanse">変換対象のオブジェクト。シリアライズ化可能オブジェクトを指定すること</param>
+        /// <returns>変換した base64形式の文字</returns>
+        internal static string ToBinaryFormat<T>(T instanse)
+        {
+            try
+            {
+                //変換文字格納先
+                string base64String;
+
+                /* 指定クラスを binary化 して、 Base64 文字に変換 */
+                using (var ms = new System.IO.MemoryStream())
+                {
+                    //  Binaryシリアライズを実行
+                    var bin = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    bin.Serialize(ms, instanse);
+
+                    //  ストリーム内容を byte配列に保存
+                    byte[] bytes = ms.ToArray();
+                    //  byte配列を base64 の文字に変換
+                    base64String = System.Convert.ToBase64String(bytes);
+                }
+
+                return base64String;
+            }
+            catch (System.Exception)
+            {
+                throw;
+            }
+        }
+        /// <summary>
+        /// 指定された base64形式の文字をbinaryと見なして、デシリアライズして復元する
+        /// </summary>
+        /// <param name="encryptedStr">復元する文字。 base64形式であること</param>
+        /// <returns>復元したオブジェクト</returns>
+        internal static T UnBinaryFormat<T>(string encryptedStr)
+        {
+            T instance = default(T);
+            try
+            {
+                /* Binaryフォーマットを、 Binary → Base64 文字 → 復元 */
+                //  base64 文字に変換する 
+                byte[] bytes = System.Convert.FromBase64String(encryptedStr);
+                //  デシリアライズしてオブジェクト復元
+                using (System.IO.MemoryStream ms = new System.IO.MemoryStream(bytes))
+                {
+                    var bin = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    instance = (T)bin.Deserialize(ms);
+                }
+
+                return instance;
+            }
+            catch (System.Exception)
+            {
+                throw;
+            }
+        }
+    }
+}

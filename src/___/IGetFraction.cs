@@ -1,0 +1,9 @@
+using BrabeZa;
+
+namespace 単位系
+{
+    interface IGetFraction
+    {
+        Fraction GetFraction { get; }
+    }
+}
