@@ -1,0 +1,28 @@
+using System;
+using Norvono.Library;
+using Xunit;
+
+namespace BrabeZa.Tests {
+    public class BinaryFormatTests {
+        [Fact]
+        public void 保存と開くの往復で同じ値に戻る() {
+            var i条件 = new Tuple問題作成の条件(EN問題作成用のジェネレータの種類.Generator整数のたし算,
+                "条件", 7, EN問題の出力形式.筆算, new 用紙(En用紙タイプ.A4縦, false), "コメント");
+
+            string str = BinaryFormat.ToBinaryFormat(i条件);
+            var i戻り = BinaryFormat.UnBinaryFormat<Tuple問題作成の条件>(str);
+
+            Assert.Equal(EN問題作成用のジェネレータの種類.Generator整数のたし算, i戻り.GetEnGenerator問題作成の種類);
+            Assert.Equal("条件", i戻り.GetStr問題作成の条件);
+            Assert.Equal(7, i戻り.GetInt作成する問題の行数);
+            Assert.Equal(EN問題の出力形式.筆算, i戻り.GetEn問題の出力形式);
+            Assert.Equal(826, i戻り.Get用紙.PaperWidth);
+            Assert.Equal("コメント", i戻り.GetStrプリントのコメント);
+        }
+
+        [Fact]
+        public void Base64でない本文は開けない() {
+            Assert.Throws<FormatException>(() => BinaryFormat.UnBinaryFormat<Tuple問題作成の条件>("GarbeDex,(A4)まひろのプリント,mhr"));
+        }
+    }
+}
