@@ -5,8 +5,7 @@ using System.Linq;
 namespace BrabeZa
 {
 	//応用問題のジェネレータ
-	[System.Serializable]
-	class Generator応用問題: IGenerator問題作成<ABQuestion問題>
+	partial class Generator応用問題: IGenerator問題作成<ABQuestion問題>
 	{
 		List<ABQuestion問題> mListQuestions;
 

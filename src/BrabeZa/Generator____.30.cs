@@ -3,7 +3,6 @@ namespace BrabeZa
     /// <summary>
     /// 応用問題を作成する。
     /// </summary>
-    [System.Serializable]
     internal partial class Generator応用問題 : IGenerator問題作成<ABQuestion問題>
     {
         #region コンストラクタ

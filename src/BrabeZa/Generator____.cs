@@ -95,11 +95,6 @@ namespace BrabeZa
         private static readonly RandomTable<string> getRandom名前男子;
         private static readonly RandomTable<string> getRandom名前女子;
         private static List<int> m秒に変換可能な分母群;
-        private List<ABQuestion問題> mListQuestions;
-        private int i作成する問題数;
-        private EN文章題の条件 mEN文章題の条件;
-        private EN演算タイプ m演算タイプ;
-        private Random _random;
 
         private IEnumerable<Tuple3元1次方程式> CreateIE分数6年練習_和(RandomTable<int> pRandomTable, int pMax分母, int pMin割合X, int pMax割合X, int pMin割合Y, int pMax割合Y)
         {
