@@ -1,5 +1,5 @@
 using System;
-using BrabeZa.単位系;
+using 単位系;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using BrabeZa.単位系;
+using 単位系;
 using System.Windows.Forms;
 
 namespace BrabeZa {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Single = System.Single;
 using DateTime = System.DateTime;
-using BrabeZa.単位系;
+using 単位系;
 
 namespace BrabeZa
 {

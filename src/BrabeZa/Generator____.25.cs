@@ -5,9 +5,6 @@ using System.Linq;
 namespace BrabeZa
 {
     using 単位系;
-    using common.I単位;
-    using common;
-    using WindowsFormsApp;
 
     partial class Generator応用問題 : IGenerator問題作成<ABQuestion問題>
     {

@@ -1,4 +1,4 @@
-using BrabeZa.単位系;
+using 単位系;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using 単位系;
-using 壱百満天原サロンプリント;
-using 出題パック;
-using Combinations = 出題パック.Combination;
-using Assist = BrabeZa.SetQuestions.Assist;
-using Global = BrabeZa.SetQuestions.Global;
 
 namespace BrabeZa
 {

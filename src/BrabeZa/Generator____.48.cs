@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BrabeZa.単位系;
+using 単位系;
 
 namespace BrabeZa
 {

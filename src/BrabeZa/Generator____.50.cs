@@ -240,7 +240,7 @@ namespace BrabeZa
 							// 5 gives 12.34 + 0.0005 = 12.3405.
 							dk = (decimal)iAll/100m + (decimal)iSmall/10000m;
 						}
-						yield return ( _current速度==EN速さの指定.分速m)? new Question速さ(new 単位系.Meter毎分(dc), new 単位系.KiloMeter毎分(dk)): (Question速さ)new Question速さ(new 単位系.Meter毎時(dc), new 単位系.KiloMeter毎時(dk));
+						yield return ( _current速度==EN速さの指定.分速m)? new Question速さ(new 単位系.Meter毎分(Fraction.ConvertFromDecimal(dc)), new 単位系.KiloMeter毎分(Fraction.ConvertFromDecimal(dk))): (Question速さ)new Question速さ(new 単位系.Meter毎時(Fraction.ConvertFromDecimal(dc)), new 単位系.KiloMeter毎時(Fraction.ConvertFromDecimal(dk)));
 						break;
 					case EN速さの指定.分秒速m: 
 					case EN速さの指定.時分速km : 

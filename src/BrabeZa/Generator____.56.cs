@@ -893,7 +893,7 @@ namespace BrabeZa
             List<EN単位名> _IE単位の数え方群 = 単位拡張.Get数え方測り方群.ToList<EN単位名>();
             _IE単位の数え方群.Count<EN単位名>();
             EN単位名 _currentEN単位名 = default(EN単位名);
-            平均値問題文と指定範囲 _current平均値問題文と指定範囲 = null;
+            平均値問題文と指定範囲 _current平均値問題文と指定範囲 = default(平均値問題文と指定範囲);
             int _dataNum = 0;
             int _pounds = 0;
             int _count = 0;

@@ -485,8 +485,7 @@ namespace BrabeZa
                 case EN分数の計算の条件.基本N535N異分母の帯分数の和と差N解に約分あり:
                 case EN分数の計算の条件.徹底N536N異分母の帯分数のたし算:
                 case EN分数の計算の条件.徹底N537N異分母の帯分数のひき算:
-                // The value 538 has no named member and is matched by casting the number.
-                case (EN分数の計算の条件)538:
+                case EN分数の計算の条件.まとめN538N帯分数の和と差のまとめ:
 
                     set第１項の条件(1, 14, 2, 14, EN分数の表示形式.帯分数);
                     set第２項の条件(1, 14, 2, 14, EN分数の表示形式.帯分数);
@@ -549,7 +548,7 @@ namespace BrabeZa
                             mEN分数タイプ群 = null;
                             mQuestionSelector.AddFilter論理積(q => Filter分数の計算.Is分母が異なる(q));
                             break;
-                        case (EN分数の計算の条件)538:
+                        case EN分数の計算の条件.まとめN538N帯分数の和と差のまとめ:
                             set第１項の条件(1, 18, 2, 18, EN分数の表示形式.帯分数);
                             set第２項の条件(1, 18, 2, 18, EN分数の表示形式.帯分数);
                             mQuestionSelector.AddFilter論理積(q => Filter分数の計算.Is解が分数(q));
@@ -926,7 +925,7 @@ namespace BrabeZa
             {
                 // The shortfall is filled by repeating questions already in the list, so a sheet
                 // can contain the same question more than once.
-                mListQuestions.AddRange(this.mListQuestions.GetRandomEnumerator(i等差数列数値d));
+                mListQuestions.AddRange(Assist.GetRandomEnumerator(this.mListQuestions, i等差数列数値d));
             }
 
         }

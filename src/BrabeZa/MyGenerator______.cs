@@ -949,8 +949,8 @@ namespace BrabeZa
 		{
 			if (use除数Pac1 == null) { return; }
 			// An operation type set by a case in set問題の条件を設定 is kept; the value is derived here
-			// only when it is still _NOT_USE_.
-			if (en演算タイプ != EN演算タイプ._NOT_USE_) { return; }
+			// only when it is still None.
+			if (en演算タイプ != EN演算タイプ.None) { return; }
 
 			// Depends on the enum's declared order: every condition declared before 基本N401 is
 			// treated as a single-step times-table division.

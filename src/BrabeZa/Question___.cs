@@ -62,6 +62,17 @@ namespace BrabeZa
             mAnswerCount = 1;
         }
         /// <summary>
+        /// 数え方の配列は I単位Fraction の列へ変換できないため、ここで変換する
+        /// </summary>
+        public Question文章題(IEnumerable<string> pIE問題文群, IEnumerable<数え方> pIE単位群, I単位Fraction p数え方Answer, IEnumerable<EN分数の表示形式> pEN分数の表示形式群, EN文章題の条件 pEN文章題の条件)
+            : this(pIE問題文群, pIE単位群.Cast<I単位Fraction>(), p数え方Answer, pEN分数の表示形式群, pEN文章題の条件)
+        {
+        }
+        public Question文章題(IEnumerable<string> pIE問題文群, IEnumerable<数え方> pIE単位群, string strAnswer, IEnumerable<EN分数の表示形式> pEN分数の表示形式群, EN文章題の条件 pEN文章題の条件)
+            : this(pIE問題文群, pIE単位群.Cast<I単位Fraction>(), strAnswer, pEN分数の表示形式群, pEN文章題の条件)
+        {
+        }
+        /// <summary>
         /// 単位なしのもの
         /// </summary>
         public Question文章題(string p問題文, string strAnswer, EN文章題の条件 pEN文章題の条件)

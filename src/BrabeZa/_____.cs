@@ -1,5 +1,5 @@
 using abΩ;
-using Norvono.CS.単位系;
+using 単位系;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -60,6 +60,16 @@ namespace 単位系
         /// </summary>
         public string Get単位の分類名 { get { return Get単位.ToString(); } }
         #endregion
+        #region メソッド (As最小単位)
+        /// <summary>
+        /// I長さの最小単位（ミリメートル）として、数値をそのまま返す
+        /// </summary>
+        /// <remarks></remarks>
+        public MilliMeter As最小単位()
+        {
+            return new MilliMeter(this.m角度);
+        }
+        #endregion
         #region 演算子オーバーロード+-*/
         #region +-
         /// <summary>

@@ -15,6 +15,7 @@ namespace 単位系
 		}
 		public decimal GetValue { get { return this.m体積; } }
 		public EN単位名 Get単位 { get { return EN単位名.Centi立方; } }
+		public MilliLiters As最小単位() { return (MilliLiters)this; }
 
 		/// <summary>
 		/// Converting to a larger unit divides, so tiny amounts can round away at decimal's

@@ -14,6 +14,7 @@ namespace 単位系
 		}
 		public decimal GetValue { get { return this.m体積; } }
 		public EN単位名 Get単位 { get { return EN単位名.Kilo立方; } }
+		public MilliLiters As最小単位() { return (MilliLiters)(Centi立方)this; }
 
 		/// <summary>
 		/// Explicit, because the product can throw OverflowException. Example: 0.002 km³ becomes

@@ -17,6 +17,7 @@ namespace 単位系
 		}
 		public decimal GetValue { get { return this.m体積; } }
 		public EN単位名 Get単位 {get {return EN単位名.Meter立方;}}
+		public MilliLiters As最小単位() { return (MilliLiters)(Centi立方)this; }
 
 		/// <summary>
 		/// Implicit, because dividing cannot overflow. Amounts below about 10^-19 m³ round to zero

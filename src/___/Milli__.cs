@@ -17,6 +17,7 @@ namespace 単位系
 		}
 		public decimal GetValue { get { return this.m体積; } }
 		public EN単位名 Get単位 {get {return EN単位名.Milli立方;}}
+		public MilliLiters As最小単位() { return (MilliLiters)this; }
 
 		/// <summary>
 		/// Implicit, because dividing never grows the value. Amounts under about 10^-10 mm³ fall

@@ -286,6 +286,11 @@ namespace 単位系
             }
         }
 
+        internal 数え方(Fraction pFraction)
+            : this(pFraction, EN単位名.None)
+        {
+        }
+
         /// <summary>
         /// The value is computed from the fraction, so both fields always agree.
         /// </summary>

@@ -126,7 +126,7 @@ namespace 単位系 {
         ///     末尾が「.」なら「.」を除去した値を返す。
         /// </summary>
         /// <param name="pValue"><see cref="decimal"/> 型のインスタンスをParam。</param>
-        public static string GetStringTrimDecimal( decimal pValue ) {
+        public static string GetStringTrimDecimal( this decimal pValue ) {
             // Zeros are trimmed only when the text has a '.'; otherwise "100" would become "1".
             // For example, "12.500" becomes "12.5", and "3.000" becomes "3." and then "3".
             string _value = pValue.ToString( mCurrentCulture );
@@ -145,7 +145,7 @@ namespace 単位系 {
         ///     I単位を表示用に文字列化し返す。
         /// </summary>
         /// <param name="pI単位">I単位を拡張する <see cref="I単位Decimal"/></param>
-        public static string ToStringTrim0( I単位Decimal pI単位 ) {
+        public static string ToStringTrim0( this I単位Decimal pI単位 ) {
             // Same trimming as GetStringTrimDecimal, followed by the unit symbol. For example,
             // 1.50 with Meter gives "1.5m".
             string _value = pI単位.GetValue.ToString( mCurrentCulture );
@@ -252,7 +252,7 @@ namespace 単位系 {
         ///     <see cref="重さ"/>型からString型へ変換するメソッドの実装本体メソッドです。
         /// </summary>
         /// <param name="p重さ"><see cref="I重さ"/> 型。</param>
-        internal static string GetI単位付き文字列( I重さ p重さ ) {
+        internal static string GetI単位付き文字列( this I重さ p重さ ) {
             // Zero returns "0" early. The digit grouping below trims every leading zero, so a zero
             // value would otherwise produce an empty string.
             if ( p重さ.GetValue == 0 ) {
@@ -339,7 +339,7 @@ namespace 単位系 {
         ///     <see cref="液量"/>型からString型へ変換するメソッドの実装本体メソッドです。
         /// </summary>
         /// <param name="p液量"><see cref="I体積"/> 型。</param>
-        internal static string GetI単位付き文字列( I体積 p液量 ) {
+        internal static string GetI単位付き文字列( this I体積 p液量 ) {
             // Zero returns "0" early, for the same reason as the weight overload. Values in
             // DeciLiters are split by the dL-based overload; all other units go through the
             // smallest unit.
@@ -483,7 +483,7 @@ namespace 単位系 {
         ///     <see cref="I長さ"/>型からString型へ変換するメソッドの実装本体メソッドです。
         /// </summary>
         /// <param name="pLength"><see cref="I長さ"/> 型。</param>
-        internal static string GetI単位付き文字列( I長さ pLength ) {
+        internal static string GetI単位付き文字列( this I長さ pLength ) {
             // Zero returns "0" early, for the same reason as the weight overload.
             if ( pLength.GetValue == 0 ) {
                 return "0";
@@ -566,7 +566,7 @@ namespace 単位系 {
         ///     <see cref="時間"/>型からString型へ変換するメソッドの実装本体メソッドです。
         /// </summary>
         /// <param name="pTime"><see cref="I時間"/> 型。</param>
-        internal static string GetI単位付き文字列( I時間 pTime ) {
+        internal static string GetI単位付き文字列( this I時間 pTime ) {
             // Zero returns "0" early. The zero test is made on the fraction, not on a decimal
             // value.
             if ( pTime.GetFraction == 0 ) {
@@ -592,7 +592,7 @@ namespace 単位系 {
         ///     <see cref="I単位Decimal"/>型を単位を切り替え表示できるよう分解し、Enumeratorを返します。
         /// </summary>
         /// <param name="pTarget"><see cref="I単位Decimal"/> 型。</param>
-        internal static IEnumerable<I単位Decimal> GetI単位の分解Enumerator( I単位Decimal pTarget ) {
+        internal static IEnumerable<I単位Decimal> GetI単位の分解Enumerator( this I単位Decimal pTarget ) {
             // The order of the type checks decides which split is used when a value implements
             // more than one interface. The final switch runs only when none of the listed
             // interfaces match, and it dispatches on the unit name instead.
@@ -686,7 +686,7 @@ namespace 単位系 {
         ///     <see cref="I長さ"/>型を単位を切り替え表示できるよう分解し、Enumeratorを返します。
         /// </summary>
         /// <param name="pTarget"><see cref="I長さ"/> 型。</param>
-        internal static IEnumerable<I長さ> GetI単位の分解Enumerator( I長さ pTarget ) {
+        internal static IEnumerable<I長さ> GetI単位の分解Enumerator( this I長さ pTarget ) {
             foreach ( I長さ _val in getI単位の分解Enumerator( pTarget ).Reverse() ) {
                 yield return _val;
             }
@@ -696,7 +696,7 @@ namespace 単位系 {
         ///     <see cref="I体積"/>型を単位を切り替え表示できるよう分解し、Enumeratorを返します。
         /// </summary>
         /// <param name="pTarget"><see cref="I体積"/> 型。</param>
-        internal static IEnumerable<I体積> GetI単位の分解Enumerator( I体積 pTarget ) {
+        internal static IEnumerable<I体積> GetI単位の分解Enumerator( this I体積 pTarget ) {
             foreach ( I体積 _val in getI単位の分解Enumerator( pTarget ).Reverse() ) {
                 yield return _val;
             }
@@ -706,7 +706,7 @@ namespace 単位系 {
         ///     <see cref="I重さ"/>型を単位を切り替え表示できるよう分解し、Enumeratorを返します。
         /// </summary>
         /// <param name="pTarget"><see cref="I重さ"/> 型。</param>
-        internal static IEnumerable<I重さ> GetI単位の分解Enumerator( I重さ pTarget ) {
+        internal static IEnumerable<I重さ> GetI単位の分解Enumerator( this I重さ pTarget ) {
             foreach ( I重さ _val in getI単位の分解Enumerator( pTarget ).Reverse() ) {
                 yield return _val;
             }
@@ -716,7 +716,7 @@ namespace 単位系 {
         ///     <see cref="I単位Fraction"/>型を単位を切り替え表示できるよう分解し、<see cref="I単位Fraction"/>リストを返します。
         /// </summary>
         /// <param name="pTarget"><see cref="I単位Fraction"/> 型。</param>
-        internal static IEnumerable<I単位Fraction> GetI単位の分解Enumerator( I単位Fraction pTarget ) {
+        internal static IEnumerable<I単位Fraction> GetI単位の分解Enumerator( this I単位Fraction pTarget ) {
             if ( pTarget is I時間 ) {
                 foreach ( I時間 _val in getI単位の分解Enumerator( pTarget as I時間 ).Reverse() ) {
                     yield return _val;
@@ -814,7 +814,7 @@ namespace 単位系 {
         ///     <see cref="時間"/>型を単位を切り替え表示できるよう分解し、Enumeratorを返します。
         /// </summary>
         /// <param name="pTarget"><see cref="I時間"/> 型。</param>
-        internal static IEnumerable<I時間> GetI単位の分解Enumerator( I時間 pTarget ) {
+        internal static IEnumerable<I時間> GetI単位の分解Enumerator( this I時間 pTarget ) {
             foreach ( I時間 _val in getI単位の分解Enumerator( pTarget ).Reverse() ) {
                 yield return _val;
             }
@@ -824,7 +824,7 @@ namespace 単位系 {
         ///     <see cref="倍と割合"/>型を単位を切り替え表示できるよう分解し、Enumeratorを返します。
         /// </summary>
         /// <param name="pTarget"><see cref="I倍と割合"/> 型。</param>
-        internal static IEnumerable<I倍と割合> GetI単位の分解Enumerator( I倍と割合 pTarget ) {
+        internal static IEnumerable<I倍と割合> GetI単位の分解Enumerator( this I倍と割合 pTarget ) {
             foreach ( I倍と割合 _val in getI単位の分解Enumerator( pTarget ) ) {
                 yield return _val;
             }
@@ -834,7 +834,7 @@ namespace 単位系 {
         ///     <see cref="数え方"/>型を単位を切り替え表示できるよう分解し、<see cref="数え方"/>リストを返します。
         /// </summary>
         /// <param name="pTarget"><see cref="I数え方"/> 型。</param>
-        internal static IEnumerable<I数え方> GetI単位の分解Enumerator( I数え方 pTarget ) {
+        internal static IEnumerable<I数え方> GetI単位の分解Enumerator( this I数え方 pTarget ) {
             yield return pTarget;
         }
 
