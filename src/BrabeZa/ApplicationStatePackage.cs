@@ -568,14 +568,14 @@ namespace BrabeZa
                             switch(this.Currentタブ名) {
                                 case 学年２整数のかけ算:
                                     if(5 == _radioButtonTag)
-                                        _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.練習N221Nます計算かけ算N縦5横5, EN数と計算の条件.徹底N319Nます計算かけ算N縦10横10);
+                                        _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.練習N221Nます計算１から３の段N縦5横7, EN数と計算の条件.徹底N319Nます計算２桁ひく２桁N縦5横5);
                                     break;
                                 case 学年２数と計算:
                                     if(1 == _radioButtonTag) {
                                         _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.練習N211N千までの数N１００ずつ ,EN数と計算の条件.まとめN220N１万までの数);
                                     }
                                     else if(2 == _radioButtonTag) {
-                                        _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.練習N201N数の数え方N２ずつ , EN数と計算の条件.まとめN208N数の数え方N九九);
+                                        _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.練習N201N数の数え方N九九昇順N１５７ , EN数と計算の条件.まとめN208N数の数え方N九九);
                                     }
                                     break;
                             }
@@ -593,7 +593,7 @@ namespace BrabeZa
                                     _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.基本N241N水かさの計測NLとdL,EN量と測定の問題の条件.まとめN256N水かさの換算のまとめ);
                                 }
                                 else if(4 == _radioButtonTag) {
-                                    _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.練習N257N水かさの計算LとdL ,EN量と測定の問題の条件.まとめN266N水かさの計算のまとめNLとdLとmL);
+                                    _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.練習N257N水かさの計算NLとdL ,EN量と測定の問題の条件.まとめN266N水かさの計算のまとめNLとdLとmL);
                                 }
                                 break;
                             case 学年２量と測定2:
@@ -604,7 +604,7 @@ namespace BrabeZa
                                     _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.練習N215N長さの換算Ncmとmm ,EN量と測定の問題の条件.まとめN220N長さの換算のまとめ);
                                 }
                                 else if(3 == _radioButtonTag) {
-                                    _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.練習N221Nたし算Ncmとmm ,EN量と測定の問題の条件.まとめN236N長さの計算のまとめ);
+                                    _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.基本N221N長さの計算Nmmの単位 ,EN量と測定の問題の条件.まとめN236N長さの計算のまとめ);
                                 }
                                 break;
                         }
@@ -687,17 +687,17 @@ namespace BrabeZa
                             break;
                         case EN問題作成用のジェネレータの種類.Generator量と測定の問題:
                             if(1 == _radioButtonTag) {
-                                _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.練習N301N長さの換算Nmとmm,EN量と測定の問題の条件.徹底N316N長さの計算Nmとkmとmm);
+                                _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.練習N301N長さの換算Nmとmm,EN量と測定の問題の条件.まとめN316N単位の計算のまとめ);
                             }
                             else if(2 == _radioButtonTag) {
-                                _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.練習N321N水かさの換算LとdLとmL
-                                                                      , EN量と測定の問題の条件.徹底N339N水かさの計算LとdLとmL);
+                                _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件._321_かさの単位換算リットル
+                                                                      , EN量と測定の問題の条件._339_水かさの計算の問題KLとL);
                             }
                             else if(3 == _radioButtonTag) {
                                 _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.練習N341N重さの換算Nkgとg,EN量と測定の問題の条件.基本N353N重さの計算Ntとkgとg);
                             }
                             else if(4 == _radioButtonTag) {
-                                _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.練習N361N時刻の計算N９時間５５分,EN量と測定の問題の条件.基本N377N時間の換算N単位の併用);
+                                _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.基本N361N秒から分N60秒を1分,EN量と測定の問題の条件.基本N377N時間の換算N単位の併用);
                             }
                             else if(5 == _radioButtonTag) {
                                 _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.練習N361N分と秒N加減 ,EN量と測定の問題の条件.挑戦N369N時間の合成N時間と分と秒);
@@ -788,10 +788,10 @@ namespace BrabeZa
                             break;
                         case EN問題作成用のジェネレータの種類.Generator応用問題:
                             if(1 == _radioButtonTag) {
-                                _IEobject = getListBoxItems<EN文章題の条件>(EN文章題の条件.基本N401N和差算NMとN,EN文章題の条件.応用N407N分配算NM);
+                                _IEobject = getListBoxItems<EN文章題の条件>(EN文章題の条件.基本N401N和差算4年1差の２数,EN文章題の条件.応用N407N和差算4年1差と割合の３数);
                             }
                             else if(2 == _radioButtonTag) {
-                                _IEobject = getListBoxItems<EN文章題の条件>(EN文章題の条件.基本N411N過不足算NMとN ,EN文章題の条件.まとめN423N消去算N消去算1と消去算2の混合);
+                                _IEobject = getListBoxItems<EN文章題の条件>(EN文章題の条件.基本N411N過不足算4年 ,EN文章題の条件.まとめN423N消去算N消去算1と消去算2の混合);
                             }
                             break;
                     }
@@ -901,10 +901,10 @@ namespace BrabeZa
                             break;
                         case EN問題作成用のジェネレータの種類.Generator応用問題:
                             if(1 == _radioButtonTag) {
-                                _IEobject = getListBoxItems<EN文章題の条件>(EN文章題の条件.基本N501N過不足算N不等号で求める,EN文章題の条件.応用N501N過不足算N等号で求める);
+                                _IEobject = getListBoxItems<EN文章題の条件>(EN文章題の条件.基本N501N和差算1差の２数,EN文章題の条件.基本N501N和差算1差の２数);
                             }
                             else if(2 == _radioButtonTag) {
-                                _IEobject = getListBoxItems<EN文章題の条件>(EN文章題の条件.基本N511N消去算N差を含む ,EN文章題の条件.基本N542N消去算2N差を含む);
+                                _IEobject = getListBoxItems<EN文章題の条件>(EN文章題の条件.基本N511N過不足算 ,EN文章題の条件.基本N542N消去算2N差を含む);
                             }
                             else if(3 == _radioButtonTag) {
                                 _IEobject = getListBoxItems<EN文章題の条件>(EN文章題の条件.基本N561N損益の文章題1,EN文章題の条件.応用N567N濃度の文章題3);
@@ -960,7 +960,7 @@ namespace BrabeZa
                                         _IEobject = getListBoxItems<EN数量関係の条件>(EN数量関係の条件.練習N631N簡単な比に直すN整数 ,EN数量関係の条件.基本N638N比の値を求める);
                                     }
                                     else if(2 == _radioButtonTag) {
-                                        _IEobject = getListBoxItems<EN数量関係の条件>(EN数量関係の条件.基本N641N比例式を解くN整数,EN数量関係の条件.基本N653N比例式を解くN小数);
+                                        _IEobject = getListBoxItems<EN数量関係の条件>(EN数量関係の条件.基本N641N比例式を解くN整数,EN数量関係の条件.基本N653N連比の分数と小数混合問題統一);
                                     }
                                     break;
                             }
@@ -993,10 +993,10 @@ namespace BrabeZa
                                         _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.用紙N701Nます計算用紙N縦10横10NLavenderBlush,EN数と計算の条件.用紙N707Nます計算用紙N縦5横5);
                                     }
                                     else if(2 == _radioButtonTag) {
-                                        _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.用紙N711N方眼紙10mm ,EN数と計算の条件.用紙N725N方眼紙5mm);
+                                        _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.用紙N711N方眼紙Nラベル付きN10mmNマスNV線 ,EN数と計算の条件.用紙N725N方眼紙N5mmNマスNV線緑);
                                     }
                                     else if(3 == _radioButtonTag) {
-                                        _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.用紙N731N算数理科18mm,EN数と計算の条件.用紙N739N算数理科12mm);
+                                        _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.用紙N731Nラベル付きN18mmNマスNV線,EN数と計算の条件.用紙N739N算数用紙N12mmNマスNV線青);
                                     }
                                     else if(4 == _radioButtonTag) {
                                         _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.用紙N741N英罫12mmラベル付きN10段 ,EN数と計算の条件.用紙N746N英罫9mmN13段NSilver);
@@ -1007,10 +1007,10 @@ namespace BrabeZa
                                         _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.用紙N751N絵日記１マスなし ,EN数と計算の条件.用紙N755N漢字練習14mm罫N３段組);
                                     }
                                     else if(2 == _radioButtonTag) {
-                                        _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.用紙N761N国語80字詰N20ｘ4 ,EN数と計算の条件.用紙N772N国語180字詰N20ｘ9N３段組);
+                                        _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.用紙N761N国語原稿用紙N21mmN９Ｘ１０N灰NA4横使い ,EN数と計算の条件.用紙N772N国語原稿用紙N14mmN１３ｘ１５N緑NA4横使い);
                                     }
                                     else if(3 == _radioButtonTag) {
-                                        _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.用紙N781N原稿用紙240字詰N20ｘ12Nピンク梨地,EN数と計算の条件.用紙N788N原稿用紙400字詰N20ｘ20N赤梨地);
+                                        _IEobject = getListBoxItems<EN数と計算の条件>(EN数と計算の条件.用紙N781N国語原稿用紙N12mmN２０Ｘ２０N灰NA4横使い,EN数と計算の条件.用紙N788N国語原稿用紙N9mmN１５Ｘ１６N緑NA4横使い);
                                     }
                                     break;
                             }

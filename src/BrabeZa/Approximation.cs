@@ -54,6 +54,14 @@ namespace BrabeZa
         {
         }
 
+        /// <summary>
+        /// 分子/分母 に整数部を加えた分数。整数部 0 なら Fraction(分子, 分母) と同じ。
+        /// </summary>
+        internal Fraction(int set分子, int set分母, int set整数部)
+            : this(set整数部 * set分母 + set分子, set分母)
+        {
+        }
+
         internal Fraction(int set分子)
             : this(set分子, 1)
         {
@@ -131,6 +139,17 @@ namespace BrabeZa
             get
             {
                 return 0 < i分子 && i分子 < i分母;
+            }
+        }
+
+        /// <summary>
+        /// 単位分数(1/n の値、n は 2 以上)であるか。約分前の 2/4 も含む。
+        /// </summary>
+        internal bool IsUnitFraction
+        {
+            get
+            {
+                return 0 < i分子 && i分子 < i分母 && i分子 == i最大公約数;
             }
         }
 
@@ -714,6 +733,7 @@ namespace BrabeZa
                     return string.Format(mCurrentCulture, "{0}", ((i分子 * 100) / i分母).ToString(mCurrentCulture));
 
                 case EN分数の表示形式.鍵括弧と空欄分数用:
+                case EN分数の表示形式.Is文字列:
                     // The blank box is sized from the length of the answer text, with a minimum of
                     // 5 spaces, so the box gives no hint of a short answer.
                     i停止文字数 = Assist.Get文字列の半角スペース数(ToString(EN分数の表示形式.分数));
@@ -723,9 +743,11 @@ namespace BrabeZa
                     return get指定文字数の鍵括弧(i停止文字数 < 5 ? 5 : i停止文字数);
 
                 case EN分数の表示形式.鍵括弧と空欄歩合用:
+                case EN分数の表示形式.歩合データ出力用:
                     i停止文字数 = Assist.Get文字列の半角スペース数(ToString(EN分数の表示形式.歩合));
                     return get指定文字数の鍵括弧(i停止文字数 < 5 ? 5 : i停止文字数);
                 case EN分数の表示形式.鍵括弧と空欄小数用:
+                case EN分数の表示形式.整数省略値:
                     i停止文字数 = Assist.Get文字列の半角スペース数(ToString(EN分数の表示形式.小数));
                     return get指定文字数の鍵括弧(i停止文字数 < 5 ? 5 : i停止文字数);
 

@@ -58,6 +58,18 @@ namespace BrabeZa
         /// </summary>
         internal static string[] Trim小数点 = new string[] { "." };
         internal static char Trimゼロ = '0';
+        /// <summary>
+        /// 分数の要素の用語(Exp式の要素.Get記号)
+        /// </summary>
+        internal const string C分数 = "分数";
+        /// <summary>
+        /// 鍵括弧で囲む分数の要素の用語
+        /// </summary>
+        internal const string C鍵括弧分数 = "鍵括弧分数";
+        /// <summary>
+        /// 「1」と「-1」の符号
+        /// </summary>
+        internal static readonly IEnumerable<int> KSign正負 = new int[] { 1, -1 };
         internal static readonly IEnumerable<Exp式の要素> IE記号加減乗除 = new Exp式の要素[]
         {
             Exp式の要素.たす, Exp式の要素.ひく, Exp式の要素.かける, Exp式の要素.わる
@@ -479,6 +491,14 @@ namespace BrabeZa
                 action(elem);
         }
 
+        /// <summary>
+        /// 値が min 以上 max 以下であるか。
+        /// </summary>
+        internal static bool IsRange(this int pValue, int pMin, int pMax)
+        {
+            return pMin <= pValue && pValue <= pMax;
+        }
+
         public static int Next(this Random pRandom, int minValue, int maxValue, int step)
         {
             // maxValue is exclusive, so Next(1, 5, 10) returns one of 10, 20, 30 or 40.
@@ -490,6 +510,19 @@ namespace BrabeZa
             // The result is the integer draw times step, then times lap as a decimal. Next(1, 4,
             // 5, 0.1m) returns 0.5, 1.0 or 1.5.
             return pRandom.Next(minValue, maxValue) * step * lap;
+        }
+
+        /// <summary>
+        /// pMin 以上 pMax 未満の個数を p個数 だけランダムに返す。
+        /// </summary>
+        public static IEnumerable<int> GetRandomKosus(int pMax, int pMin, int p個数)
+        {
+            return Enumerable.Range(0, p個数).Select(x => getRandom.Next(pMin, pMax)).ToList();
+        }
+
+        public static IEnumerable<decimal> ToDecimal(this IEnumerable<int> pIE)
+        {
+            return pIE.Select(x => (decimal)x);
         }
 
         /// <summary>

@@ -178,4 +178,29 @@ namespace BrabeZa
             }
         }
     }
+    /// <summary>
+    /// 問題の条件を、列挙型の値(問題の番号)ごとに分ける。
+    /// </summary>
+    static class AssistEnumUnitSeparationByQBaseValue
+    {
+        /// <summary>
+        /// pCondition と同じ値を持つ T の列挙子を順に返す。pIs繰り返し が true なら、それを
+        /// 10000 個になるまで繰り返す(問題を1問ずつ作るための列)。
+        /// </summary>
+        internal static IEnumerable<T> GetEnumsOfTheSameBaseVal<T>(T pCondition, bool pIs繰り返し) where T : struct
+        {
+            var _list = Enum.GetValues(typeof(T)).Cast<T>()
+                .Where(n => Convert.ToInt64(n) == Convert.ToInt64(pCondition))
+                .ToList();
+            if (_list.Count == 0)
+            {
+                yield break;
+            }
+            int _count = pIs繰り返し ? 10000 : _list.Count;
+            for (int i = 0; i < _count; i++)
+            {
+                yield return _list[i % _list.Count];
+            }
+        }
+    }
 }

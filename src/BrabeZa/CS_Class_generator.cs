@@ -81,7 +81,10 @@ internal enum EN分数の表示形式
 	鍵括弧と空欄小数用 = 17,
 	比率 = 18,
 	歩合 = 19,
-	百分率 = 20
+	百分率 = 20,
+	整数省略値 = 21,
+	歩合データ出力用 = 22,
+	Is文字列 = 23
 }
 /// <summary>
 /// Members carry the worksheet heading in Tittle and the instruction line in Comment. Values are
@@ -386,13 +389,14 @@ public enum EN問題作成用のジェネレータの種類
 	Generator応用問題 = 11
 }
 /// <summary>
-/// This enum has no None member: 0 is 三角形の面積を求める, so an unassigned value silently selects that
-/// problem. Members run contiguously from 0 to 75.
+/// None sits at int.MaxValue: 0 is 三角形の面積を求める, so an unassigned value silently selects that
+/// problem. The other members run contiguously from 0 to 75.
 /// </summary>
 [Serializable]
 [Obfuscation(Exclude = false, ApplyToMembers = false)]
 internal enum EN図形の問題の条件
 {
+	None = int.MaxValue,
 	三角形の面積を求める = 0,
 	三角形の高さを求める = 1,
 	三角形の底辺を求める = 2,

@@ -115,6 +115,7 @@ namespace BrabeZa
 		EN英罫12mm,
 		EN英罫11mm,
 		EN英罫9mm,
-		ENリソース
+		ENリソース,
+		A対A
 	}
 }

@@ -5,8 +5,8 @@ namespace BrabeZa
 {
     /// <summary>
     /// Word-problem kinds, with the same Tittle and Comment attributes as the division kinds.
-    /// Values and name numbers can differ: 基本N413Nツルカメ算 is 412, and 564 to 566 are named 565 to
-    /// 567.
+    /// Values and name numbers can differ: 基本N413Nツルカメ算 is 412, 徹底N414N面積図を用いた時間の文章題2 is
+    /// 413, and 564 to 566 are named 565 to 567.
     /// </summary>
     [global::System.Reflection.Obfuscation(Exclude = false, ApplyToMembers = false)]
 	public enum EN文章題の条件
@@ -25,35 +25,35 @@ namespace BrabeZa
 
 		[Tittle("和と差・分配(1)")]
 		[Comment("")]
-		基本N401N和と差分配1 = 401,
+		基本N401N和差算4年1差の２数 = 401,
 		[Tittle("和と差・分配(2)")]
 		[Comment("")]
-		基本N402N和と差分配2 = 402,
+		基本N402N和差算4年1差の３数 = 402,
 		[Tittle("和と差・分配(3)")]
 		[Comment("")]
-		基本N403N和と差分配3 = 403,
+		応用N403N和差算4年1割合の２数 = 403,
 		[Tittle("和と差・分配(4)")]
 		[Comment("")]
-		徹底N404N和と差分配4 = 404,
+		基本N404N和差算4年1差と割合の２数 = 404,
 		[Tittle("和と差・分配(5)")]
 		[Comment("")]
-		徹底N405N和と差分配5 = 405,
+		徹底N405N和差算4年1差と割合の２数 = 405,
 		[Tittle("和と差・分配(6)")]
 		[Comment("")]
-		徹底N406N和と差分配6 = 406,
+		徹底N406N和差算4年1差と割合の３数 = 406,
 		[Tittle("和と差・分配のまとめ ")]
 		[Comment("")]
-		まとめN407N和と差分配のまとめ = 407,
+		応用N407N和差算4年1差と割合の３数 = 407,
 
 		[Tittle("過不足算・差集め算")]
 		[Comment("")]
-		基本N411N過不足算差集め算 = 411,
+		基本N411N過不足算4年 = 411,
 		[Tittle("ツルカメ算")]
 		[Comment("")]
 		基本N413Nツルカメ算 = 412,
 		[Tittle("ツルカメ算・過不足算")]
 		[Comment("")]
-		まとめN413Nツルカメ算と過不足算 = 413,
+		徹底N414N面積図を用いた時間の文章題2 = 413,
 
 		[Tittle("消去算(1)")]
 		[Comment("")]
@@ -67,16 +67,16 @@ namespace BrabeZa
 
 		[Tittle("和差算(1)")]
 		[Comment("")]
-		基本N501N和差算1 = 501,
+		基本N501N和差算1差の２数 = 501,
 		[Tittle("過不足算・差集め算 ")]
 		[Comment("")]
-		基本N511N過不足算差集め算 = 511,
+		基本N511N過不足算 = 511,
 		[Tittle("ツルカメ算(1)")]
 		[Comment("")]
 		基本N521Nツルカメ算1 = 521,
 		[Tittle("ツルカメ算(2)")]
 		[Comment("")]
-		徹底N522Nツルカメ算2 = 522,
+		基本N522Nツルカメ算2 = 522,
 
 		[Tittle("消去算1")]
 		[Comment("")]

@@ -692,7 +692,7 @@ namespace BrabeZa
         /// <summary>
         /// Further sharing and splitting stories in money, length, count and weight.
         /// </summary>
-        private Question文章題 vj()
+        private Question文章題 get和差算4年の練習_差2数_応用()
         {
             IEnumerable<string> reds;
             string 女4年生名前;

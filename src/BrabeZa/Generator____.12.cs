@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ABQuestion;
 using System.Xml.Serialization;
 using 単位系;
 using System.Windows.Forms;
 
 namespace BrabeZa
 {
-    internal partial class Generator応用問題 : IGenerator問題作成<ABQuestion.ABQuestion問題>
+    internal partial class Generator応用問題 : IGenerator問題作成<ABQuestion問題>
     {
         /// <summary>
         /// Builds a sum-and-difference story where one side hands part of its amount to the other

@@ -1,4 +1,3 @@
-using Fractions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

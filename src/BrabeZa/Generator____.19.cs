@@ -228,7 +228,7 @@ namespace BrabeZa
             }
         }
 
-        IEnumerable<Question文章題> _８点シリーズEnumerator()
+        IEnumerable<Question文章題> get通過算Enumerator()
         {
 
             // Indexes 0 to 27 are passed straight to get文章題８点, which must accept every one of

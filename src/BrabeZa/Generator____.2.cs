@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using 単位系;
-using StringResult;
 
 namespace BrabeZa
 {

@@ -15,7 +15,7 @@ namespace BrabeZa
 		/// consecutive fragments. Changing a value's position or count means reordering or
 		/// splitting the fragments to match.
 		/// </summary>
-		private Question文章題 vp(int pNumber)
+		private Question文章題 get文章題８点(int pNumber)
 		{
 			string os;
 			Generator応用問題.Tuple対象通過 tuple;

@@ -432,7 +432,7 @@ namespace BrabeZa
 
         #endregion ●和差算・追いつき算・追い越し●
 
-        private IEnumerable<Question文章題> vq()
+        private IEnumerable<Question文章題> get流水算Enumerator()
         {
             var _rndTable = new RandomTable<int>(Enumerable.Range(0, 23));
             var _max = 10000;

@@ -28,10 +28,10 @@ namespace BrabeZa
                         yield return get旅人算Enumerator().First();
 						break;
 					case 1:
-						yield return get一定時間ごと立体感Enumerator().First();
+						yield return get通過算Enumerator().First();
                         break;
 					case 2:
-						yield return get静水流水().First();
+						yield return get流水算Enumerator().First();
                         break;
 					case 3:
 					default:
@@ -635,7 +635,7 @@ namespace BrabeZa
 
 		private IEnumerable<Question文章題> get損益算の徹底Enumerator()
         {
-            // The random table covers 0 to 13. 12 has no label and reaches the defective goods
+            // The random table covers 0 to 13. 12 has no label and reaches the consumption-tax
             // problems through default.
             var _rndTable = new RandomTable<int>(Enumerable.Range(0, 14));
             var _count = 0;
@@ -671,10 +671,10 @@ namespace BrabeZa
                 case 11:
                 return get値引と損失8_11( pNumber);
                 #endregion
-                    #region 12,13　不良品
+                    #region 12,13　消費税
                 case 13:
                 default:
-                    return get不良品と利益12_13( pNumber);
+                    return vs( pNumber);
                     #endregion
             }
 

@@ -157,7 +157,7 @@ namespace BrabeZa
 
 				case EN文章題の条件.徹底N414N面積図を用いた時間の文章題2:
 					m演算タイプ =  EN演算タイプ.EN作図付き問題1列4段;
-					_ie = get面積図文章題4年_応用の徹底2Enumerator();
+					_ie = vi();
 					break;
 
 				case EN文章題の条件.基本N421N消去算1N加減:

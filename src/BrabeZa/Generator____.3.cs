@@ -117,7 +117,7 @@ namespace BrabeZa
 						string s;
 						// The name is drawn before the fractions so that it can be used in the
 						// first sentence fragment.
-						this.set女子の名前(out s);
+						set女子の名前(out s);
 						Tuple3元1次方程式 t = CreateIE分数倍6年_分乗分(_rndTable3_15, 15, 30, 160, 125, 399).ToList()[0];
 						return new Question文章題(
 							new[] { " " + s + "さんの家の花だんは、", "あります。この花だんに", "の肥料をまきました。1㎡あたりに何kgの肥料をまいたことになりますか。" },
@@ -131,7 +131,7 @@ namespace BrabeZa
 				case 2:
 					{
 						string s;
-						this.setランダムな名前(Generator応用問題.getRandom飲み物本, out s);
+						setランダムな名前(Generator応用問題.getRandom飲み物本, out s);
 
 						Tuple3元1次方程式 t;
 						// This loop has no retry limit, so it ends only when the generator
@@ -187,7 +187,7 @@ namespace BrabeZa
 				default:
 					{
 						string s;
-						this.set男子の名前(out s);
+						set男子の名前(out s);
 						// 変数X is a whole number, so the amount used or the number of people is an
 						// integer, and the answer 係数A is absVal divided by that integer.
 						Tuple3元1次方程式 t = CreateIE分数倍6年_整乗分(_rndTable3_15, 15, 40, 130, 3, 9, 1).ToList()[0];
@@ -202,7 +202,7 @@ namespace BrabeZa
 				case 1:
 					{
 						string s;
-						this.set女子の名前(out s);
+						set女子の名前(out s);
 						Tuple3元1次方程式 t = CreateIE分数倍6年_整乗分(_rndTable3_15, 15, 40, 130, 3, 9, 1).ToList()[0];
 						return new Question文章題(
 							new[] { " " + s + "さんはお母さんとペンキぬりをしました。", "のへいをぬるのに、ペンキを", "使ったそうです。このペンキ1dLで何㎡のかべをぬれますか。" },
@@ -216,7 +216,7 @@ namespace BrabeZa
 				case 2:
 					{
 						string s;
-						this.setランダムな名前(Generator応用問題.getRandom飲み物本, out s);
+						setランダムな名前(Generator応用問題.getRandom飲み物本, out s);
 						Tuple3元1次方程式 t = CreateIE分数倍6年_整乗分(_rndTable3_15, 15, 90, 250, 4, 15, 1).ToList()[0];
 						return new Question文章題(
 							new[] { " " + s + "が", "あります。これを", "の子供たちに同じ量ずつ配ることにしました。1人分は何dLになりますか。" },
@@ -269,7 +269,7 @@ namespace BrabeZa
 				default:
 					{
 						List<Tuple3元1次方程式> t; string s;
-						this.setランダムな名前(Generator応用問題.getRandom粉kg, out s);
+						setランダムな名前(Generator応用問題.getRandom粉kg, out s);
 						// The first two tuples give the amount and the size of each bag, and the
 						// third tuple's value is the bag count that is used as the answer.
 						t = CreateIE分数倍6年_整除分(_rndTable3_15, 75, 12, 60, 160, 4, 15).ToList();
@@ -286,7 +286,7 @@ namespace BrabeZa
 					{
 						List<Tuple3元1次方程式> t;
 						string s;
-						this.setランダムな名前(Generator応用問題.getRandom果物パック3, out s);
+						setランダムな名前(Generator応用問題.getRandom果物パック3, out s);
 						t = CreateIE分数倍6年_整除分(_rndTable3_15, 75, 12, 35, 120, 8, 23).ToList();
 						return new Question文章題(
 							new[] { " " + s + "が", "とれました。これを", "ずつかごにいれます。かごをいくつ用意すればよいですか。" },

@@ -792,6 +792,49 @@ namespace BrabeZa
             { }
 
             /// <summary>
+            /// 1元1次方程式に係数bを添えたもの。
+            /// </summary>
+            /// <param name="pA">
+            /// 係数a。
+            /// </param>
+            /// <param name="pX">
+            /// 不明数Xの値。
+            /// </param>
+            /// <param name="pB">
+            /// 係数b。
+            /// </param>
+            internal Tuple3元1次方程式(
+                Fraction pA,
+                Fraction pX,
+                Fraction pB)
+                : this(pA, pX, pB, (Fraction)0, (Fraction)0, (Fraction)0)
+            { }
+
+            /// <summary>
+            /// 構築時の1番目の値(係数a)。
+            /// </summary>
+            internal object item1
+            {
+                get { return this.i係数A; }
+            }
+
+            /// <summary>
+            /// 構築時の2番目の値(不明数X)。
+            /// </summary>
+            internal object item2
+            {
+                get { return this.i変数X; }
+            }
+
+            /// <summary>
+            /// 構築時の3番目の値(係数b)。
+            /// </summary>
+            internal object item3
+            {
+                get { return this.i係数B; }
+            }
+
+            /// <summary>
             /// 2元1次方程式。
             /// </summary>
             /// <param name="pFX">

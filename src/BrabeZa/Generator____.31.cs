@@ -225,6 +225,16 @@ namespace BrabeZa {
 			CBA = 3,
 			CAB = 4,
 			ACB = 5,
+			// 倍の3数: 2数が倍として比べられる基準の数を最小にする並び
+			B_AはCの倍 = ABC,
+			B_CはAの倍 = BAC,
+			A_BはCの倍 = ACB,
+			C_BはAの倍 = CAB,
+			C_AはBの倍 = CBA,
+			A_CはBの倍 = BCA,
+			// Cを基準(最小)にする2通りの並び
+			C大 = ABC,
+			C小 = BAC,
 		}
 	}
 }

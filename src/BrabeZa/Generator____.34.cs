@@ -177,6 +177,16 @@ namespace BrabeZa
 
 
         /// <summary>
+        /// pIE数群からランダムに選ぶ数の列。最初の数に進めてあるので、すぐに Current を読める。
+        /// </summary>
+        private IEnumerator<int> getランダム数のIEnumerator(IEnumerable<int> pIE数群)
+        {
+            var _ie = getランダムな整数Enumerator(pIE数群).GetEnumerator();
+            _ie.MoveNext();
+            return _ie;
+        }
+
+        /// <summary>
         /// Never ends: each pass either yields one Fraction or skips the draw with continue.
         /// Callers must bound it with Take or First. For 真分数 only fractions whose numerator and
         /// denominator share no factor are yielded.

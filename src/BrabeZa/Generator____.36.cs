@@ -149,13 +149,13 @@ namespace BrabeZa {
 						break;
 
 					case EN数と計算の条件.基本N204N数の数え方N九九昇順:
-					case EN数と計算の条件.基本N205N数の数え方N九九降順:
-					case EN数と計算の条件.基本N206N数の数え方N九九の表N２ずつ:
-					case EN数と計算の条件.基本N207N数の数え方N九九の表N３ずつ:
+					case EN数と計算の条件.練習N205N数の数え方N九九降順N１５７:
+					case EN数と計算の条件.練習N206N数の数え方N九九降順N２４８:
+					case EN数と計算の条件.練習N207N数の数え方N九九降順N３６９:
 					case EN数と計算の条件.まとめN208N数の数え方N九九:
-					case EN数と計算の条件.基本N201N数の数え方N１０ずつ増やすN千まで:
-					case EN数と計算の条件.基本N202N数の数え方N百ずつ増やすN万まで:
-					case EN数と計算の条件.基本N203N数の数え方N千ずつ増やすN十万まで:
+					case EN数と計算の条件.練習N201N数の数え方N九九昇順N１５７:
+					case EN数と計算の条件.練習N202N数の数え方N九九昇順N２４８:
+					case EN数と計算の条件.練習N203N数の数え方N九九昇順N３６９:
 						get数え方の問題群();
 						break;
 					#endregion 数え方の問題
@@ -331,35 +331,35 @@ namespace BrabeZa {
 					break;
 				#endregion マス計算の問題
 				#region 筆算の問題
-				case EN数と計算の条件.用紙N711N標準筆算N縦8枠:
-				case EN数と計算の条件.用紙N712N標準筆算N位下線なしN縦8枠:
-				case EN数と計算の条件.用紙N713N標準筆算N縦12枠:
-				case EN数と計算の条件.用紙N714N標準筆算N位下線なしN縦12枠:
-				case EN数と計算の条件.用紙N715N除数３桁筆算N縦8枠:
-				case EN数と計算の条件.用紙N716N除数３桁筆算N位下線なしN縦8枠:
-				case EN数と計算の条件.用紙N717N除数３桁筆算N縦12枠:
-				case EN数と計算の条件.用紙N718N除数３桁筆算N位下線なしN縦12枠:
-				case EN数と計算の条件.用紙N719N左詰め筆算N割り付きN横5枠:
-				case EN数と計算の条件.用紙N720N左詰め筆算N下線無しN割り付きN横5枠:
-				case EN数と計算の条件.用紙N721N左詰め筆算N横8枠:
-				case EN数と計算の条件.用紙N722N左詰め筆算N下線なしN横8枠:
+				case EN数と計算の条件.用紙N711N方眼紙Nラベル付きN10mmNマスNV線:
+				case EN数と計算の条件.用紙N712N方眼紙Nラベル付きN7mmNマスNV線:
+				case EN数と計算の条件.用紙N713N方眼紙Nラベル付きN5mmNマスNV線:
+				case EN数と計算の条件.用紙N714N方眼紙N10mmNマスNV線灰:
+				case EN数と計算の条件.用紙N715N方眼紙N10mmNマスNV線青:
+				case EN数と計算の条件.用紙N716N方眼紙N10mmNマスNV線赤:
+				case EN数と計算の条件.用紙N717N方眼紙N10mmNマスNV線緑:
+				case EN数と計算の条件.用紙N718N方眼紙N7mmNマスNV線灰:
+				case EN数と計算の条件.用紙N719N方眼紙N7mmNマスNV線青:
+				case EN数と計算の条件.用紙N720N方眼紙N7mmNマスNV線赤:
+				case EN数と計算の条件.用紙N721N方眼紙N7mmNマスNV線緑:
+				case EN数と計算の条件.用紙N722N方眼紙N5mmNマスNV線灰:
 
-				case EN数と計算の条件.用紙N723N漢字筆算２段:
-				case EN数と計算の条件.用紙N724N漢字筆算３段:
-				case EN数と計算の条件.用紙N725N漢字筆算４段:
+				case EN数と計算の条件.用紙N723N方眼紙N5mmNマスNV線青:
+				case EN数と計算の条件.用紙N724N方眼紙N5mmNマスNV線赤:
+				case EN数と計算の条件.用紙N725N方眼紙N5mmNマスNV線緑:
 					get各種用紙群();
 					break;
 				#endregion 筆算の問題
 				#region 通分通分の問題
-				case EN数と計算の条件.用紙N731N数の生成器:
-				case EN数と計算の条件.用紙N732N数の生成器2:
-				case EN数と計算の条件.用紙N733N数の生成器3:
-				case EN数と計算の条件.用紙N734N数の生成器4:
-				case EN数と計算の条件.用紙N735N数の生成器5:
-				case EN数と計算の条件.用紙N736N数の生成器6:
-				case EN数と計算の条件.用紙N737N数の生成器7:
-				case EN数と計算の条件.用紙N738N数の生成器9:
-				case EN数と計算の条件.用紙N739N数の生成器10:
+				case EN数と計算の条件.用紙N731Nラベル付きN18mmNマスNV線:
+				case EN数と計算の条件.用紙N732Nラベル付きN15mmNマスNV線:
+				case EN数と計算の条件.用紙N733Nラベル付きN12mmNマスNV線:
+				case EN数と計算の条件.用紙N734N算数用紙N18mmNマスNV線灰:
+				case EN数と計算の条件.用紙N735N算数用紙N18mmNマスNV線青:
+				case EN数と計算の条件.用紙N736N算数用紙N15mmNマスNV線灰:
+				case EN数と計算の条件.用紙N737N算数用紙N15mmNマスNV線青:
+				case EN数と計算の条件.用紙N738N算数用紙N12mmNマスNV線灰:
+				case EN数と計算の条件.用紙N739N算数用紙N12mmNマスNV線青:
 					get各種用紙群();
 					break;
 				#endregion 通分通分の問題
@@ -384,30 +384,30 @@ namespace BrabeZa {
 					break;
 				#endregion
 				#region 字のなぞり書き
-				case EN数と計算の条件.用紙N761N字のさくい書き００ユニコードひらがな:
-				case EN数と計算の条件.用紙N762N字のさくい書き００ユニコードカタカナ:
-				case EN数と計算の条件.用紙N763N字のさくい書き０１漢字１:
-				case EN数と計算の条件.用紙N764N字のさくい書き０２漢字２:
-				case EN数と計算の条件.用紙N765N字のさくい書き０３漢字３:
-				case EN数と計算の条件.用紙N766N字のさくい書き０４漢字４:
-				case EN数と計算の条件.用紙N767N字のさくい書き０５漢字５:
-				case EN数と計算の条件.用紙N768N字のさくい書き０７高度な漢字１:
-				case EN数と計算の条件.用紙N769N字のさくい書き１０ハングル:
-				case EN数と計算の条件.用紙N770N字のさくい書き１２子供の書きやすい:
-				case EN数と計算の条件.用紙N771N字のさくい書き１２子供の書きやすいかっこ悪い:
-				case EN数と計算の条件.用紙N772N字のさくいスクリプト:
+				case EN数と計算の条件.用紙N761N国語原稿用紙N21mmN９Ｘ１０N灰NA4横使い:
+				case EN数と計算の条件.用紙N762N国語原稿用紙N21mmN９Ｘ１０N青NA4横使い:
+				case EN数と計算の条件.用紙N763N国語原稿用紙N21mmN９Ｘ１０N赤NA4横使い:
+				case EN数と計算の条件.用紙N764N国語原稿用紙N21mmN９Ｘ１０N緑NA4横使い:
+				case EN数と計算の条件.用紙N765N国語原稿用紙N18mmN１０Ｘ１２N灰NA4横使い:
+				case EN数と計算の条件.用紙N766N国語原稿用紙N18mmN１０Ｘ１２N青NA4横使い:
+				case EN数と計算の条件.用紙N767N国語原稿用紙N18mmN１０Ｘ１２N赤NA4横使い:
+				case EN数と計算の条件.用紙N768N国語原稿用紙N18mmN１０Ｘ１２N緑NA4横使い:
+				case EN数と計算の条件.用紙N769N国語原稿用紙N14mmN１３ｘ１５N灰NA4横使い:
+				case EN数と計算の条件.用紙N770N国語原稿用紙N14mmN１３ｘ１５N青NA4横使い:
+				case EN数と計算の条件.用紙N771N国語原稿用紙N14mmN１３ｘ１５N赤NA4横使い:
+				case EN数と計算の条件.用紙N772N国語原稿用紙N14mmN１３ｘ１５N緑NA4横使い:
 					get各種用紙群();
 					break;
 				#endregion
 				#region 印刷物に浮し紙を入れるサポートリスト
-				case EN数と計算の条件.用紙N781N印刷用紙サポートN用紙サイズ100mmX0mm:
-				case EN数と計算の条件.用紙N782N印刷用紙サポートN用紙サイズ150mmX10mm:
-				case EN数と計算の条件.用紙N783N印刷用紙サポートN用紙サイズ200mmX20mm:
-				case EN数と計算の条件.用紙N784N印刷用紙サポートN用紙サイズ250mmX30mm:
-				case EN数と計算の条件.用紙N785N印刷用紙サポートN用紙サイズ300mmX40mm:
-				case EN数と計算の条件.用紙N786N印刷用紙サポートN用紙サイズ350mmX50mm:
-				case EN数と計算の条件.用紙N787N印刷用紙サポートN用紙サイズ400mmX60mm:
-				case EN数と計算の条件.用紙N788N印刷用紙サポートN用紙サイズ500mmX80mm:
+				case EN数と計算の条件.用紙N781N国語原稿用紙N12mmN２０Ｘ２０N灰NA4横使い:
+				case EN数と計算の条件.用紙N782N国語原稿用紙N12mmN２０ｘ２０N青NA4横使い:
+				case EN数と計算の条件.用紙N783N国語原稿用紙N12mmN２０Ｘ２０N赤NA4横使い:
+				case EN数と計算の条件.用紙N784N国語原稿用紙N12mmN２０ｘ２０N緑NA4横使い:
+				case EN数と計算の条件.用紙N785N国語原稿用紙N9mmN１５Ｘ１６N灰NA4横使い:
+				case EN数と計算の条件.用紙N786N国語原稿用紙N9mmN１５Ｘ１６N青NA4横使い:
+				case EN数と計算の条件.用紙N787N国語原稿用紙N9mmN１５Ｘ１６N赤NA4横使い:
+				case EN数と計算の条件.用紙N788N国語原稿用紙N9mmN１５Ｘ１６N緑NA4横使い:
 					get各種用紙群();
 					break;
 				#endregion
@@ -502,20 +502,20 @@ namespace BrabeZa {
 					ie = Get数字の数え方Enumerator(mEN数と計算の条件);
 					break;
 
-				case EN数と計算の条件.基本N201N数の数え方N１０ずつ増やすN千まで:
-				case EN数と計算の条件.基本N202N数の数え方N百ずつ増やすN万まで:
-				case EN数と計算の条件.基本N203N数の数え方N千ずつ増やすN十万まで:
+				case EN数と計算の条件.練習N201N数の数え方N九九昇順N１５７:
+				case EN数と計算の条件.練習N202N数の数え方N九九昇順N２４８:
+				case EN数と計算の条件.練習N203N数の数え方N九九昇順N３６９:
 				case EN数と計算の条件.基本N204N数の数え方N九九昇順:
-				case EN数と計算の条件.基本N205N数の数え方N九九降順:
-				case EN数と計算の条件.基本N206N数の数え方N九九の表N２ずつ:
-				case EN数と計算の条件.基本N207N数の数え方N九九の表N３ずつ:
+				case EN数と計算の条件.練習N205N数の数え方N九九降順N１５７:
+				case EN数と計算の条件.練習N206N数の数え方N九九降順N２４８:
+				case EN数と計算の条件.練習N207N数の数え方N九九降順N３６９:
 				case EN数と計算の条件.まとめN208N数の数え方N九九:
 					ie = Get数字の数え方Enumerator(mEN数と計算の条件);
 					break;
 
-				case EN数と計算の条件.基本N209N数の数え方N別表示N千まで:
+				case EN数と計算の条件.基本N209N数の数え方Nいくつから始めて何ずつ:
 					break;
-				case EN数と計算の条件.基本N210N数の数え方N別表示N一万まで:
+				case EN数と計算の条件.基本N210N数の数え方Nいくつから始めて何ずつ逆:
 					break;
 			}
 			int i = i作成する問題数;

@@ -8,28 +8,6 @@ namespace BrabeZa
 {
 	partial class Generator数と計算 : IGenerator問題作成<ABQuestion問題>
 	{
-		internal struct NumPack２項
-		{
-			internal NumPack２項(int pNum1, int pNum2)
-			{
-				this.Num1 = pNum1;
-				this.Num2 = pNum2;
-			}
-
-			internal int Num1;
-			internal int Num2;
-
-			/// <summary>
-			/// Despite the name this is a plain iterator method, not the pattern foreach uses on
-			/// the struct itself.
-			/// </summary>
-			internal IEnumerable<int> GetEnumerator()
-			{
-				yield return this.Num1;
-				yield return this.Num2;
-			}
-		}
-		
 		internal struct NumPack３項
 		{
 			public NumPack３項(int pNum1, int pNum2, int pNum3)

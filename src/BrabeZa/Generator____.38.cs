@@ -44,7 +44,7 @@ namespace BrabeZa
 		/// The stream is bounded at 10000 draws and is meant to be consumed lazily. An empty list
 		/// makes every index call throw.
 		/// </summary>
-		public IEnumerable<int> CreateN個の数の種類(IEnumerable<int> listNumbers)
+		public IEnumerable<int> getランダムな整数Enumerator(IEnumerable<int> listNumbers)
 		{
 			var list = listNumbers.ToList();
 			if(list == null) yield break;
@@ -59,7 +59,7 @@ namespace BrabeZa
 			}
 		}
 
-		public IEnumerable<NumPack２項> CreateN個の数の種類２項(IEnumerable<int> listNumbers)
+		public IEnumerable<NumPack２項> getランダムなNumPack２項Enumerator(IEnumerable<int> listNumbers)
 		{
 			var list = listNumbers.ToList();
 			if(list == null) yield break;
@@ -382,7 +382,7 @@ namespace BrabeZa
 		/// </summary>
 		/// <param name="listNumbers"></param>
 		/// <returns></returns>
-		public IEnumerable<NumPack３項> CreateN個の数の種類３項(IEnumerable<int> listNumbers)
+		public IEnumerable<NumPack３項> getランダムなNumPack３項Enumerator(IEnumerable<int> listNumbers)
 		{
 			var list = listNumbers.ToList();
 			if(list == null) yield break;

@@ -48,7 +48,7 @@ namespace BrabeZa
         /// </summary>
         static RandomTable<Exp式の要素> mRnd記号加減乗除 = new RandomTable<Exp式の要素>(new Exp式の要素[]
             {
-                new Exp式の要素(Exp式の定数.plus), new Exp式の要素(Exp式の定数.multiply), new Exp式の要素(Exp式の定数.minus), new Exp式の要素(Exp式の定数.divid)
+                new Exp式の要素(Exp式の要素.たす), new Exp式の要素(Exp式の要素.かける), new Exp式の要素(Exp式の要素.ひく), new Exp式の要素(Exp式の要素.わる)
             });
         static readonly IEnumerable<EN分数の表示形式> IE分分分分 = new Collection<EN分数の表示形式>() { EN分数の表示形式.分数, EN分数の表示形式.分数, EN分数の表示形式.分数, EN分数の表示形式.分数 };
         static readonly IEnumerable<EN分数の表示形式> IE小小小小 = new Collection<EN分数の表示形式>() { EN分数の表示形式.小数, EN分数の表示形式.小数, EN分数の表示形式.小数, EN分数の表示形式.小数 };
@@ -144,7 +144,7 @@ namespace BrabeZa
         IEnumerable<Question多項式> Get少数の多項式Enumerator(EN数量関係の条件 pEN数量関係の条件)
         {
             EN数量関係の条件 _currentEN数量関係の条件 = pEN数量関係の条件;
-            IEnumerable<Exp式の要素> _currentExp式の要素群 = new Exp式の構成(EN括弧の位置.TEST, new Collection<Exp式の要素>());
+            Exp式の構成 _currentExp式の構成 = new Exp式の構成(EN括弧の位置.TEST, new Collection<Exp式の要素>());
             List<EN分数の表示形式> _current分数の表示形式 = new List<EN分数の表示形式>();
             FractionCalcurator _fCulc = new FractionCalcurator();
             // This is one tenth, since m単位の数 is 10. It is used to drop long expressions whose
@@ -433,6 +433,204 @@ namespace BrabeZa
         IEnumerable<Question多項式> Get文字と式の問題Enumerator(EN数量関係の条件 pEN数量関係の条件, Question多項式.EN問題の種類 pEN問題の種類)
         {
             return Get文字と式の問題Enumerator(new Collection<EN数量関係の条件>() { pEN数量関係の条件 }, pEN問題の種類);
+        }
+        /// <summary>
+        /// 文字(□,ａ,ｂ,ｘ,ｙ)を使った式の問題を作ります。条件群から問題ごとに条件を選びます。
+        /// 種類が None のときは、514 は文字をａｂｘｙから選んでその文字を求め、その他はｘに代入してｙを求めます。
+        /// </summary>
+        IEnumerable<Question多項式> Get文字と式の問題Enumerator(IEnumerable<EN数量関係の条件> pIEEN数量関係の条件群, Question多項式.EN問題の種類 pEN問題の種類, EN演算タイプ pEN演算タイプ)
+        {
+            m演算タイプ = pEN演算タイプ;
+            EN数量関係の条件[] _EN数量関係の条件群 = pIEEN数量関係の条件群.ToArray();
+            Exp式の要素[] _記号加減 = Assist.IE記号加減.ToArray();
+            Exp式の要素[] _記号乗除 = Assist.IE記号乗除.ToArray();
+            Exp式の要素[] _記号加減乗除 = Assist.IE記号加減乗除.ToArray();
+            string[] _代数の種類 = listStr代数の種類.ToArray();
+            for (int _count = 0, _max = 10000; _count < _max; _count++)
+            {
+                EN数量関係の条件 _current条件 = _EN数量関係の条件群[_random.Next(0, _EN数量関係の条件群.Length)];
+                Question多項式.EN問題の種類 _current種類 = pEN問題の種類;
+                string _str文字 = "ｘ";
+                if (_current種類 == Question多項式.EN問題の種類.None)
+                {
+                    if (_current条件 == EN数量関係の条件.徹底N514N文字を使った式Nａｂｘｙのいずれか)
+                    {
+                        // listStr代数の種類 の順(ａ,ｂ,ｘ,ｙ)に、求める種類が対応します。
+                        int _index = _random.Next(0, _代数の種類.Length);
+                        _str文字 = _代数の種類[_index];
+                        _current種類 = new Question多項式.EN問題の種類[] { Question多項式.EN問題の種類.ａを求める, Question多項式.EN問題の種類.ｂを求める, Question多項式.EN問題の種類.ｘを求める, Question多項式.EN問題の種類.ｙを求める }[_index];
+                    }
+                    else
+                    {
+                        _current種類 = Question多項式.EN問題の種類.ｘに代入ｙを求める;
+                    }
+                }
+                else if (_current種類 == Question多項式.EN問題の種類.四角を使った式)
+                {
+                    _str文字 = "□";
+                }
+
+                // 項の数、演算子、文字の位置(-1 はどこでも)、括弧の位置
+                int _i項の数 = 2;
+                int _i文字の位置 = -1;
+                Exp式の要素 _演算子1;
+                Exp式の要素 _演算子2 = Exp式の要素.たす;
+                EN括弧の位置 _en括弧の位置 = EN括弧の位置.括弧なし;
+                switch (_current条件)
+                {
+                    case EN数量関係の条件.練習N301N四角を使った式N和:
+                    case EN数量関係の条件.練習N431N四角を使った式N和:
+                        _演算子1 = Exp式の要素.たす;
+                        break;
+                    case EN数量関係の条件.練習N302N四角を使った式N差の引かれる数が四角:
+                        _演算子1 = Exp式の要素.ひく;
+                        _i文字の位置 = 0;
+                        break;
+                    case EN数量関係の条件.練習N303N四角を使った式N差の引く数が四角:
+                        _演算子1 = Exp式の要素.ひく;
+                        _i文字の位置 = 1;
+                        break;
+                    case EN数量関係の条件.練習N432N四角を使った式N差:
+                        _演算子1 = Exp式の要素.ひく;
+                        break;
+                    case EN数量関係の条件.練習N305N四角を使った式N積:
+                    case EN数量関係の条件.練習N434N四角を使った式N積:
+                        _演算子1 = Exp式の要素.かける;
+                        break;
+                    case EN数量関係の条件.練習N306N四角を使った式N商の割られる数が四角:
+                        _演算子1 = Exp式の要素.わる;
+                        _i文字の位置 = 0;
+                        break;
+                    case EN数量関係の条件.練習N307N四角を使った式N商の割る数が四角:
+                        _演算子1 = Exp式の要素.わる;
+                        _i文字の位置 = 1;
+                        break;
+                    case EN数量関係の条件.練習N435N四角を使った式N商:
+                        _演算子1 = Exp式の要素.わる;
+                        break;
+                    case EN数量関係の条件.練習N501Nｘを使った式N加減:
+                    case EN数量関係の条件.練習N511Nｘを使った式N加減:
+                        _演算子1 = _記号加減[_random.Next(0, _記号加減.Length)];
+                        break;
+                    case EN数量関係の条件.練習N502Nｘを使った式N乗除:
+                    case EN数量関係の条件.練習N512Nｘを使った式N乗除:
+                        _演算子1 = _記号乗除[_random.Next(0, _記号乗除.Length)];
+                        break;
+                    case EN数量関係の条件.基本N503Nｘを使った式N四則:
+                    case EN数量関係の条件.基本N513Nｘを使った式N四則:
+                    case EN数量関係の条件.徹底N514N文字を使った式Nａｂｘｙのいずれか:
+                        _演算子1 = _記号加減乗除[_random.Next(0, _記号加減乗除.Length)];
+                        break;
+                    case EN数量関係の条件.基本N504Nｘを使った式N３項:
+                    case EN数量関係の条件.徹底N517N文字を使った式N３項:
+                        _i項の数 = 3;
+                        _演算子1 = _記号加減乗除[_random.Next(0, _記号加減乗除.Length)];
+                        _演算子2 = _記号加減乗除[_random.Next(0, _記号加減乗除.Length)];
+                        break;
+                    case EN数量関係の条件.徹底N515Nｘを使った式N３項の初項にｘ:
+                        _i項の数 = 3;
+                        _i文字の位置 = 0;
+                        _演算子1 = _記号加減乗除[_random.Next(0, _記号加減乗除.Length)];
+                        _演算子2 = _記号加減乗除[_random.Next(0, _記号加減乗除.Length)];
+                        break;
+                    case EN数量関係の条件.徹底N518N文字を使った式N括弧を含む３項:
+                        _i項の数 = 3;
+                        _en括弧の位置 = Assist.RandomSelect(EN括弧の位置.括弧AB, EN括弧の位置.括弧BC);
+                        _演算子1 = _記号加減乗除[_random.Next(0, _記号加減乗除.Length)];
+                        _演算子2 = _記号加減乗除[_random.Next(0, _記号加減乗除.Length)];
+                        break;
+                    default:
+                        throw new NotImplementedException(String.Format(" 未登録の EN数量関係の条件.{0} が使用されました。in 文字と式", _current条件));
+                }
+                if (_i文字の位置 < 0)
+                {
+                    _i文字の位置 = _random.Next(0, _i項の数);
+                }
+
+                List<Exp式の要素> _exp式 = new List<Exp式の要素>();
+                Fraction _f文字の値;
+                Fraction _f式の値;
+                if (_i項の数 == 2)
+                {
+                    // 答えが整数になるように、先に２数を決めてから式を組み立てます。
+                    Tuple<int, int> _tuple = ((int)_current条件 < 400) ? get四角を使った式用の整数３年生用() : get四角を使った式用の整数();
+                    int _iA = _tuple.Item1, _iB = _tuple.Item2, _i式の値 = 0;
+                    switch (_演算子1.Get記号)
+                    {
+                        case "＋": _i式の値 = _iA + _iB; break;
+                        case "－": _iA = _tuple.Item1 + _tuple.Item2; _i式の値 = _tuple.Item1; break;
+                        case "×": _i式の値 = _iA * _iB; break;
+                        case "÷": _iA = _tuple.Item1 * _tuple.Item2; _i式の値 = _tuple.Item1; break;
+                    }
+                    _f文字の値 = new Fraction(_i文字の位置 == 0 ? _iA : _iB);
+                    _f式の値 = new Fraction(_i式の値);
+                    _exp式.AddRange(Exp式の生成.exp２項の代数の式(_iA, _iB, _演算子1, _str文字, _i文字の位置));
+                }
+                else
+                {
+                    int[] _i値 = new int[] { _random.Next(2, 13), _random.Next(2, 13), _random.Next(2, 13) };
+                    Tuple式の解と成否 _tupleAnswer = FractionCalcurator.Get逆ポーランド式の解と成否For整数(Exp式の生成.exp3項式Porish(_en括弧の位置, _i値[0], _i値[1], _i値[2], _演算子1, _演算子2));
+                    if (!_tupleAnswer.Is式の成否 || _tupleAnswer.Get式の解 == Fraction.Zero)
+                    {
+                        continue;
+                    }
+                    _f文字の値 = new Fraction(_i値[_i文字の位置]);
+                    _f式の値 = _tupleAnswer.Get式の解;
+                    _exp式.AddRange(Exp式の生成.exp3項の代数の式(_en括弧の位置, _i値[0], _i値[1], _i値[2], _演算子1, _演算子2, _str文字, _i文字の位置));
+                }
+
+                _exp式.Add(Exp式の要素.イコール);
+                if (_current種類 == Question多項式.EN問題の種類.ｘに代入ｙを求める)
+                {
+                    // ｘ○△＝ｙ において ｘ＝□ のとき ｙ＝
+                    _exp式.Add(new Exp式の要素(_f式の値, "ｙ"));
+                    _exp式.Add(Exp式の要素.において);
+                    _exp式.Add(new Exp式の要素(_f文字の値, _str文字));
+                    _exp式.Add(Exp式の要素.イコール);
+                    _exp式.Add(new Exp式の要素(_f文字の値));
+                    yield return new Question多項式(_exp式, new Exp式の要素(_f式の値), IE整数１２項分, _current種類);
+                }
+                else
+                {
+                    // ｘ○△＝□ のとき ｘ＝
+                    _exp式.Add(new Exp式の要素(_f式の値));
+                    yield return new Question多項式(_exp式, new Exp式の要素(_f文字の値), IE整数１２項分, _current種類);
+                }
+            }
+        }
+        /// <summary>
+        /// 小数第1位の数か、一の位だけの数(整数)を、指定の数だけ作ります。
+        /// </summary>
+        IEnumerable<Fraction> get小数第1位か第1位の分数(int pCount)
+        {
+            for (int i = 0; i < pCount; i++)
+            {
+                yield return (_random.Next(2) == 0)
+                    ? new Fraction(_random.Next(1, m単位の数))
+                    : get小数第1位の分数(1).First();
+            }
+        }
+        /// <summary>
+        /// 小数第1位まである数(0.1 から 9.9、整数は除く)を、指定の数だけ作ります。
+        /// </summary>
+        IEnumerable<Fraction> get小数第1位の分数(int pCount)
+        {
+            for (int i = 0; i < pCount; i++)
+            {
+                int _i分子;
+                do
+                {
+                    _i分子 = _random.Next(1, m単位の数 * m単位の数);
+                } while (_i分子 % m単位の数 == 0);
+                yield return new Fraction(_i分子, m単位の数);
+            }
+        }
+        /// <summary>
+        /// 小数第1位か第2位で表せる分数(分母が 10 か 100)を作ります。
+        /// </summary>
+        Fraction get小数で表せる分数()
+        {
+            return new Fraction(_random.Next(1, 100), (_random.Next(2) == 0) ? m単位の数 : m単位の数 * m単位の数);
         }
         Tuple<int, int> get四角を使った式用の整数３年生用()
         {

@@ -1,10 +1,26 @@
+using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 
 namespace BrabeZa
 {
     internal partial class Generator数量関係 : IGenerator問題作成<ABQuestion問題>
     {
+        #region ３つの分数の表示形式(３つの値と解)
+        // 真＝真分数、仮＝仮分数、帯＝帯分数、分＝分数。最後の一つは解の表示形式です。
+        static readonly IEnumerable<EN分数の表示形式> IE真真真分 = new Collection<EN分数の表示形式>() { EN分数の表示形式.真分数, EN分数の表示形式.真分数, EN分数の表示形式.真分数, EN分数の表示形式.分数 };
+        static readonly IEnumerable<EN分数の表示形式> IE真真仮分 = new Collection<EN分数の表示形式>() { EN分数の表示形式.真分数, EN分数の表示形式.真分数, EN分数の表示形式.仮分数, EN分数の表示形式.分数 };
+        static readonly IEnumerable<EN分数の表示形式> IE真仮真分 = new Collection<EN分数の表示形式>() { EN分数の表示形式.真分数, EN分数の表示形式.仮分数, EN分数の表示形式.真分数, EN分数の表示形式.分数 };
+        static readonly IEnumerable<EN分数の表示形式> IE仮真真分 = new Collection<EN分数の表示形式>() { EN分数の表示形式.仮分数, EN分数の表示形式.真分数, EN分数の表示形式.真分数, EN分数の表示形式.分数 };
+        static readonly IEnumerable<EN分数の表示形式> IE帯帯分分 = new Collection<EN分数の表示形式>() { EN分数の表示形式.帯分数, EN分数の表示形式.帯分数, EN分数の表示形式.分数, EN分数の表示形式.分数 };
+        static readonly IEnumerable<EN分数の表示形式> IE帯分帯分 = new Collection<EN分数の表示形式>() { EN分数の表示形式.帯分数, EN分数の表示形式.分数, EN分数の表示形式.帯分数, EN分数の表示形式.分数 };
+        static readonly IEnumerable<EN分数の表示形式> IE分帯帯分 = new Collection<EN分数の表示形式>() { EN分数の表示形式.分数, EN分数の表示形式.帯分数, EN分数の表示形式.帯分数, EN分数の表示形式.分数 };
+        static readonly IEnumerable<EN分数の表示形式> IE帯分分分 = new Collection<EN分数の表示形式>() { EN分数の表示形式.帯分数, EN分数の表示形式.分数, EN分数の表示形式.分数, EN分数の表示形式.分数 };
+        static readonly IEnumerable<EN分数の表示形式> IE分帯分分 = new Collection<EN分数の表示形式>() { EN分数の表示形式.分数, EN分数の表示形式.帯分数, EN分数の表示形式.分数, EN分数の表示形式.分数 };
+        static readonly IEnumerable<EN分数の表示形式> IE分分帯分 = new Collection<EN分数の表示形式>() { EN分数の表示形式.分数, EN分数の表示形式.分数, EN分数の表示形式.帯分数, EN分数の表示形式.分数 };
+        #endregion
+
         void set問題を作成()
         {
             // The selected condition decides which builder fills mListQuestions. Several regions
@@ -46,7 +62,7 @@ namespace BrabeZa
                 case EN数量関係の条件.基本N403N計算の順序2N加減と乗除を含む式:
                 case EN数量関係の条件.練習N404N計算の順序3N括弧を優先:
                 case EN数量関係の条件.基本N405N計算の順序4N括弧を含んだ式:
-                case EN数量関係の条件.練習N406N計算の順序のくふうN加法の結合法則:
+                case EN数量関係の条件.応用N406N計算の順序5N分配法則:
                 case EN数量関係の条件.まとめN407N計算の順序のまとめ:
                     get計算のきまりの問題群();
                     break;
@@ -146,8 +162,8 @@ namespace BrabeZa
                 case EN数量関係の条件.基本N553N元になる量を求めるN歩合:
                 case EN数量関係の条件.基本N554N元になる量を求めるN百分率:
                 case EN数量関係の条件.徹底N555N元になる量を求める:
-                case EN数量関係の条件.練習N556N割合のまとめN歩合:
-                case EN数量関係の条件.練習N557N割合のまとめN百分率:
+                case EN数量関係の条件.徹底N556N比べる量を求める_全体部分:
+                case EN数量関係の条件.徹底N557N割合を求める_全体部分:
                 case EN数量関係の条件.まとめN558N割合のまとめN百分率:
                 case EN数量関係の条件.まとめN559N割合のまとめN百分率と歩合:
                 case EN数量関係の条件.まとめN560N割合のまとめ:
@@ -232,7 +248,7 @@ namespace BrabeZa
 
                 case EN数量関係の条件.練習N651N連比N整数かつ両辺にA:
                 case EN数量関係の条件.基本N652N連比N整数:
-                case EN数量関係の条件.徹底N54N連比N2数:
+                case EN数量関係の条件.基本N653N連比の分数と小数混合問題統一:
 
                 get比の問題群();
                     break;
@@ -645,6 +661,257 @@ namespace BrabeZa
             }
 
             return _enum;
+        }
+
+        /// <summary>
+        /// 値A,B,C の分子と分母に使う数の範囲を設定します。
+        /// </summary>
+        void set問題の条件Long(IEnumerable<int> p分子A, IEnumerable<int> p分子B, IEnumerable<int> p分子C, IEnumerable<int> p分母A, IEnumerable<int> p分母B, IEnumerable<int> p分母C)
+        {
+            useI分子PacA = p分子A;
+            useI分子PacB = p分子B;
+            useI分子PacC = p分子C;
+            useI分母PacA = p分母A;
+            useI分母PacB = p分母B;
+            useI分母PacC = p分母C;
+        }
+
+        /// <summary>
+        /// 分子と分母の範囲から、表示形式に合う既約分数を作ります。合わないときは null を返します。
+        /// 真分数は分子が分母より小さく、仮分数と帯分数は分子が分母より大きい分数です。
+        /// </summary>
+        Fraction get表示形式に合う分数(int[] p分子群, int[] p分母群, EN分数の表示形式 p表示形式)
+        {
+            int _i分子 = p分子群[_random.Next(0, p分子群.Length)];
+            int _i分母 = p分母群[_random.Next(0, p分母群.Length)];
+            if (_i分母 < 2 || MyMath.Get最大公約数(_i分子, _i分母) != 1)
+            {
+                return null;
+            }
+            switch (p表示形式)
+            {
+                case EN分数の表示形式.真分数:
+                    if (_i分子 > _i分母) { return null; }
+                    break;
+                case EN分数の表示形式.仮分数:
+                case EN分数の表示形式.帯分数:
+                    if (_i分子 < _i分母) { return null; }
+                    break;
+            }
+            return new Fraction(_i分子, _i分母);
+        }
+
+        /// <summary>
+        /// ３つの分数の式を作ります。式の構成と表示形式は、与えられた構成群と mIE分数の表示形式群から選びます。
+        /// </summary>
+        IEnumerable<Question多項式> Get３つの分数の問題Enumerator(IEnumerable<Exp式の構成> pIEENExp式の構成群)
+        {
+            m演算タイプ = EN演算タイプ.EN多項式2列6段;
+            Exp式の構成[] _useENExp式の構成 = pIEENExp式の構成群.ToArray();
+            int[][] _分子群 = new int[][] { useI分子PacA.ToArray(), useI分子PacB.ToArray(), useI分子PacC.ToArray() };
+            int[][] _分母群 = new int[][] { useI分母PacA.ToArray(), useI分母PacB.ToArray(), useI分母PacC.ToArray() };
+            for (int _count = 0, _max = 10000; _count < _max; _count++)
+            {
+                Exp式の構成 _currentENExp式の構成 = _useENExp式の構成[_random.Next(0, _useENExp式の構成.Length)];
+                EN分数の表示形式[] _current表示形式 = mIE分数の表示形式群[_random.Next(0, mIE分数の表示形式群.Length)].ToArray();
+                Fraction[] _fractions = new Fraction[3];
+                for (int i = 0; i < 3; i++)
+                {
+                    _fractions[i] = get表示形式に合う分数(_分子群[i], _分母群[i], _current表示形式[i]);
+                }
+                if (_fractions.Any(f => f == null))
+                {
+                    continue;
+                }
+                EN括弧の位置 _currentEN括弧の位置 = _currentENExp式の構成.GetEN括弧の位置;
+                Exp式の要素 _current演算子1 = _currentENExp式の構成.Get演算子群.ElementAt(0);
+                Exp式の要素 _current演算子2 = _currentENExp式の構成.Get演算子群.ElementAt(1);
+                Tuple式の解と成否 _tupleAnswer = FractionCalcurator.Get逆ポーランド式の解と成否For分数(
+                    Exp式の生成.exp3項式Porish(_currentEN括弧の位置, _fractions[0], _fractions[1], _fractions[2], _current演算子1, _current演算子2));
+                if (_tupleAnswer.Is式の成否)
+                {
+                    yield return new Question多項式(
+                        Exp式の生成.exp3項式(_currentEN括弧の位置, _fractions[0], _fractions[1], _fractions[2], _current演算子1, _current演算子2),
+                        _tupleAnswer.GetExp式の要素の解, _current表示形式);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 分数だけの多項式(613)と、括弧を含む分数の多項式(614)を作ります。分数は分母が 2 から 9 の真分数です。
+        /// </summary>
+        IEnumerable<Question多項式> Get分数を含む多項式()
+        {
+            m演算タイプ = EN演算タイプ.EN多項式1列10段;
+            FractionCalcurator _fCulc = new FractionCalcurator();
+            for (int _count = 0, _max = 10000; _count < _max; _count++)
+            {
+                int _pCount = _random.Next(3, 5);
+                List<Fraction> _fractions = new List<Fraction>();
+                while (_fractions.Count < _pCount)
+                {
+                    int _i分母 = _random.Next(2, m単位の数);
+                    int _i分子 = _random.Next(1, _i分母);
+                    if (MyMath.Get最大公約数(_i分子, _i分母) == 1)
+                    {
+                        _fractions.Add(new Fraction(_i分子, _i分母));
+                    }
+                }
+                switch (mEN数量関係の条件)
+                {
+                    case EN数量関係の条件.基本N613N分数の多項式:
+                        _fCulc.Input式の入力(Exp式の生成.exp多項の式(_fractions, mRnd記号加減乗除));
+                        break;
+                    case EN数量関係の条件.徹底N614N分数の多項式N括弧を含む:
+                        _fCulc.Input式の入力(Exp式の生成.exp多項の括弧を含む式(_fractions));
+                        break;
+                    default:
+                        throw new NotImplementedException(String.Format(" 未登録の EN数量関係の条件.{0} が使用されました。in 分数を含む多項式", mEN数量関係の条件));
+                }
+                Tuple式の解と成否 _tupleAnswer = FractionCalcurator.Get逆ポーランド式の解と成否For分数(_fCulc.Get後置記法Enumerator());
+                if (_tupleAnswer.Is式の成否)
+                {
+                    yield return new Question多項式(_fCulc.Get入力された式Enumerator(), _tupleAnswer.GetExp式の要素の解, Enumerable.Repeat(EN分数の表示形式.分数, _pCount + 1).ToList());
+                }
+            }
+        }
+
+        /// <summary>
+        /// 条件ごとに、分数・小数・整数の値と演算子を選んで式を作ります。
+        /// 分数の値には useI分子Pac と useI分母Pac を、帯分数にするかは mIE分数の表示形式群 を使います。
+        /// 解の表示形式は、シートの指示(解は小数で)に合わせて 624 と 628 が小数、その他が分数です。
+        /// </summary>
+        IEnumerable<Question多項式> Get多項式の問題名を指定Enumerator(EN数量関係の条件 pEN数量関係の条件)
+        {
+            m演算タイプ = (pEN数量関係の条件 == EN数量関係の条件.基本N628N分配法則２N整数かける小数が２つ) ? EN演算タイプ.EN多項式1列8段 : EN演算タイプ.EN多項式2列6段;
+            int[][] _分子群 = new int[][] { useI分子PacA.ToArray(), useI分子PacB.ToArray(), useI分子PacC.ToArray() };
+            int[][] _分母群 = new int[][] { useI分母PacA.ToArray(), useI分母PacB.ToArray(), useI分母PacC.ToArray() };
+            Exp式の要素[] _記号加減 = Assist.IE記号加減.ToArray();
+            Exp式の要素[] _記号乗除 = Assist.IE記号乗除.ToArray();
+            Exp式の要素[] _記号加減乗除 = Assist.IE記号加減乗除.ToArray();
+            for (int _count = 0, _max = 10000; _count < _max; _count++)
+            {
+                // 値の種類: 分＝分数、割＝小数に直せる分数、小＝小数第1位の数、整＝整数
+                string _str値の種類;
+                Exp式の要素[] _演算子群;
+                EN括弧の位置 _en括弧の位置 = EN括弧の位置.括弧なし;
+                EN分数の表示形式 _en解の表示形式 = EN分数の表示形式.分数;
+                bool _is演算子の並び = false;
+                switch (pEN数量関係の条件)
+                {
+                    case EN数量関係の条件.基本N601N分数のたし算とひき算:
+                        _str値の種類 = "分分"; _演算子群 = _記号加減; break;
+                    case EN数量関係の条件.基本N602N分数のかけ算とわり算:
+                        _str値の種類 = "分分"; _演算子群 = _記号乗除; break;
+                    case EN数量関係の条件.まとめN603N分数の計算のまとめ:
+                        _str値の種類 = "分分"; _演算子群 = _記号加減乗除; break;
+                    case EN数量関係の条件.練習N621N分数は小数に直して計算:
+                        _str値の種類 = "小割小"; _演算子群 = _記号加減; break;
+                    case EN数量関係の条件.練習N622N小数は分数に直して計算:
+                        _str値の種類 = "分小分"; _演算子群 = _記号乗除; break;
+                    case EN数量関係の条件.基本N623N少数と分数の混じった式を小数に直して計算:
+                        _str値の種類 = "小割小"; _演算子群 = _記号加減乗除; break;
+                    case EN数量関係の条件.徹底N624N少数を分数に直して計算:
+                        _str値の種類 = "小分小"; _演算子群 = _記号乗除; _en解の表示形式 = EN分数の表示形式.小数; break;
+                    case EN数量関係の条件.徹底N625N分数を利用して計算:
+                        // 割り切れないわり算を分数で表して、整数の解を求めます。
+                        _str値の種類 = "整整整"; _演算子群 = new Exp式の要素[] { Exp式の要素.わる, _記号乗除[_random.Next(0, _記号乗除.Length)] }; _is演算子の並び = true; break;
+                    case EN数量関係の条件.徹底N626N分数小数混在の加減乗除:
+                        _str値の種類 = "分小分"; _演算子群 = _記号加減乗除;
+                        _en括弧の位置 = Assist.RandomSelect(EN括弧の位置.括弧なし, EN括弧の位置.括弧AB, EN括弧の位置.括弧BC); break;
+                    case EN数量関係の条件.基本N627N分配法則１N２個の分数かける整数:
+                        // (分数 ± 分数) × 整数。整数は２つの分母の公倍数です。
+                        _str値の種類 = "分分整"; _演算子群 = new Exp式の要素[] { _記号加減[_random.Next(0, _記号加減.Length)], Exp式の要素.かける };
+                        _en括弧の位置 = EN括弧の位置.括弧AB; _is演算子の並び = true; break;
+                    case EN数量関係の条件.基本N628N分配法則２N整数かける小数が２つ:
+                        // 整数 × 小数 ± 整数 × 小数 (同じ整数)
+                        _str値の種類 = "整小整小"; _演算子群 = new Exp式の要素[] { Exp式の要素.かける, _記号加減[_random.Next(0, _記号加減.Length)], Exp式の要素.かける };
+                        _en解の表示形式 = EN分数の表示形式.小数; _is演算子の並び = true; break;
+                    case EN数量関係の条件.練習N615N分数の多項式N部分分数解:
+                        // 1/(n(n+1)) ＋ 1/((n+1)(n+2)) ＋ 1/((n+2)(n+3)) は 1/n － 1/(n+3) と解けます。
+                        _str値の種類 = "分分分"; _演算子群 = new Exp式の要素[] { Exp式の要素.たす }; break;
+                    default:
+                        throw new NotImplementedException(String.Format(" 未登録の EN数量関係の条件.{0} が使用されました。in 多項式の問題名を指定", pEN数量関係の条件));
+                }
+                EN分数の表示形式[] _current表示形式 = mIE分数の表示形式群[_random.Next(0, mIE分数の表示形式群.Length)].ToArray();
+                int _n = _分子群[0][_random.Next(0, _分子群[0].Length)];
+                List<Fraction> _values = new List<Fraction>();
+                List<EN分数の表示形式> _表示形式群 = new List<EN分数の表示形式>();
+                for (int i = 0; i < _str値の種類.Length; i++)
+                {
+                    int[] _分子 = _分子群[i % 3], _分母 = _分母群[i % 3];
+                    Fraction _f = null;
+                    EN分数の表示形式 _en表示形式 = EN分数の表示形式.分数;
+                    switch (_str値の種類[i])
+                    {
+                        case '分':
+                            _f = (pEN数量関係の条件 == EN数量関係の条件.練習N615N分数の多項式N部分分数解)
+                                ? new Fraction(1, (_n + i) * (_n + i + 1))
+                                : get表示形式に合う分数(_分子, _分母, EN分数の表示形式.分数);
+                            // 帯分数の指定は、1 より大きい値にだけ使います。
+                            if (_f != null && i < _current表示形式.Length - 1 && _current表示形式[i] == EN分数の表示形式.帯分数 && _f > Fraction.One)
+                            {
+                                _en表示形式 = EN分数の表示形式.帯分数;
+                            }
+                            break;
+                        case '割':
+                            _f = get表示形式に合う分数(_分子, _分母.Where(x => 100 % x == 0).ToArray(), EN分数の表示形式.分数);
+                            break;
+                        case '小':
+                            int _i小数 = (pEN数量関係の条件 == EN数量関係の条件.基本N628N分配法則２N整数かける小数が２つ) ? _分母[_random.Next(0, _分母.Length)] : _分子[_random.Next(0, _分子.Length)];
+                            _f = (_i小数 % m単位の数 == 0) ? null : new Fraction(_i小数, m単位の数);
+                            _en表示形式 = EN分数の表示形式.小数;
+                            break;
+                        case '整':
+                            _en表示形式 = EN分数の表示形式.整数;
+                            if (pEN数量関係の条件 == EN数量関係の条件.基本N627N分配法則１N２個の分数かける整数)
+                            {
+                                _f = (_values[0] == null || _values[1] == null) ? null : new Fraction(MyMath.Get最小公倍数(_values[0].Get分母, _values[1].Get分母) * _random.Next(1, 4));
+                            }
+                            else if (pEN数量関係の条件 == EN数量関係の条件.基本N628N分配法則２N整数かける小数が２つ)
+                            {
+                                _f = new Fraction(_n);
+                            }
+                            else
+                            {
+                                _f = new Fraction(_分母[_random.Next(0, _分母.Length)]);
+                            }
+                            break;
+                    }
+                    _values.Add(_f);
+                    _表示形式群.Add(_en表示形式);
+                }
+                if (_values.Any(f => f == null))
+                {
+                    continue;
+                }
+                _表示形式群.Add(_en解の表示形式);
+
+                // 演算子の並びが決まっている条件は順に使い、そうでなければ値の間ごとに選びます。
+                Exp式の要素[] _演算子 = Enumerable.Range(0, _values.Count - 1)
+                    .Select(i => _is演算子の並び ? _演算子群[i] : _演算子群[_random.Next(0, _演算子群.Length)]).ToArray();
+                IEnumerable<Exp式の要素> _exp式 = (_values.Count == 2)
+                    ? Exp式の生成.exp2項式(_values[0], _values[1], _演算子[0])
+                    : (_values.Count == 3)
+                    ? Exp式の生成.exp3項式(_en括弧の位置, _values[0], _values[1], _values[2], _演算子[0], _演算子[1])
+                    : Exp式の生成.exp4項式(_en括弧の位置, _values[0], _values[1], _values[2], _values[3], _演算子[0], _演算子[1], _演算子[2]);
+                List<Exp式の要素> _exp式List = _exp式.ToList();
+                Tuple式の解と成否 _tupleAnswer = FractionCalcurator.Get逆ポーランド式の解と成否For分数(FractionCalcurator.ConvertTo逆ポーランド形式(_exp式List));
+                if (!_tupleAnswer.Is式の成否)
+                {
+                    continue;
+                }
+                // 小数で答える問題は、解が小数第2位までで表せるものに限ります。整数の式は解が整数のものに限ります。
+                if (_en解の表示形式 == EN分数の表示形式.小数 && 100 % _tupleAnswer.Get式の解.Get分母 != 0)
+                {
+                    continue;
+                }
+                if (_str値の種類 == "整整整" && !_tupleAnswer.Get式の解.Is整数)
+                {
+                    continue;
+                }
+                yield return new Question多項式(_exp式List, _tupleAnswer.GetExp式の要素の解, _表示形式群);
+            }
         }
     }
 }

@@ -7,6 +7,33 @@ namespace BrabeZa
 {
 	partial class Generator数量関係 : IGenerator問題作成<ABQuestion問題>
 	{
+		#region 倍と割合の問題の指定群
+		/// <summary>
+		/// 式の形式(文の並び)。_3 は 3 番の形式だけ、_123 は 3 つの形式すべてです。
+		/// </summary>
+		static readonly IEnumerable<EN倍と割合の指定> en式の形式群_3 = new Collection<EN倍と割合の指定>() { EN倍と割合の指定.元になる量の割合は比べる量3 };
+		static readonly IEnumerable<EN倍と割合の指定> en式の形式群_123 = new Collection<EN倍と割合の指定>() { EN倍と割合の指定.元になる量の比べる量は割合1, EN倍と割合の指定.比べる量は元の量の割合2, EN倍と割合の指定.元になる量の割合は比べる量3 };
+		/// <summary>
+		/// 設問の対象(空欄にする量)。全体＝元になる量、部分＝比べる量。
+		/// </summary>
+		static readonly IEnumerable<EN倍と割合の指定> en_設問対象群_全体 = new Collection<EN倍と割合の指定>() { EN倍と割合の指定.元になる量 };
+		static readonly IEnumerable<EN倍と割合の指定> en_設問対象群_部分 = new Collection<EN倍と割合の指定>() { EN倍と割合の指定.比べる量 };
+		static readonly IEnumerable<EN倍と割合の指定> en_設問対象群_割合 = new Collection<EN倍と割合の指定>() { EN倍と割合の指定.割合 };
+		static readonly IEnumerable<EN倍と割合の指定> en_設問対象群_全体部分 = new Collection<EN倍と割合の指定>() { EN倍と割合の指定.元になる量, EN倍と割合の指定.比べる量 };
+		static readonly IEnumerable<EN倍と割合の指定> en_設問対象群_割合全体部分 = new Collection<EN倍と割合の指定>() { EN倍と割合の指定.割合, EN倍と割合の指定.元になる量, EN倍と割合の指定.比べる量 };
+		/// <summary>
+		/// 割合の表し方
+		/// </summary>
+		static readonly IEnumerable<EN分数の表示形式> en_割合の表示形式群_百分率 = new Collection<EN分数の表示形式>() { EN分数の表示形式.百分率 };
+		static readonly IEnumerable<EN分数の表示形式> en_割合の表示形式群_倍百分率 = new Collection<EN分数の表示形式>() { EN分数の表示形式.倍, EN分数の表示形式.百分率 };
+		static readonly IEnumerable<EN分数の表示形式> en_割合の表示形式群_百分率歩合 = new Collection<EN分数の表示形式>() { EN分数の表示形式.百分率, EN分数の表示形式.歩合 };
+		static readonly IEnumerable<EN分数の表示形式> en_割合の表示形式群_倍百分率歩合 = new Collection<EN分数の表示形式>() { EN分数の表示形式.倍, EN分数の表示形式.百分率, EN分数の表示形式.歩合 };
+		/// <summary>
+		/// 1000 未満の量に使う単位。getランダムな単位 が m単位の数 個の中から選びます。
+		/// </summary>
+		static readonly IEnumerable<string> mRandom単位Under1000 = new Collection<string>() { "円", "m", "cm", "mm", "km", "g", "kg", "L", "dL", "mL" };
+		#endregion
+
 		#region Random数
 
 		private Tuple<int, int, int> get積が10の乗数と1桁の疎である整数()

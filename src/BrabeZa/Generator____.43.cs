@@ -20,34 +20,34 @@ namespace BrabeZa {
             switch( mEN数量関係の条件 ) {
                 case EN数量関係の条件.練習N631N簡単な比に直すN整数: {
                     _queefs = getランダムな等比の問題群で左辺表示を統一( Assist.IE表示の整数, mEN数量関係の条件 );
-                    m演算タイプ = EN演算タイプ.EN等比;
+                    m演算タイプ = EN演算タイプ.EN比の値;
                     break;
                 }
                 case EN数量関係の条件.練習N632N簡単な比に直すN小数: {
                     _queefs = getランダムな等比の問題群で左辺表示を統一( Assist.IE表示の小数, mEN数量関係の条件 );
-                    m演算タイプ = EN演算タイプ.EN等比;
+                    m演算タイプ = EN演算タイプ.EN比の値;
                     break;
                 }
                 case EN数量関係の条件.練習N633N簡単な比に直すN分数: {
                     _queefs = getランダムな等比の問題群で左辺表示を統一( Assist.IE表示の分数, mEN数量関係の条件 );
-                    m演算タイプ = EN演算タイプ.EN等比;
+                    m演算タイプ = EN演算タイプ.EN比の値;
                     break;
                 }
                 case EN数量関係の条件.基本N634N簡単な比に直す: {
                     _queefs = getランダムな等比の問題群で左辺表示を統一( Assist.IE表示の分数と小数と整数, mEN数量関係の条件 );
-                    m演算タイプ = EN演算タイプ.EN等比;
+                    m演算タイプ = EN演算タイプ.EN比の値;
                     break;
                 }
                 case EN数量関係の条件.徹底N635N簡単な比に直すN異種: {
                     _queefs = from _q in getランダムな等比の問題群で左辺表示を不統一( Assist.IE表示の分数と小数と整数, mEN数量関係の条件 )
                               where Question比.Is比の問題として適切な値の範囲( _q )
                               select _q;
-                    m演算タイプ = EN演算タイプ.EN等比;
+                    m演算タイプ = EN演算タイプ.EN比の値;
                     break;
                 }
                 case EN数量関係の条件.徹底N636N簡単な比に直すN多項: {
                     _queefs = getランダムな多項の比の問題群で左辺表示を統一( Assist.IE表示の分数と小数と整数, mEN数量関係の条件 );
-                    m演算タイプ = EN演算タイプ.EN等比;
+                    m演算タイプ = EN演算タイプ.EN比の値;
                     break;
                 }
                 case EN数量関係の条件.練習N637N比の値を求めるN整数: {
@@ -56,41 +56,41 @@ namespace BrabeZa {
                     _queefs = from _q in getランダムな等比の問題群で左辺表示を統一( Assist.IE表示の整数, mEN数量関係の条件 )
                               where _q.GetConverted.Any( m => m.Get分母 < 40 )
                               select _q;
-                    m演算タイプ = EN演算タイプ.EN等比;
+                    m演算タイプ = EN演算タイプ.EN比の値;
                     break;
                 }
                 case EN数量関係の条件.基本N638N比の値を求める: {
                     // This assignment is repeated below with the same value.
-                    m演算タイプ = EN演算タイプ.EN等比;
+                    m演算タイプ = EN演算タイプ.EN比の値;
                     _queefs = from _q in getランダムな等比の問題群で左辺表示を統一( Assist.IE表示の分数と小数と整数, mEN数量関係の条件 )
                               where _q.GetConverted.Any( m => m.Get分母 < 40 )
                               select _q;
-                    m演算タイプ = EN演算タイプ.EN等比;
+                    m演算タイプ = EN演算タイプ.EN比の値;
                     break;
                 }
                 case EN数量関係の条件.基本N641N比例式を解くN整数: {
                     _queefs = getランダムな比例式の問題群( Assist.IE表示の整数, mEN数量関係の条件 );
-                    m演算タイプ = EN演算タイプ.EN比例式;
+                    m演算タイプ = EN演算タイプ.EN比の計算;
                     break;
                 }
                 case EN数量関係の条件.基本N642N比例式を解くN分数: {
                     _queefs = getランダムな比例式の問題群( Assist.IE表示の分数と整数, mEN数量関係の条件 );
-                    m演算タイプ = EN演算タイプ.EN比例式;
+                    m演算タイプ = EN演算タイプ.EN比の計算;
                     break;
                 }
                 case EN数量関係の条件.練習N645N比例配分: {
                     _queefs = get練習N645N比例配分( mEN数量関係の条件 );
-                    m演算タイプ = EN演算タイプ.EN比例式;
+                    m演算タイプ = EN演算タイプ.EN比の計算;
                     break;
                 }
                 case EN数量関係の条件.基本N646N比例配分: {
                     _queefs = get基本N646N比例配分( mEN数量関係の条件 );
-                    m演算タイプ = EN演算タイプ.EN比例式;
+                    m演算タイプ = EN演算タイプ.EN比の計算;
                     break;
                 }
                 case EN数量関係の条件.基本N647N比例配分N多項: {
                     _queefs = get基本N647N比例配分N多項( mEN数量関係の条件 );
-                    m演算タイプ = EN演算タイプ.EN比例式;
+                    m演算タイプ = EN演算タイプ.EN比の計算;
                     break;
                 }
                 case EN数量関係の条件.練習N651N連比N整数かつ両辺にA: {

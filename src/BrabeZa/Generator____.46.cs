@@ -282,23 +282,23 @@ namespace BrabeZa
             {
                 case EN量と測定の問題の条件.練習N571N数量の平均N平均値が整数:
                     m演算タイプ = EN演算タイプ.EN数量の平均Nデータに小数を含む;
-                    _Q = get平均の問題Enumerator(単位拡張.Get数え方測り方群, 50, 100, 25, 1m, 1m);
+                    _Q = getRandom平均の問題(単位拡張.Get数え方測り方群, 50, 100, 25, 1m, 1m);
                     break;
                 case EN量と測定の問題の条件.練習N572N数量の平均N平均値に小数値を含む:
                     m演算タイプ = EN演算タイプ.EN数量の平均Nデータに小数を含む;
-                    _Q = get平均の問題Enumerator(単位拡張.Get測り方群, 0, 100, 25, 1m, 0.1m);
+                    _Q = getRandom平均の問題(単位拡張.Get測り方群, 0, 100, 25, 1m, 0.1m);
                     break;
                 case EN量と測定の問題の条件.基本N573N数量の平均:
                     m演算タイプ = EN演算タイプ.EN数量の平均Nデータに小数を含む;
-                    _Q = get平均の問題Enumerator(単位拡張.Get測り方群, 0, 70, 25, 0.1m, 0.1m);
+                    _Q = getRandom平均の問題(単位拡張.Get測り方群, 0, 70, 25, 0.1m, 0.1m);
                     break;
                 case EN量と測定の問題の条件.基本N575N平均の比較:
                     m演算タイプ = EN演算タイプ.EN表の平均;
-                    _Q = get平均の比較の問題Enumerator();
+                    _Q = get量の平均と個数Enumerator();
                     break;
                 case EN量と測定の問題の条件.徹底N576N部分の平均と全体の平均:
                     m演算タイプ = EN演算タイプ.EN表の平均;
-                    _Q = get全体の平均の問題Enumerator();
+                    _Q = getRandom全体の平均問題();
                     break;
                 default:
                     return;
@@ -321,7 +321,7 @@ namespace BrabeZa
                 var 本の数た = Assist.GetRandomKosus(i, half, _r).ToDecimal().Select(x => x + 1);
                 var 本の数か = Assist.GetRandomKosus(i, half, _r).ToDecimal().Select(x => x + 1);
                 I単位Fraction[] _Units = new I単位Fraction[i + 1];
-                _Units[0] = EN単位名.原点o.Number;
+                _Units[0] = new 数え方(0, EN単位名.None);
 
                 // sum1 and sum2 are accumulated inside the lambdas. The ToArray calls force them
                 // to run once, here, so the sums are complete before the averages are divided.
@@ -352,6 +352,8 @@ namespace BrabeZa
                     count++;
                     _Units[count] = x;
                 });
+                // The answer slot follows the last reading, so no empty slot is left between them.
+                Array.Resize(ref _Units, count + 2);
 
                 // A decimal division gives the average. Example: readings 120 and 150 average to
                 // 135.
@@ -361,7 +363,7 @@ namespace BrabeZa
                 // set.
                 if (H1 > H2)
                 {
-                    _Units[_Units.Length - 1] = H1;
+                    _Units[_Units.Length - 1] = new 数え方(H1, EN単位名.本);
                     yield return new Question平均(
                         new string[] { "10日と15日の" + Suji + "時の2回の気温の平均温度の高いほうと、その温度" },
                         _Units,
@@ -372,7 +374,7 @@ namespace BrabeZa
                 }
                 else if (H1 < H2)
                 {
-                    _Units[_Units.Length - 1] = H2;
+                    _Units[_Units.Length - 1] = new 数え方(H2, EN単位名.本);
                     yield return new Question平均(
                         new string[] { "10日と15日の" + Suji + "時の2回の気温の平均温度の高いほうと、その温度" },
                         _Units,
@@ -402,6 +404,8 @@ namespace BrabeZa
                 何(26, _o, ref sum1, ref sum2, ref 少ない数終わり, out I単位Fraction[] _Units, true);
                 var _P = new 数え方(_random.Next(149, 201), EN単位名.本);
                 何(7, _P, ref sum1, ref sum2, ref 少ない数終わり, out I単位Fraction[] _Units2, false);
+                // Room for class two's entries and the answer slot after class one's 27 entries.
+                Array.Resize(ref _Units, 27 + _Units2.Length + 1);
                 for (int l = 0; l < _Units2.Length; l++)
                 {
                     _Units[27 + l] = _Units2[l];
@@ -414,7 +418,7 @@ namespace BrabeZa
                 // draws again.
                 if (H1 > H2)
                 {
-                    _Units[_Units.Length - 1] = H1;
+                    _Units[_Units.Length - 1] = new 数え方(H1, EN単位名.本);
                     yield return new Question平均(
                         new string[] { "1年1組と2年1組の生徒全体の平均冊数の多いほうと、その冊数" },
                         _Units,
@@ -425,7 +429,7 @@ namespace BrabeZa
                 }
                 else if (H1 < H2)
                 {
-                    _Units[_Units.Length - 1] = H2;
+                    _Units[_Units.Length - 1] = new 数え方(H2, EN単位名.本);
                     yield return new Question平均(
                         new string[] { "1年1組と2年1組の生徒全体の平均冊数の多いほうと、その冊数" },
                         _Units,
@@ -435,6 +439,42 @@ namespace BrabeZa
                         mEN量と測定の問題の条件);
                 }
             }
+        }
+
+        /// <summary>
+        /// 問題文に入れる時刻 (6時から18時)。
+        /// </summary>
+        private int Suji
+        {
+            get { return _random.Next(6, 19); }
+        }
+
+        /// <summary>
+        /// 平均の表の表示形式。データは整数、平均は小数で表す。
+        /// </summary>
+        static readonly IEnumerable<EN分数の表示形式> IEN分数の表示形式や基本 = new EN分数の表示形式[] { EN分数の表示形式.整数, EN分数の表示形式.小数 };
+
+        /// <summary>
+        /// 一つの組の冊数を作る。is1組 のとき 1組として p基準 をはじめの一人とし、あと p人数 人の冊数を足して
+        /// p人数 + 1 人分を psum1 に足す。そうでないとき 2組として p基準 のまわりの p人数 人分を psum2 に足す。
+        /// 冊数は p基準 から ±10 の範囲。p少ない数終わり には書いた人数を足していくので、次の組の書き始めの番号になる。
+        /// </summary>
+        private void 何(int p人数, 数え方 p基準, ref decimal psum1, ref decimal psum2, ref decimal p少ない数終わり, out I単位Fraction[] pUnits, bool is1組)
+        {
+            var _list = new List<I単位Fraction>();
+            if (is1組)
+                _list.Add(p基準);
+            for (int k = 0; k < p人数; k++)
+            {
+                _list.Add(new 数え方(p基準.GetValue + _random.Next(-10, 11), EN単位名.本));
+            }
+            decimal _sum = _list.Sum(x => x.GetValue);
+            if (is1組)
+                psum1 += _sum;
+            else
+                psum2 += _sum;
+            p少ない数終わり += _list.Count;
+            pUnits = _list.ToArray();
         }
         #endregion
         #endregion

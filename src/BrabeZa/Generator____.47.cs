@@ -878,15 +878,15 @@ namespace BrabeZa
                 case EN量と測定の問題の条件.基本N204N線分の作図Ncmとmm:
                 case EN量と測定の問題の条件.基本N205N長さの和Ncm:
                 case EN量と測定の問題の条件.基本N206N長さの差Ncm:
-                case EN量と測定の問題の条件.基本N207N長さの和と差:
-                case EN量と測定の問題の条件.基本N208N長さの和Nmmcm:
-                case EN量と測定の問題の条件.基本N209N長さの差Nmmcm:
-                case EN量と測定の問題の条件.基本N210N長さの和と差Nmmcm:
+                case EN量と測定の問題の条件.基本N207N長さの和Ncmとmm:
+                case EN量と測定の問題の条件.基本N208N長さの差Ncmとmm:
+                case EN量と測定の問題の条件.基本N209N長さの和Nくり上がりあり:
+                case EN量と測定の問題の条件.基本N210N長さの差Nくり下がりあり:
                 case EN量と測定の問題の条件.基本N211N長さの計算Ncmとmm:
                 case EN量と測定の問題の条件.徹底N212N長さの計算Ncmとmm:
                     this.m演算タイプ = EN演算タイプ.EN長さの問題;
 
-                    IEQ長さ = this.getものさしの問題Enumerator(this.mEN量と測定の問題の条件);
+                    IEQ長さ = this.getRandom長さの問題(this.mEN量と測定の問題の条件);
                     break;
                 default:
                     break;
@@ -906,7 +906,7 @@ namespace BrabeZa
             EN量と測定の問題の条件 pEN量と測定の問題の条件)
         {
             IEnumerable<Question長さ> IEQ長さ_ans = null;
-            MyList<int> MyList解答群 = new MyList<int>();
+            MyList<EN単位名> MyList解答群 = new MyList<EN単位名>();
             EN単位順 xEN単位順;
 
             MyList<EN単位名> MyList分割記号補正 = this.getByCheckLine(pEN量と測定の問題の条件).MyListAns;
@@ -917,7 +917,7 @@ namespace BrabeZa
                     switch (pEN量と測定の問題の条件)
                     {
                         case EN量と測定の問題の条件.基本N206N長さの差Ncm:
-                        case EN量と測定の問題の条件.基本N209N長さの差Nmmcm:
+                        case EN量と測定の問題の条件.基本N209N長さの和Nくり上がりあり:
                             xEN単位順 = EN単位順.降順;
                             break;
                         default:
@@ -967,6 +967,84 @@ namespace BrabeZa
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// 条件のものさしが読む単位の並び。cm だけの条件は CentiMeter、ほかは MilliMeter と CentiMeter。
+        /// </summary>
+        private class CheckLine
+        {
+            internal MyList<EN単位名> MyListAns = new MyList<EN単位名>();
+        }
+
+        private CheckLine getByCheckLine(EN量と測定の問題の条件 pEN量と測定の問題の条件)
+        {
+            var _checkLine = new CheckLine();
+            switch (pEN量と測定の問題の条件)
+            {
+                case EN量と測定の問題の条件.練習N201Nものさしの目盛のよみ方Ncm:
+                case EN量と測定の問題の条件.基本N203N線分の作図Ncm:
+                case EN量と測定の問題の条件.基本N205N長さの和Ncm:
+                case EN量と測定の問題の条件.基本N206N長さの差Ncm:
+                    _checkLine.MyListAns.Add(EN単位名.CentiMeter);
+                    break;
+                default:
+                    _checkLine.MyListAns.Add(EN単位名.MilliMeter);
+                    _checkLine.MyListAns.Add(EN単位名.CentiMeter);
+                    break;
+            }
+            return _checkLine;
+        }
+
+        /// <summary>
+        /// 長さの問題を作る生成器。条件を渡すと、その条件の問題を列挙する。
+        /// </summary>
+        private Func<EN量と測定の問題の条件, IEnumerable<Question長さ>> IEQ長さのみ
+        {
+            get { return this.getRandom長さの問題; }
+        }
+
+        /// <summary>
+        /// 一つの課題の長さの問題から、単位の順と単位に合うものだけを取り出す。
+        /// </summary>
+        private class 長さのみ
+        {
+            private readonly IEnumerable<Question長さ> mIEQ長さ;
+
+            internal 長さのみ(IEnumerable<Question長さ> pIEQ長さ)
+            {
+                this.mIEQ長さ = pIEQ長さ;
+            }
+
+            /// <summary>
+            /// 降順は一つ目の長さが二つ目より短くないもの、CentiMeter は長さがすべて cm で割り切れるものだけを返す。
+            /// </summary>
+            internal IEnumerable<Question長さ> getEnumerator(EN単位順 pEN単位順, EN単位名 pEN単位名)
+            {
+                return this.mIEQ長さ.Where(q =>
+                    (pEN単位順 != EN単位順.降順 || q.Get長さ群.ElementAt(0) >= q.Get長さ群.ElementAt(1))
+                    && (pEN単位名 != EN単位名.CentiMeter || q.Get長さ群.All(x => x % 10 == 0)));
+            }
+        }
+
+        private 長さのみ getのみ(EN量と測定の問題の条件 group2,
+            Func<EN量と測定の問題の条件, IEnumerable<Question長さ>> pIEQ長さのみ, EN選ぶ課題のみ EN選ぶ課題のみ)
+        {
+            switch (EN選ぶ課題のみ)
+            {
+                case EN選ぶ課題のみ.iEN課題:
+                    return new 長さのみ(pIEQ長さのみ(group2));
+                default:
+                    throw new ArgumentOutOfRangeException("EN選ぶ課題のみ");
+            }
+        }
+
+        /// <summary>
+        /// 先頭から pI問題数 個の問題を取り、一度だけ作ったリストにして返す。
+        /// </summary>
+        private IEnumerable<Question長さ> get問題List(IEnumerable<Question長さ> pIEQ長さ, int pI問題数)
+        {
+            return pIEQ長さ.Take(pI問題数).ToList();
         }
             #endregion 長さの問題群
     }

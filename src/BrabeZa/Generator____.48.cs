@@ -219,17 +219,17 @@ namespace BrabeZa
             switch (this.mEN量と測定の問題の条件)
             {
                 case EN量と測定の問題の条件.基本N241N水かさの計測NLとdL:
-                case EN量と測定の問題の条件.基本N242N水かさの計測NLとmL:
-                case EN量と測定の問題の条件.徹底N243N水かさの計測NdLとmL:
+                case EN量と測定の問題の条件.基本N242N水かさNあわせて:
+                case EN量と測定の問題の条件.基本N243N水かさNあわせてNとなりの位:
                 case EN量と測定の問題の条件.基本N244N水かさNあわせて:
                 case EN量と測定の問題の条件.徹底N245N水かさN３つあわせて:
-                case EN量と測定の問題の条件.徹底N246N水かさの計算NdLとmL:
-                case EN量と測定の問題の条件._247_水かさの計算の問題L:
+                case EN量と測定の問題の条件.基本N246N水かさNあわせてNくりあげ:
+                case EN量と測定の問題の条件.基本N247N水かさNちがいNくりさがり:
                 case EN量と測定の問題の条件.基本N247N水かさの計算Nちがい:
                 case EN量と測定の問題の条件.まとめN248N水のかさのまとめ:
                     // Every listed condition uses the same enumerator and differs only by the
                     // value passed in.
-                    _iQ水かさ = this.get水かさの問題Enumerator(this.mEN量と測定の問題の条件);
+                    _iQ水かさ = this.水かさの計測(this.mEN量と測定の問題の条件);
                     break;
                 default:
                     throw new NotImplementedException("get水かさの問題群()");
@@ -446,7 +446,7 @@ namespace BrabeZa
                     // The operation type is switched to 単位の計算 here, before the enumerator is
                     // created. The converters below set 単位の換算 themselves when they are enumerated.
                     this.m演算タイプ = EN演算タイプ.EN単位の計算;
-                    _iQ単位 = this.get水かさの合成の問題Enumerator(this.mEN量と測定の問題の条件);
+                    _iQ単位 = this.GenerateQuestion();
                     break;
                 case EN量と測定の問題の条件._331_水かさの計算の問題リットル:
                 case EN量と測定の問題の条件._332_水かさの計算の問題リットルとD:
@@ -458,7 +458,7 @@ namespace BrabeZa
                 case EN量と測定の問題の条件._338_水かさの計算の問題kLL:
                 case EN量と測定の問題の条件._339_水かさの計算の問題KLとL:
                     this.m演算タイプ = EN演算タイプ.EN単位の計算;
-                    _iQ単位 = this.get水かさの合成の問題Enumerator(this.mEN量と測定の問題の条件);
+                    _iQ単位 = this.GenerateQuestion();
                     break;
                 // These conditions leave _iQ単位 null, so the Take or Where calls below throw for
                 // them. Any condition outside the switch does the same.
@@ -605,13 +605,75 @@ namespace BrabeZa
                         yield return new Question単位(new KiloLiters(_d水かさ1 + _d水かさ2), new KiloLiters(_d水かさ1), EN量と測定の問題の条件.基本N265N水かさの計算NLとmL, this.m演算タイプ);
                         break;
                     case EN量と測定の問題の条件.まとめN266N水かさの計算のまとめNLとdLとmL:
-                        this.set液量KLとL(out _d水かさ1, out _d水かさ2);
+                        this.set液量kLとL(out _d水かさ1, out _d水かさ2);
                         yield return new Question単位(new KiloLiters(_d水かさ1 + _d水かさ2), new KiloLiters(_d水かさ1), EN量と測定の問題の条件.まとめN266N水かさの計算のまとめNLとdLとmL, this.m演算タイプ);
                         break;
                     default:
                         throw new NotImplementedException("get液量の四則計算と換算()");
                 }
             }
+        }
+
+        /// <summary>
+        /// mL で数えた二つの量。百の位 (dL) だけのものと、十の位 (10 mL) がつくものが出る。
+        /// </summary>
+        private void set液量mLとdL(out decimal _d液量1, out decimal _d液量2)
+        {
+            switch (this._random.Next(0, 3))
+            {
+                case 0:
+                    _d液量1 = Assist.Next(this._random, 1, 10, 100);
+                    _d液量2 = Assist.Next(this._random, 1, 10, 100);
+                    break;
+                case 1:
+                    _d液量1 = Assist.Next(this._random, 1, 10, 100) + Assist.Next(this._random, 1, 10, 10);
+                    _d液量2 = Assist.Next(this._random, 1, 10, 100);
+                    break;
+                default:
+                    _d液量1 = Assist.Next(this._random, 1, 10, 100);
+                    _d液量2 = Assist.Next(this._random, 1, 10, 10);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 一つ目は dL (11 から 49)、二つ目は 1 dL に満たない mL (10 から 90)。
+        /// </summary>
+        private void set液量deciLとdLとMillilters(out decimal _d液量1, out decimal _d液量2)
+        {
+            _d液量1 = Assist.Next(this._random, 1, 5, 10) + this._random.Next(1, 10);
+            _d液量2 = Assist.Next(this._random, 1, 10, 10);
+        }
+
+        /// <summary>
+        /// 一つ目は dL (1 から 9)、二つ目は mL (10 から 90、または 100 から 900)。
+        /// </summary>
+        private void set液量dLとmL(out decimal _d液量1, out decimal _d液量2)
+        {
+            _d液量1 = this._random.Next(1, 10);
+            _d液量2 = this._random.Next(0, 2) == 0
+                ? Assist.Next(this._random, 1, 10, 10)
+                : Assist.Next(this._random, 1, 10, 100);
+        }
+
+        /// <summary>
+        /// 一つ目は L (1 から 9)、二つ目は 1 L に満たない mL (100 から 900、または 10 から 90)。
+        /// </summary>
+        private void set液量LとmL(out decimal _d液量1, out decimal _d液量2)
+        {
+            _d液量1 = this._random.Next(1, 10);
+            _d液量2 = this._random.Next(0, 2) == 0
+                ? Assist.Next(this._random, 1, 10, 100)
+                : Assist.Next(this._random, 1, 10, 100) + Assist.Next(this._random, 1, 10, 10);
+        }
+
+        /// <summary>
+        /// 一つ目は L (1 から 9)、二つ目は dL (1 から 9)。
+        /// </summary>
+        private void set液量LとdL(out decimal _d液量1, out decimal _d液量2)
+        {
+            _d液量1 = this._random.Next(1, 10);
+            _d液量2 = this._random.Next(1, 10);
         }
 
         private void set液量kLとL(out decimal _d液量1, out decimal _d液量2)

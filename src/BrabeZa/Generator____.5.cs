@@ -4,11 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 
 
-using MathMisc;
 using 単位系;
-using A4mathmisc;
-using static A4mathmisc.A4Util;
-using static BrabeZa.C定数;
 
 namespace BrabeZa
 {

@@ -600,6 +600,17 @@ namespace BrabeZa
 			return Get図形立体の求積の基本問題Enumerator(Assist.IEセンチ平方, new Collection<EN図形の問題の条件>() { p図形の問題の条件 });
 		}
 		#endregion
+		#region ■Get図形立体の求積の基本問題Enumerator(params EN図形の問題の条件[] pIE図形の問題の条件)
+		private IEnumerable<ABQuestion図形問題> Get図形立体の求積の基本問題Enumerator(IEnumerable<単位系.EN単位名> pIE単位, params EN図形の問題の条件[] pIE図形の問題の条件)
+		{
+			return Get図形立体の求積の基本問題Enumerator(pIE単位, (IEnumerable<EN図形の問題の条件>)pIE図形の問題の条件);
+		}
+
+		private IEnumerable<ABQuestion図形問題> Get図形立体の求積の基本問題Enumerator(params EN図形の問題の条件[] pIE図形の問題の条件)
+		{
+			return Get図形立体の求積の基本問題Enumerator((IEnumerable<EN図形の問題の条件>)pIE図形の問題の条件);
+		}
+		#endregion
 
 		private Random _random = new Random();
 	}

@@ -38,6 +38,10 @@ namespace BrabeZa {
                 case EN量と測定の問題の条件.基本N206N長さの差Ncm:
                 case EN量と測定の問題の条件.基本N211N長さの計算Ncmとmm:
                 case EN量と測定の問題の条件.徹底N212N長さの計算Ncmとmm:
+                case EN量と測定の問題の条件.基本N207N長さの和Ncmとmm:
+                case EN量と測定の問題の条件.基本N208N長さの差Ncmとmm:
+                case EN量と測定の問題の条件.基本N209N長さの和Nくり上がりあり:
+                case EN量と測定の問題の条件.基本N210N長さの差Nくり下がりあり:
                     get長さの問題群();
                     break;
 
@@ -63,6 +67,22 @@ namespace BrabeZa {
                 case EN量と測定の問題の条件.基本N235N長さの計算Nmとcm:
                 case EN量と測定の問題の条件.まとめN236N長さの計算のまとめ:
                 case EN量と測定の問題の条件.まとめN315N長さの計算のまとめNkmとm:
+                case EN量と測定の問題の条件.基本N221N長さの計算Nmmの単位:
+                case EN量と測定の問題の条件.基本N222N長さの計算Nmmの繰り上がり:
+                case EN量と測定の問題の条件.基本N223N長さの計算Nmmの繰り下がり:
+                case EN量と測定の問題の条件.基本N224N長さの計算NmmN0つなき:
+                case EN量と測定の問題の条件.基本N231N長さの計算Ncm:
+                case EN量と測定の問題の条件.基本N232N長さの計算Ncmの繰り上がり:
+                case EN量と測定の問題の条件.基本N233N長さの計算Ncmの繰り下がり:
+                case EN量と測定の問題の条件.基本N234N長さの計算NcmN0つなき:
+                case EN量と測定の問題の条件.練習N302N長さの換算Nmとcmとmm:
+                case EN量と測定の問題の条件.基本N303N長さの換算Ncmとmmとmの併用:
+                case EN量と測定の問題の条件.発展N306N長さの換算Nmとkmとcmの併用:
+                case EN量と測定の問題の条件.基本N311N長さの計算Nm:
+                case EN量と測定の問題の条件.基本N312N長さの計算Nmの繰り上がり:
+                case EN量と測定の問題の条件.基本N313N長さの計算Nmの繰り下がり:
+                case EN量と測定の問題の条件.基本N314N長さの計算NmN三桁ぴったり:
+                case EN量と測定の問題の条件.まとめN316N単位の計算のまとめ:
                     // Same generator as the section above.
                     get長さの単位の問題();
                     break;
@@ -74,6 +94,10 @@ namespace BrabeZa {
                 case EN量と測定の問題の条件.徹底N245N水かさN３つあわせて:
                 case EN量と測定の問題の条件.基本N247N水かさの計算Nちがい:
                 case EN量と測定の問題の条件.まとめN248N水のかさのまとめ:
+                case EN量と測定の問題の条件.基本N242N水かさNあわせて:
+                case EN量と測定の問題の条件.基本N243N水かさNあわせてNとなりの位:
+                case EN量と測定の問題の条件.基本N246N水かさNあわせてNくりあげ:
+                case EN量と測定の問題の条件.基本N247N水かさNちがいNくりさがり:
                     get水かさの問題群();
                     break;
 
@@ -93,6 +117,22 @@ namespace BrabeZa {
                 case EN量と測定の問題の条件.基本N335N水かさの計算NLとmL:
                 case EN量と測定の問題の条件.徹底N336N水かさの計算NdLとmL:
                 case EN量と測定の問題の条件.基本N337N水かさの計算NkLとL:
+                case EN量と測定の問題の条件.練習N257N水かさの計算NLとdL:
+                case EN量と測定の問題の条件.練習N258N水かさの計算NLとmL:
+                case EN量と測定の問題の条件.練習N259N水かさの計算NdLとmL:
+                case EN量と測定の問題の条件.基本N260N水かさの計算NLとdLとmL:
+                case EN量と測定の問題の条件.徹底N262N水かさの計算NLとmL:
+                case EN量と測定の問題の条件.徹底N263N水かさの計算NdLとmL:
+                case EN量と測定の問題の条件.徹底N264N水かさの計算NLとdLとmL:
+                case EN量と測定の問題の条件._321_かさの単位換算リットル:
+                case EN量と測定の問題の条件._322_かさの単位換算デシリットル:
+                case EN量と測定の問題の条件._325_かさの単位換算キロリットル:
+                case EN量と測定の問題の条件._331_水かさの計算の問題リットル:
+                case EN量と測定の問題の条件._332_水かさの計算の問題リットルとD:
+                case EN量と測定の問題の条件._333_水かさの計算の問題リットルとml:
+                case EN量と測定の問題の条件._334_水かさの計算の問題dlとml:
+                case EN量と測定の問題の条件._338_水かさの計算の問題kLL:
+                case EN量と測定の問題の条件._339_水かさの計算の問題KLとL:
                     get水かさの単位の問題群();
                     break;
 
@@ -119,6 +159,13 @@ namespace BrabeZa {
                 case EN量と測定の問題の条件.徹底N284N分の加減Nくり下がり:
                 case EN量と測定の問題の条件.まとめN285N時間の計算のまとめ:
                 case EN量と測定の問題の条件.挑戦N286N時間の計算N何時間何分の加減:
+                case EN量と測定の問題の条件.基本N272N合成N15分刻み:
+                case EN量と測定の問題の条件.基本N273N時間の加法のみ:
+                case EN量と測定の問題の条件.練習N274N合成N1分刻み:
+                case EN量と測定の問題の条件.練習N275N合成N5分刻み:
+                case EN量と測定の問題の条件.練習N278N合成N15分刻み:
+                case EN量と測定の問題の条件.基本N279N合成N10分刻み:
+                case EN量と測定の問題の条件.基本N282N合成N10分刻み:
                     // Same generator as the clock-reading conditions above.
                     get時計の問題群();
                     break;
@@ -132,6 +179,7 @@ namespace BrabeZa {
                 //練習・基本
                 case EN量と測定の問題の条件.基本N641N時間の換算N小数で表す:
                 case EN量と測定の問題の条件.基本N642N時間の換算N分数で表す:
+                case EN量と測定の問題の条件.基本N376N時間の単純換算N時間分秒:
                     get時間の単位の問題();
                     break;
 
@@ -140,6 +188,21 @@ namespace BrabeZa {
                 case EN量と測定の問題の条件.練習N361N分と秒N加減:
                 case EN量と測定の問題の条件.まとめN368N時間の合成のまとめ:
                 case EN量と測定の問題の条件.挑戦N369N時間の合成N時間と分と秒:
+                case EN量と測定の問題の条件.基本N361N秒から分N60秒を1分:
+                case EN量と測定の問題の条件.練習N362N分から時N30分を1時:
+                case EN量と測定の問題の条件.徹底N363N時から日N24時間で1日:
+                case EN量と測定の問題の条件.基本N364N単名数Nその1:
+                case EN量と測定の問題の条件.練習N365N単名数Nその2:
+                case EN量と測定の問題の条件.基本N371N分数N30分がなぜ小数:
+                case EN量と測定の問題の条件.練習N372N分数N15分が小数に:
+                case EN量と測定の問題の条件.基本N373N分数N10分が小数に:
+                case EN量と測定の問題の条件.練習N374N分数N5分が小数に:
+                case EN量と測定の問題の条件.基本N382N分数N10分の倍数:
+                case EN量と測定の問題の条件.基本N383N分数N5分の倍数:
+                case EN量と測定の問題の条件.徹底N384N分数N1分の倍数:
+                case EN量と測定の問題の条件.練習N385N単名数N10の倍数:
+                case EN量と測定の問題の条件.練習N386N単名数N5の倍数:
+                case EN量と測定の問題の条件.練習N387N単名数N30分の倍数:
                     // N375 and N361 to N369 also share the clock generator.
                     get時計の問題群();
                     break;
@@ -255,6 +318,9 @@ namespace BrabeZa {
                 case EN量と測定の問題の条件.基本N654N速さを求める:
                 case EN量と測定の問題の条件.徹底N657N速さを求めるN時間が不揃い:
                 case EN量と測定の問題の条件.まとめN659N速さのまとめ:
+                case EN量と測定の問題の条件.基本N655N道のりを求める:
+                case EN量と測定の問題の条件.基本N656N時間を求める:
+                case EN量と測定の問題の条件.徹底N658N道のりを求めるN道のりが不揃い:
                     get速さの問題群();
                     break;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
-using BrabeZa.Math;
-using xyz.welrovel.random;
 
 namespace BrabeZa
 {

@@ -10,6 +10,46 @@ namespace BrabeZa
 	/// </summary>
 	partial class Generator数量関係 : IGenerator問題作成<ABQuestion問題>
 	{
+        #region 値の群
+        /// <summary>
+        /// 整数だけの式の表示形式(値と解の分)
+        /// </summary>
+        static readonly IEnumerable<EN分数の表示形式> IE整数５項分 = Enumerable.Repeat(EN分数の表示形式.整数, 5).ToArray();
+        static readonly IEnumerable<EN分数の表示形式> IE整数８項分 = Enumerable.Repeat(EN分数の表示形式.整数, 8).ToArray();
+        static readonly IEnumerable<EN分数の表示形式> IE整数１２項分 = Enumerable.Repeat(EN分数の表示形式.整数, 12).ToArray();
+
+        static readonly IEnumerable<int> IE1から9 = Enumerable.Range(1, 9).ToArray();
+        /// <summary>
+        /// 積が10の倍数になる組(どちらも10の倍数ではない)の先の数と後の数。積の小さい順に41組。
+        /// </summary>
+        static readonly int[] _numFirsts = new int[] { 2, 5, 4, 5, 2, 5, 6, 15, 5, 8, 2, 25, 4, 5, 12, 15, 2, 5, 14, 35, 5, 16, 2, 5, 6, 15, 18, 45, 4, 25, 5, 22, 5, 8, 15, 24, 5, 26, 4, 5, 28 };
+        static readonly int[] _numSeconds = new int[] { 5, 2, 5, 4, 15, 6, 5, 2, 8, 5, 25, 2, 15, 12, 5, 4, 35, 14, 5, 2, 16, 5, 45, 18, 15, 6, 5, 2, 25, 4, 22, 5, 24, 15, 8, 5, 26, 5, 35, 28, 5 };
+        /// <summary>
+        /// 10と互いに素な2桁の整数
+        /// </summary>
+        static readonly int[] _numOther = Enumerable.Range(11, 89).Where(x => x % 2 != 0 && x % 5 != 0).ToArray();
+        static readonly int _numOtherCount = _numOther.Length;
+
+        // 分配法則の問題に使う数
+        static readonly int[] IE連続数8から29 = Enumerable.Range(8, 22).ToArray();
+        static readonly int countIE連続数8から29 = IE連続数8から29.Length;
+        static readonly int[] IE連続数11から19 = Enumerable.Range(11, 9).ToArray();
+        static readonly int countIE連続数11から19 = IE連続数11から19.Length;
+        static readonly int[] IE100の倍数300まで = new int[] { 100, 200, 300 };
+        static readonly int countIE100の倍数300まで = IE100の倍数300まで.Length;
+        static readonly int[] IE連続数2から9 = Enumerable.Range(2, 8).ToArray();
+        static readonly int countIE連続数2から9 = IE連続数2から9.Length;
+        static readonly int[] IE分配法則２項から３項用 = new int[] { 10, 20, 30, 40, 50, 60, 70, 80, 90 };
+        static readonly int countIE分配法則２項から３項用 = IE分配法則２項から３項用.Length;
+        static readonly int[] IE連続数1から5 = Enumerable.Range(1, 5).ToArray();
+        static readonly int countIE連続数1から5 = IE連続数1から5.Length;
+        /// <summary>
+        /// ぞろ目の2桁の数。(100－1)×22 のように差を含む分配法則で使います。
+        /// </summary>
+        static readonly int[] IE差を含む分配法則用 = new int[] { 11, 22, 33, 44, 55, 66, 77, 88, 99 };
+        static readonly int countIE差を含む分配法則用 = IE差を含む分配法則用.Length;
+        #endregion
+
         #region checked ここから 除算結合不成立の問題の和が10の乗数と重複せず初項より小さい整数
 
         /// <summary>
@@ -320,7 +360,7 @@ namespace BrabeZa
                                 }
                                 break;
                             default:
-                                throw new NotImplementedException($"{nameof(EN数量関係の条件)}.{nameof(EN数量関係の条件.練習N463計算のきまりN減法の結合が不成立)}\n{_currentEN括弧の位置}に対する処理が実装されていません。");
+                                throw new NotImplementedException($"{nameof(EN数量関係の条件)}.{nameof(EN数量関係の条件.練習N413N計算のきまりN減法で結合が不成立)}\n{_currentEN括弧の位置}に対する処理が実装されていません。");
 
                         }
                         break;
@@ -387,22 +427,22 @@ namespace BrabeZa
                                 break;
                             case EN括弧の位置.括弧BC:
                             default:
-                                throw new NotImplementedException($"{nameof(EN数量関係の条件)}.{nameof(EN数量関係の条件.練習N463計算のきまりN減法の結合が不成立)}\n{_currentEN括弧の位置}に対する処理が実装されていません。");
+                                throw new NotImplementedException($"{nameof(EN数量関係の条件)}.{nameof(EN数量関係の条件.練習N413N計算のきまりN減法で結合が不成立)}\n{_currentEN括弧の位置}に対する処理が実装されていません。");
                         }
                         break;
 
                     case EN数量関係の条件.練習N421N計算のきまりN分配法則４項から３項:
                         if (_currentEN括弧の位置 == EN括弧の位置.括弧AB)
                         {
-                            _fractionA = new Fraction(IE連続数8から29[_random.Next(countIE連続数11から29)]);    // 29 17,,,,
-                            _fractionB = new Fraction(IE連続数8から29[_random.Next(countIE連続数11から29)]);   // 15 7, , , ,
+                            _fractionA = new Fraction(IE連続数8から29[_random.Next(countIE連続数8から29)]);    // 29 17,,,,
+                            _fractionB = new Fraction(IE連続数8から29[_random.Next(countIE連続数8から29)]);   // 15 7, , , ,
                             _fractionC = new Fraction(IE連続数11から19[_random.Next(countIE連続数11から19)]);    // 11 11, , ,,
                         }
                         else
                         {
                             _fractionA = new Fraction(IE連続数11から19[_random.Next(countIE連続数11から19)]);   // 1
-                            _fractionB = new Fraction(IE連続数8から29[_random.Next(countIE連続数11から29)]);    //10
-                            _fractionC = new Fraction(IE連続数8から29[_random.Next(countIE連続数11から29)]);    // 3
+                            _fractionB = new Fraction(IE連続数8から29[_random.Next(countIE連続数8から29)]);    //10
+                            _fractionC = new Fraction(IE連続数8から29[_random.Next(countIE連続数8から29)]);    // 3
                         }
                         break;
                     case EN数量関係の条件.練習N422N計算のきまりN分配法則３項から４項:

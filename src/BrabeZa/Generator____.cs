@@ -658,7 +658,7 @@ namespace BrabeZa
                                                 // The sum must have a whole part of at least 1 and a
                                                 // fractional part below 1, so that it reads as a
                                                 // mixed number.
-                                                if (0 < _f和.Get整数部 && _f和.Get分子 < _f和.Get分母)
+                                                if (0 < _f和.ConvertTo帯分数().Get整数部 && _f和.Get分子 < _f和.Get分母)
                                                 {
                                                     int _i最小公倍数 = MyMath.Get最小公倍数(A, _f和.Get分母);
                                                     // Same least-common-multiple reduction as in
@@ -733,6 +733,63 @@ namespace BrabeZa
                                 if (_min割合X >= min割合 && max割合 >= _min割合X)
                                 {
                                     yield return new Tuple3元1次方程式((Fraction)A, _fX, (Fraction)B);
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            yield break;
+        }
+
+        /// <summary>
+        /// CreateIE分数倍6年_比 の Fraction 版。量 A を分数で刻む。整数の値を渡すと int 版と同じ列になる。
+        /// </summary>
+        private IEnumerable<Tuple3元1次方程式> CreateIE分数倍6年_比(Fraction minA, Fraction maxA, Fraction pStepA, int minFX分子, int maxFX分子, Fraction minFX分母, Fraction maxFX分母, int min割合, int max割合)
+        {
+            Fraction _fX;
+            for (Fraction A = minA; A <= maxA; A += pStepA)
+            {
+                for (int X分子 = minFX分子; X分子 <= maxFX分子; ++X分子)
+                {
+                    for (int X分母 = minFX分子 > X分子 ? minFX分子 : X分子 + 1; X分母 <= maxFX分母; ++X分母)
+                    {
+                        _fX = new Fraction(X分子, X分母);
+                        if (1 != _fX.Get分母)
+                        {
+                            int _min割合X = _fX.As百分率に近似;
+                            if (_min割合X >= min割合 && max割合 >= _min割合X)
+                            {
+                                yield return new Tuple3元1次方程式(A, _fX);
+                            }
+                        }
+                    }
+                }
+            }
+            yield break;
+        }
+
+        /// <summary>
+        /// CreateIE分数倍6年_値の比 の Fraction 版。量 A と B を分数で刻む。整数の値を渡すと int 版と同じ列になる。
+        /// </summary>
+        private IEnumerable<Tuple3元1次方程式> CreateIE分数倍6年_値の比(Fraction minA, Fraction maxA, Fraction pStepA, int minB, Fraction maxB, int pStepB, int minFX分子, int maxFX分子, int minFX分母, int maxFX分母, int min割合, int max割合)
+        {
+            Fraction _fX;
+            for (Fraction B = minB; B <= maxB; B += pStepB)
+            {
+                for (Fraction A = minA; A <= maxA; A += pStepA)
+                {
+                    for (int X分子 = minFX分子; X分子 <= maxFX分子; ++X分子)
+                    {
+                        for (int X分母 = minFX分子 > X分子 ? minFX分子 : X分子 + 1; X分母 <= maxFX分母; ++X分母)
+                        {
+                            _fX = new Fraction(X分子, X分母);
+                            if (1 != _fX.Get分母)
+                            {
+                                int _min割合X = _fX.As百分率に近似;
+                                if (_min割合X >= min割合 && max割合 >= _min割合X)
+                                {
+                                    yield return new Tuple3元1次方程式(A, _fX, B);
                                 }
                             }
                         }

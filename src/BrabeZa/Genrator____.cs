@@ -68,23 +68,23 @@ namespace BrabeZa
                     break;
                 // These addition and subtraction conditions all share one generator, which
                 // receives the condition itself and picks the units from it.
-                case EN量と測定の問題の条件.基本N221N長さの計算Nmmの足し算:
-                case EN量と測定の問題の条件.基本N222N長さの計算Nmmの引き算:
-                case EN量と測定の問題の条件.基本N223N長さの計算Ncmの足し算:
-                case EN量と測定の問題の条件.基本N224N長さの計算Ncmの引き算:
+                case EN量と測定の問題の条件.基本N221N長さの計算Nmmの単位:
+                case EN量と測定の問題の条件.基本N222N長さの計算Nmmの繰り上がり:
+                case EN量と測定の問題の条件.基本N223N長さの計算Nmmの繰り下がり:
+                case EN量と測定の問題の条件.基本N224N長さの計算NmmN0つなき:
                 case EN量と測定の問題の条件.基本N225N長さの計算Ncmとmm:
-                case EN量と測定の問題の条件.基本N231N長さの計算mmの足し算:
-                case EN量と測定の問題の条件.基本N232N長さの計算mmの引き算:
-                case EN量と測定の問題の条件.基本N233N長さの計算cmの足し算:
-                case EN量と測定の問題の条件.基本N234N長さの計算cmの引き算:
+                case EN量と測定の問題の条件.基本N231N長さの計算Ncm:
+                case EN量と測定の問題の条件.基本N232N長さの計算Ncmの繰り上がり:
+                case EN量と測定の問題の条件.基本N233N長さの計算Ncmの繰り下がり:
+                case EN量と測定の問題の条件.基本N234N長さの計算NcmN0つなき:
                 case EN量と測定の問題の条件.基本N235N長さの計算Nmとcm:
                 case EN量と測定の問題の条件.まとめN236N長さの計算のまとめ:
-                case EN量と測定の問題の条件.基本N311N長さの計算Nmmの足し算:
-                case EN量と測定の問題の条件.基本N312N長さの計算Nmmの引き算:
-                case EN量と測定の問題の条件.基本N313N長さの計算mの足し算:
-                case EN量と測定の問題の条件.基本N314N長さの計算mの引き算:
+                case EN量と測定の問題の条件.基本N311N長さの計算Nm:
+                case EN量と測定の問題の条件.基本N312N長さの計算Nmの繰り上がり:
+                case EN量と測定の問題の条件.基本N313N長さの計算Nmの繰り下がり:
+                case EN量と測定の問題の条件.基本N314N長さの計算NmN三桁ぴったり:
                 case EN量と測定の問題の条件.まとめN315N長さの計算のまとめNkmとm:
-                case EN量と測定の問題の条件.基本N316N長さの計算mとmmの混合:
+                case EN量と測定の問題の条件.まとめN316N単位の計算のまとめ:
                     m演算タイプ = EN演算タイプ.EN単位の計算;
                     rEnumerable = get長さの合成の問題Enumerator(mEN量と測定の問題の条件);
                     break;

@@ -158,7 +158,7 @@ namespace BrabeZa
         /// are unchanged. Negative n has a negative remainder, so the step moves by a different
         /// amount.
         /// </summary>
-        static internal decimal Get切り上げ(decimal n, int p桁)
+        static internal decimal Get切り上げ(this decimal n, int p桁)
         {
             var tmp = (n % get10の乗数(p桁));
             if (tmp == 0)
@@ -249,6 +249,34 @@ namespace BrabeZa
             }
         }
         
+
+        /// <summary>
+        /// pValue に位の大きさ(10のi乗)をかける。例: 百の位.In10のi乗(3.45) は 345。
+        /// </summary>
+        static internal decimal In10のi乗(this EN位 pEN位, decimal pValue)
+        {
+            return pValue * get10の乗数(pEN位);
+        }
+
+        /// <summary>
+        /// 0 でない一番上の数字の位。例: 345.6 は百の位、0.05 は小数第２位。
+        /// </summary>
+        static internal EN位 Get位(this decimal pValue)
+        {
+            var _value = Math.Abs(pValue);
+            int _i桁 = 0;
+            while (_value >= 10)
+            {
+                _value /= 10;
+                _i桁++;
+            }
+            while (0 < _value && _value < 1)
+            {
+                _value *= 10;
+                _i桁--;
+            }
+            return GetEN位(_i桁);
+        }
 
         /// <summary>
         /// Inverse of get10の乗数(EN位): places -3..8 only.

@@ -1,6 +1,7 @@
 namespace BrabeZa
 {
     using System;
+    using System.Collections.Generic;
     using System.Drawing;
 
     [Serializable]
@@ -245,6 +246,24 @@ namespace BrabeZa
         public override string ToString()
         {
             return string.Format("[Paper各種用紙]：{0}", this.Get問題AsString);
+        }
+
+        internal override IEnumerable<string> Str計算記号Enumerator()
+        {
+            throw new NotSupportedException();
+        }
+
+        internal override IEnumerable<string> Str問題の値Enumerator()
+        {
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// 用紙には解答がないので何も返さない。
+        /// </summary>
+        internal override IEnumerable<string> Str解Enumerator()
+        {
+            yield break;
         }
 
         public override bool Equals(object otherObject)

@@ -33,14 +33,14 @@ namespace BrabeZa
                         do
                         {
                             //差が倍の3数のタプルを作る。
-                            tuple3 = createTuple3数の和差By倍(差0: 4, 差1C: 10, 差1C間隔: 100, 倍の最小: 2, 倍の最大: 7, pC: _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
+                            tuple3 = createTuple3数の和差By倍(4, 10, 100, 2, 7, _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
                         } while (10 < tuple3.get倍Cの合計 || 4500 < tuple3.i和ABC);
 
                         // The extras are drawn in steps of 50 and scaled to how big the base
                         // amount is, so the yen amounts stay round and in proportion to the base.
                         var iTotal50 = tuple3.iC / 50;
-                        var iMinus = Assist.Next(_random, 差0: 3, 差1: iTotal50, 間隔: 50);
-                        var iPlus = Assist.Next(_random, 差0: 3, 差1: iTotal50, 間隔: 50);
+                        var iMinus = Assist.Next(_random, 3, iTotal50, 50);
+                        var iPlus = Assist.Next(_random, 3, iTotal50, 50);
 
                         // The text fragments and the aFraction問題文 entries alternate: each number
                         // fills the gap between two fragments. Reordering either one breaks the
@@ -83,7 +83,7 @@ namespace BrabeZa
                         do
                         {
                             //差が倍の3数のタプルを作る。
-                            tuple3 = createTuple3数の和差By倍(差0: 4, 差1C: 14, 差1C間隔: 1, 倍の最小: 2, 倍の最大: 7, pC: _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
+                            tuple3 = createTuple3数の和差By倍(4, 14, 1, 2, 7, _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
                         } while (10 < tuple3.get倍Cの合計 || 90 < tuple3.i和ABC);
 
                         // Random.Next has an exclusive upper bound, so each extra is from 2 to
@@ -136,7 +136,7 @@ namespace BrabeZa
                         do
                         {
                             //差が倍の3数のタプルを作る。
-                            tuple3 = createTuple3数の和差By倍(差0: 4, 差1C: 14, 差1C間隔: 1, 倍の最小: 2, 倍の最大: 7, pC: _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
+                            tuple3 = createTuple3数の和差By倍(4, 14, 1, 2, 7, _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
                         } while (10 < tuple3.get倍Cの合計 || 80 < tuple3.i和ABC);
 
                         var 倍BC = tuple3.get倍BC;
@@ -207,13 +207,13 @@ namespace BrabeZa
                         do
                         {
                             //差が倍の3数のタプルを作る。
-                            tuple3 = createTuple3数の和差By倍(差0: 4, 差1C: 14, 差1C間隔: 1, 倍の最小: 2, 倍の最大: 7, pC: _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
+                            tuple3 = createTuple3数の和差By倍(4, 14, 1, 2, 7, _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
                         } while (10 < tuple3.get倍Cの合計 || 80 < tuple3.i和ABC);
 
                         // Each difference is at least 2. It is bounded by the base amount so the
                         // subtracted answers stay positive for the multiples used.
-                        var iShort = Assist.Next(_random, 差0: 2, 差1: tuple3.iC, 間隔: 1);
-                        var iIncrease = Assist.Next(_random, 差0: 2, 差1: tuple3.iC, 間隔: 1);
+                        var iShort = Assist.Next(_random, 2, tuple3.iC, 1);
+                        var iIncrease = Assist.Next(_random, 2, tuple3.iC, 1);
 
                         string[] strQue =
                         {
@@ -250,7 +250,7 @@ namespace BrabeZa
                         do
                         {
                             //差が倍の3数のタプルを作る。
-                            tuple3 = createTuple3数の和差By倍(差0: 4, 差1C: 14, 差1C間隔: 1, 倍の最小: 2, 倍の最大: 7, pC: _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
+                            tuple3 = createTuple3数の和差By倍(4, 14, 1, 2, 7, _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
                         } while (10 < tuple3.get倍Cの合計 || 50 < tuple3.i和ABC);
 
                         var iShort = _random.Next(2, tuple3.iC);
@@ -296,7 +296,7 @@ namespace BrabeZa
                         do
                         {
                             //差が倍の3数のタプルを作る。
-                            tuple3 = createTuple3数の和差By倍(差0: 4, 差1C: 14, 差1C間隔: 1, 倍の最小: 2, 倍の最大: 7, pC: _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
+                            tuple3 = createTuple3数の和差By倍(4, 14, 1, 2, 7, _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
                         } while (10 < tuple3.get倍Cの合計 || 50 < tuple3.i和ABC);
 
                         var iShort = _random.Next(2, tuple3.iC);
@@ -349,7 +349,7 @@ namespace BrabeZa
                         do
                         {
                             //差が倍の3数のタプルを作る。
-                            tuple3 = createTuple3数の和差By倍(差0: 4, 差1C: 14, 差1C間隔: 1, 倍の最小: 2, 倍の最大: 7, pC: _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
+                            tuple3 = createTuple3数の和差By倍(4, 14, 1, 2, 7, _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
                         } while (10 < tuple3.get倍Cの合計 || 90 < tuple3.i和ABC);
 
                         int iIncrease;
@@ -401,7 +401,7 @@ namespace BrabeZa
                         do
                         {
                             //差が倍の3数のタプルを作る。
-                            tuple3 = createTuple3数の和差By倍(差0: 7, 差1C: 12, 差1C間隔: 1, 倍の最小: 2, 倍の最大: 7, pC: _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
+                            tuple3 = createTuple3数の和差By倍(7, 12, 1, 2, 7, _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
                         } while (10 < tuple3.get倍Cの合計 || 90 < tuple3.i和ABC);
                         int iIncrease;
                         int iShort;
@@ -450,7 +450,7 @@ namespace BrabeZa
                         do
                         {
                             //差が倍の3数のタプルを作る。
-                            tuple3 = createTuple3数の和差By倍(差0: 7, 差1C: 12, 差1C間隔: 1, 倍の最小: 2, 倍の最大: 7, pC: _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
+                            tuple3 = createTuple3数の和差By倍(7, 12, 1, 2, 7, _random.Next(2) == 0 ? ABCの状態.C大 : ABCの状態.C小);
                         } while (10 < tuple3.get倍Cの合計 || 90 < tuple3.i和ABC);
 
                         int iLeast;
@@ -492,7 +492,7 @@ namespace BrabeZa
         /// Yields 10000 mixed problems. The table draws from the five groups 0 to 4 that vl
         /// dispatches on.
         /// </summary>
-        private IEnumerable<Question文章題> vk()
+        private IEnumerable<Question文章題> get和差算4年_割合2数と基準3数の応用Enumerator()
         {
             var _rndTable = new RandomTable<int>(Enumerable.Range(0, 5));
             for(int _count = 0, _max = 10000; _count < _max; _count++)
@@ -521,7 +521,7 @@ namespace BrabeZa
         /// <summary>
         /// Draws from the 19 keys 0 to 18 that vn maps onto the 5th-grade generators.
         /// </summary>
-        private IEnumerable<Question文章題> vm()
+        private IEnumerable<Question文章題> Create和差算のEnumerator()
         {
             var _rndTable = new RandomTable<int>(Enumerable.Range(0, 19));
             for(int _count = 0, _max = 10000; _count < _max; _count++)

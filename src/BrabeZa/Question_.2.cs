@@ -175,7 +175,7 @@ namespace BrabeZa
       {
         // The operation type is resolved once, on first access, and then cached. Any condition not
         // listed here makes construction throw, because setAnswer reads this value.
-        if (this.mEN演算タイプ == EN演算タイプ.Initial)
+        if (this.mEN演算タイプ == EN演算タイプ.None)
         {
           switch (this.mEN数量関係の条件)
           {
@@ -194,7 +194,7 @@ namespace BrabeZa
             case EN数量関係の条件.基本N647N比例配分N多項:
             case EN数量関係の条件.練習N651N連比N整数かつ両辺にA:
             case EN数量関係の条件.基本N652N連比N整数:
-            case EN数量関係の条件.練習N653N連比N整数かつ両辺にc:
+            case EN数量関係の条件.基本N653N連比の分数と小数混合問題統一:
               this.mEN演算タイプ = EN演算タイプ.A対A; break;
             default:
               throw new System.NotSupportedException();
@@ -358,7 +358,7 @@ namespace BrabeZa
 
         case EN数量関係の条件.練習N651N連比N整数かつ両辺にA:
         case EN数量関係の条件.基本N652N連比N整数:
-        case EN数量関係の条件.練習N653N連比N整数かつ両辺にc:
+        case EN数量関係の条件.基本N653N連比の分数と小数混合問題統一:
           {
             var t12倍 = 0;
             var t23倍 = 0;
@@ -445,9 +445,9 @@ namespace BrabeZa
 
         case EN数量関係の条件.練習N651N連比N整数かつ両辺にA:
         case EN数量関係の条件.基本N652N連比N整数:
-        case EN数量関係の条件.練習N653N連比N整数かつ両辺にc:
+        case EN数量関係の条件.基本N653N連比の分数と小数混合問題統一:
           this.str計算記号 = ":";
-          if (this.mEN数量関係の条件 == EN数量関係の条件.練習N653N連比N整数かつ両辺にc)
+          if (this.mEN数量関係の条件 == EN数量関係の条件.基本N653N連比の分数と小数混合問題統一)
           {
             this.str等号 = string.Empty;
           }
@@ -505,7 +505,7 @@ namespace BrabeZa
 
           case EN数量関係の条件.練習N651N連比N整数かつ両辺にA:
           case EN数量関係の条件.基本N652N連比N整数:
-          case EN数量関係の条件.練習N653N連比N整数かつ両辺にc:
+          case EN数量関係の条件.基本N653N連比の分数と小数混合問題統一:
             return string.Format(
               "{0} A:B:C＝{1} ",
               this.Get問題AsString,
@@ -555,7 +555,7 @@ namespace BrabeZa
 
           case EN数量関係の条件.練習N651N連比N整数かつ両辺にA:
           case EN数量関係の条件.基本N652N連比N整数:
-          case EN数量関係の条件.練習N653N連比N整数かつ両辺にc:
+          case EN数量関係の条件.基本N653N連比の分数と小数混合問題統一:
             var global_iwa = this.Str問題の値Enumerator().ToArray();
             switch (this.mEN指定X)
             {
@@ -620,7 +620,7 @@ namespace BrabeZa
 
         case EN数量関係の条件.練習N651N連比N整数かつ両辺にA:
         case EN数量関係の条件.基本N652N連比N整数:
-        case EN数量関係の条件.練習N653N連比N整数かつ両辺にc:
+        case EN数量関係の条件.基本N653N連比の分数と小数混合問題統一:
           // Four symbols are produced, one per given term, even though only some are used.
           yield return ":";
           yield return ":";
@@ -662,7 +662,7 @@ namespace BrabeZa
 
         case EN数量関係の条件.練習N651N連比N整数かつ両辺にA:
         case EN数量関係の条件.基本N652N連比N整数:
-        case EN数量関係の条件.練習N653N連比N整数かつ両辺にc:
+        case EN数量関係の条件.基本N653N連比の分数と小数混合問題統一:
           foreach (var _Target in this.mTarget.Zip(this.mEN値の表示形式群, (_f, _en) => _f.ToString(_en)))
           {
             yield return _Target;
@@ -740,7 +740,7 @@ namespace BrabeZa
 
         case EN数量関係の条件.練習N651N連比N整数かつ両辺にA:
         case EN数量関係の条件.基本N652N連比N整数:
-        case EN数量関係の条件.練習N653N連比N整数かつ両辺にc:
+        case EN数量関係の条件.基本N653N連比の分数と小数混合問題統一:
           foreach (var _Converted in
             this.mConverted.Select(_f => _f.Get分子.ToString(mCurrentCulture)))
           {
@@ -892,7 +892,7 @@ namespace BrabeZa
 
         case EN数量関係の条件.練習N651N連比N整数かつ両辺にA:
         case EN数量関係の条件.基本N652N連比N整数:
-        case EN数量関係の条件.練習N653N連比N整数かつ両辺にc:
+        case EN数量関係の条件.基本N653N連比の分数と小数混合問題統一:
           string[] strFormats = null;
           var t計算記号 = ":";
           switch (this.mEN指定X)
@@ -1013,7 +1013,7 @@ namespace BrabeZa
 
         case EN数量関係の条件.練習N651N連比N整数かつ両辺にA:
         case EN数量関係の条件.基本N652N連比N整数:
-        case EN数量関係の条件.練習N653N連比N整数かつ両辺にc:
+        case EN数量関係の条件.基本N653N連比の分数と小数混合問題統一:
           tX解答欄 = pDrawItems.Add解答欄("A:B:C＝", pRectangle.Left + pRectangle.Width / 3, pRectangle.Right - t右余白, tY解答欄);
           if (is解答付き)
           {

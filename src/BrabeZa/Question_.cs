@@ -92,14 +92,14 @@ namespace BrabeZa {
                 switch (mEN図形の問題の条件) {
                     case EN図形の問題の条件.円の直径から円周を求める:
                     case EN図形の問題の条件.円の半径から円周を求める:
-                        return this.str円周;
+                        return str円周;
                     case EN図形の問題の条件.円周から直径を求める:
-                        return this.str直径;
+                        return str直径;
                     case EN図形の問題の条件.円周から半径を求める:
-                        return this.str半径;
+                        return str半径;
                     case EN図形の問題の条件.円の直径から面積を求める:
                     case EN図形の問題の条件.円の半径から面積を求める:
-                        return this.str面積;
+                        return str面積;
                     default:
                         throw new NotImplementedException();
                 }

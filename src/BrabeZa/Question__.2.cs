@@ -77,6 +77,14 @@ namespace BrabeZa
             get { return this.m長さ群; }
         }
 
+        /// <summary>
+        /// This question itself. Lengths are kept in millimetres, so the unit changes nothing.
+        /// </summary>
+        internal Question長さ Self2(EN単位名 pEN単位名)
+        {
+            return this;
+        }
+
         #endregion
         #region override string
 
@@ -109,9 +117,9 @@ namespace BrabeZa
                         return "長さの合成 和cmとmm";
                     case EN量と測定の問題の条件.基本N208N長さの差Ncmとmm:
                         return "長さの合成 差cmとmm";
-                    case EN量と測定の問題の条件.基本N209N長さの和Ncmとmm:
+                    case EN量と測定の問題の条件.基本N209N長さの和Nくり上がりあり:
                         return "長さの合成 和cmとmm";
-                    case EN量と測定の問題の条件.基本N210N長さの差Ncmとmm:
+                    case EN量と測定の問題の条件.基本N210N長さの差Nくり下がりあり:
                         return "長さの合成 差cmとmm";
                     case EN量と測定の問題の条件.基本N211N長さの計算Ncmとmm:
                         return "長さの合成 和と差cmとmm";
@@ -156,8 +164,8 @@ namespace BrabeZa
                 case EN量と測定の問題の条件.基本N206N長さの差Ncm:
                 case EN量と測定の問題の条件.基本N207N長さの和Ncmとmm:
                 case EN量と測定の問題の条件.基本N208N長さの差Ncmとmm:
-                case EN量と測定の問題の条件.基本N209N長さの和Ncmとmm:
-                case EN量と測定の問題の条件.基本N210N長さの差Ncmとmm:
+                case EN量と測定の問題の条件.基本N209N長さの和Nくり上がりあり:
+                case EN量と測定の問題の条件.基本N210N長さの差Nくり下がりあり:
                 case EN量と測定の問題の条件.基本N211N長さの計算Ncmとmm:
                 case EN量と測定の問題の条件.徹底N212N長さの計算Ncmとmm:
                     // The last length is shown as the result after the operator, e.g. "ア=3cm
@@ -168,6 +176,23 @@ namespace BrabeZa
                         this.str等号,
                         new MilliMeter(this.m長さ群[2]).GetI単位付き文字列());
                     break;
+            }
+        }
+
+        internal override IEnumerable<string> Str計算記号Enumerator()
+        {
+            yield return this.str等号;
+        }
+
+        /// <summary>
+        /// Reading and drawing problems give ア, イ and ウ. Sum and difference problems give ア and イ,
+        /// because [2] is their result.
+        /// </summary>
+        internal override IEnumerable<string> Str問題の値Enumerator()
+        {
+            foreach (int _i長さ in this.m長さ群.Take(this.str等号 == null ? 3 : 2))
+            {
+                yield return new MilliMeter(_i長さ).GetI単位付き文字列();
             }
         }
         #endregion
@@ -441,8 +466,8 @@ namespace BrabeZa
                 case EN量と測定の問題の条件.基本N206N長さの差Ncm:
                 case EN量と測定の問題の条件.基本N207N長さの和Ncmとmm:
                 case EN量と測定の問題の条件.基本N208N長さの差Ncmとmm:
-                case EN量と測定の問題の条件.基本N209N長さの和Ncmとmm:
-                case EN量と測定の問題の条件.基本N210N長さの差Ncmとmm:
+                case EN量と測定の問題の条件.基本N209N長さの和Nくり上がりあり:
+                case EN量と測定の問題の条件.基本N210N長さの差Nくり下がりあり:
                 case EN量と測定の問題の条件.基本N211N長さの計算Ncmとmm:
                     pDrawItems.Add線分(lineType破線, i目盛原点,
                         rct定規.Top - adjust15mm + down, i目盛原点,
@@ -621,8 +646,8 @@ namespace BrabeZa
 
                 case EN量と測定の問題の条件.基本N207N長さの和Ncmとmm:
                 case EN量と測定の問題の条件.基本N208N長さの差Ncmとmm:
-                case EN量と測定の問題の条件.基本N209N長さの和Ncmとmm:
-                case EN量と測定の問題の条件.基本N210N長さの差Ncmとmm:
+                case EN量と測定の問題の条件.基本N209N長さの和Nくり上がりあり:
+                case EN量と測定の問題の条件.基本N210N長さの差Nくり下がりあり:
                 case EN量と測定の問題の条件.基本N211N長さの計算Ncmとmm:
                 case EN量と測定の問題の条件.徹底N212N長さの計算Ncmとmm:
                     //=，−，足す＋とかの部分の書き込み

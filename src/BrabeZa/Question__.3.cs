@@ -67,13 +67,13 @@ namespace BrabeZa {
             get {
                 switch (mEN図形の問題の条件) {
                     case EN図形の問題の条件.台形の面積を求める:
-                        return this.str面積;
+                        return str面積;
                     case EN図形の問題の条件.台形の上底を求める:
-                        return this.str上底;
+                        return str上底;
                     case EN図形の問題の条件.台形の下底を求める:
-                        return this.str下底;
+                        return str下底;
                     case EN図形の問題の条件.台形の高さを求める:
-                        return this.str高さ;
+                        return str高さ;
                     default:
                         throw new NotImplementedException();
                 }
@@ -81,7 +81,7 @@ namespace BrabeZa {
         }
 
         public override string Get図形の名前 {
-            get { return this.str台形; }
+            get { return str台形; }
         }
 
         public override I単位Decimal Answer {

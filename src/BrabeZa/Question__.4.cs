@@ -54,6 +54,35 @@ namespace BrabeZa {
 			this.mEN演算タイプ = pEN演算タイプ;
 		}
 
+		/// <summary>
+		/// Estimate problem: the second number is pNum2 times p倍率, and the answer comes from both
+		/// numbers rounded to one leading digit, then p計算記号 applied.
+		/// </summary>
+		internal Question概数(decimal pNum1, decimal pNum2, decimal p倍率, string p計算記号) {
+			this.mTarget.Add(pNum1);
+			this.mTarget.Add(pNum2 * p倍率);
+			this.mEN位 = EN位.上から１けた;
+			this.str計算記号 = p計算記号;
+			this.str等号 = " ⇒ ";
+			this.mEN演算タイプ = EN演算タイプ.EN概数の見積もり;
+			Func<decimal, decimal, decimal> _func = null;
+			switch ( p計算記号 ) {
+				case ExtensionEN記号.和:
+					_func = (x, y) => x + y;
+					break;
+				case ExtensionEN記号.差:
+					_func = (x, y) => x - y;
+					break;
+				case ExtensionEN記号.積:
+					_func = (x, y) => x * y;
+					break;
+				case ExtensionEN記号.商:
+					_func = (x, y) => x / y;
+					break;
+			}
+			this.mConverted.Add(MyMath.Get四捨五入For積と商の見積もり(this.Num1st, this.Num2nd, _func));
+		}
+
 		internal IEnumerable<decimal> GetTarget {
 			get { foreach ( var item in this.mTarget ) { yield return item; } }
 		}

@@ -76,6 +76,29 @@ namespace BrabeZa
             mEN演算タイプ = EN演算タイプ.EN速さの計算;
         }
 
+        /// <summary>
+        /// Conversion with both speeds shown as decimals. No condition is passed, so the question
+        /// holds None.
+        /// </summary>
+        internal Question速さ(I速さ pTarget速さ, I速さ pConverted速さ)
+            : this(pTarget速さ, pConverted速さ, EN分数の表示形式.小数, EN分数の表示形式.小数, EN量と測定の問題の条件.None)
+        {
+        }
+
+        /// <summary>
+        /// Takes the speed and the time in either order. The question follows formula 10 and asks
+        /// for the speed. No condition is passed, so it holds None.
+        /// </summary>
+        internal Question速さ(I単位Fraction p単位1, I単位Fraction p単位2, Fraction pTarget道のり,
+                            EN分数の表示形式 p値の表示形式for時間,
+                            EN分数の表示形式 pIE表示形式for速さ,
+                            IEnumerable<string> pIE問題文群)
+            : this(p単位1 as I速さ ?? (I速さ)p単位2, p単位1 as I時間 ?? (I時間)p単位2, pTarget道のり,
+                  p値の表示形式for時間, pIE表示形式for速さ, pIE問題文群,
+                  EN速さの指定.公式10道のり割る時間は速さ, EN速さの指定.速さ, EN量と測定の問題の条件.None)
+        {
+        }
+
         internal string str計算記号
         {
             get;
@@ -222,7 +245,7 @@ namespace BrabeZa
                     case EN量と測定の問題の条件.基本N655N道のりを求める:
                     case EN量と測定の問題の条件.基本N656N時間を求める:
                     case EN量と測定の問題の条件.徹底N657N速さを求めるN時間が不揃い:
-                    case EN量と測定の問題の条件.徹底N658N道のりを求めるN時間が不揃い:
+                    case EN量と測定の問題の条件.徹底N658N道のりを求めるN道のりが不揃い:
                     case EN量と測定の問題の条件.まとめN659N速さのまとめ:
                         return Assist.Connect(this.Str問題の値Enumerator().Zip((this.Str計算記号Enumerator()), (n, m) => n + m));
                     case EN量と測定の問題の条件.練習N648N速さの換算N距離と時間が異なるN時間が小数:

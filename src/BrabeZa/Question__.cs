@@ -90,6 +90,31 @@ namespace BrabeZa
             mEN量と測定の問題の条件 = pEN量と測定の問題の条件;
         }
 
+        /// <summary>
+        /// Two groups of readings given as one list: pI単位群[0] is a marker, the readings follow, and
+        /// the last entry is the larger average. p項目群[1] names the group with that average.
+        /// </summary>
+        internal Question平均(string[] p問題文群, I単位Fraction[] pI単位群, string[] p項目群, decimal p平均値,
+            IEnumerable<EN分数の表示形式> pIE分数の表示形式, EN量と測定の問題の条件 pEN量と測定の問題の条件)
+            : this(new 平均値用データ(p問題文群, new string[0], p項目群,
+                    new Collection<I単位Decimal[]> { pI単位群.Skip(1).Take(pI単位群.Length - 2).Select(x => (I単位Decimal)new 数え方(x.GetFraction, x.Get単位)).ToArray() },
+                    pI単位群.Length - 2,
+                    new I単位Decimal[] { new 数え方(p平均値, pI単位群.Last().Get単位) },
+                    new Tuple<I単位Decimal, string>(new 数え方(p平均値, pI単位群.Last().Get単位), p項目群[1])),
+                  pEN量と測定の問題の条件)
+        {
+        }
+
+        /// <summary>
+        /// One row of data in the first unit of pEN単位名群, with its mean as the answer. No condition is
+        /// passed, so the question holds None. The two range values are not read.
+        /// </summary>
+        internal Question平均(IEnumerable<EN単位名> pEN単位名群, IEnumerable<decimal> pIEデータ群, decimal pデータの最大値, decimal p平均値の最小桁数)
+            : this(new 平均値用データ(pIEデータ群.Select(x => (I単位Decimal)new 数え方(x, pEN単位名群.First())), pIEデータ群.Count(), new 数え方(pIEデータ群.Average(), pEN単位名群.First())),
+                  EN量と測定の問題の条件.None)
+        {
+        }
+
         internal System.Collections.ObjectModel.Collection<I単位Decimal[]> GetDataI単位群 { get { return mSDF.GetDataI単位群; } }
         internal IEnumerable<string> Get表上の項目群 { get { return mSDF.Get表上の項目群; } }
         internal IEnumerable<string> Get表左の項目群 { get { return mSDF.Get表左の項目群; } }
@@ -180,6 +205,26 @@ namespace BrabeZa
         public override string ToString()
         {
             return string.Format("[Question平均]：{0} ", Get問題と解AsString);
+        }
+
+        /// <summary>
+        /// No operator is stored for an average.
+        /// </summary>
+        internal override IEnumerable<string> Str計算記号Enumerator()
+        {
+            yield break;
+        }
+
+        internal override IEnumerable<string> Str問題の値Enumerator()
+        {
+            foreach (var _row in GetDataI単位群)
+                foreach (var _i単位 in _row)
+                    yield return _i単位.ToStringTrim0();
+        }
+
+        internal override IEnumerable<string> Str解Enumerator()
+        {
+            yield return Get解AsString;
         }
 
         public override void AddTuple問題と解(int i問題番号,
@@ -479,7 +524,7 @@ namespace BrabeZa
                 for (int j = 0; j < i単位Count; j++)
                 {
                     // 単位記号幅中央正
-                    i中央X微調整 = (i中央X - GetDataI単位群[i].ElementAt(j).Get単位.Get単位文字列().Get文字列の半角文字長() * chr半角文字の幅11 - GetDataI単位群[i].ElementAt(j).GetValue.ToString().Length * chr半角文字の幅11) / 2;
+                    i中央X微調整 = (i中央X - Assist.Get文字列の半角文字長(GetDataI単位群[i].ElementAt(j).Get単位.Get単位文字列()) * chr半角文字の幅11 - GetDataI単位群[i].ElementAt(j).GetValue.ToString().Length * chr半角文字の幅11) / 2;
 
                     pDrawItems.Add単位の表示Trim無し(font図説12黒, chr半角文字の幅11,
                         GetDataI単位群[i].ElementAt(j), now_i数値X + i中央X微調整, now_i数値Y);

@@ -75,6 +75,30 @@ namespace BrabeZa
             return string.Format("[Question単位量]：{0} ", Get問題と解AsString);
         }
 
+        /// <summary>
+        /// The phrases of the question. Get問題AsString puts a value between each two of them.
+        /// </summary>
+        internal override IEnumerable<string> Str計算記号Enumerator()
+        {
+            return mIE問題文群;
+        }
+
+        /// <summary>
+        /// The values between the phrases, one fewer than the phrases, as Get問題AsString shows them.
+        /// </summary>
+        internal override IEnumerable<string> Str問題の値Enumerator()
+        {
+            for (int i = 0; i < mIE問題文群.Count - 1; i++)
+            {
+                yield return 単位系.単位拡張.ToString単位の分解表示(mIE単位Fraction群[i], mEN分数の表示形式群[i]);
+            }
+        }
+
+        internal override IEnumerable<string> Str解Enumerator()
+        {
+            yield return Get解AsString;
+        }
+
         #region フィールド
         List<string> mIE問題文群;
         List<単位系.I単位Fraction> mIE単位Fraction群;

@@ -32,6 +32,11 @@ namespace BrabeZa
 
         private string m解AsString;
 
+        /// <summary>
+        /// Shared so that its Random keeps running from one question to the next.
+        /// </summary>
+        private static readonly Generator数と計算 m数え方の生成 = new Generator数と計算();
+
         #endregion
         #region コンストラクタ
         /// <summary>
@@ -60,6 +65,20 @@ namespace BrabeZa
         internal Question数え方(IEnumerable<Exp式の要素> pIEInputExpression, IEnumerable<EN分数の表示形式> pEN値の表示形式群, EN問題の種類 pEN問題の種類)
             : this(pIEInputExpression, default(Exp式の要素), EN括弧の位置.括弧なし, pEN値の表示形式群, EN問題の種類.数直線)
         {
+        }
+
+        /// <summary>
+        /// Builds one number-line question for the condition with Generator数と計算.Create数え方問題,
+        /// which holds the start, step and length for every counting condition.
+        /// </summary>
+        internal Question数え方(EN数と計算の条件 pEN数と計算の条件)
+        {
+            Question数え方 _question = m数え方の生成.Create数え方問題(pEN数と計算の条件).First();
+            this.mExp問題の要素群 = _question.mExp問題の要素群;
+            this.mExp解 = _question.mExp解;
+            this.mEN括弧の位置 = _question.mEN括弧の位置;
+            this.mEN各値の表示形式群 = _question.mEN各値の表示形式群;
+            this.mEN問題の種類 = _question.mEN問題の種類;
         }
 
         #endregion

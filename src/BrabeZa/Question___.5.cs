@@ -116,6 +116,14 @@ namespace BrabeZa
             str等号 = p等号;
             this.mEN量と測定の問題の条件 = pEN図形の問題の条件;
         }
+        /// <summary>
+        /// Two volumes related by p等号 (以上, 以下 or ちがい). No condition is passed, so the question
+        /// holds None. The flag is not read; every caller passes true.
+        /// </summary>
+        internal Question水かさ(int p水かさ1, int p水かさ2, string p等号, bool pIs表示)
+            : this(new List<int> { p水かさ1, p水かさ2 }, p等号, EN量と測定の問題の条件.None)
+        {
+        }
         internal override string Get問題と解AsString
         {
             get
@@ -135,8 +143,8 @@ namespace BrabeZa
                         {
                             return "水かさの計測 LとdL";
                         }
-                    case EN量と測定の問題の条件.基本N242N水かさの合成NあわせてNアとイ:
-                    case EN量と測定の問題の条件.基本N243N水かさの合成NあわせてNウとエ:
+                    case EN量と測定の問題の条件.基本N242N水かさNあわせて:
+                    case EN量と測定の問題の条件.基本N243N水かさNあわせてNとなりの位:
                     case EN量と測定の問題の条件.基本N244N水かさNあわせて:
                         {
                             return "水かさの合成　和 LとdL";
@@ -145,8 +153,8 @@ namespace BrabeZa
                         {
                             return "水かさの合成　和 LとdL";
                         }
-                    case EN量と測定の問題の条件.基本N246N水かさの合成NちがいNアとイ:
-                    case EN量と測定の問題の条件.基本N247N水かさの合成NちがいNウとエ:
+                    case EN量と測定の問題の条件.基本N246N水かさNあわせてNくりあげ:
+                    case EN量と測定の問題の条件.基本N247N水かさNちがいNくりさがり:
                     case EN量と測定の問題の条件.基本N247N水かさの計算Nちがい:
                         {
                             return "水かさの合成　差 LとdL";
@@ -182,8 +190,8 @@ namespace BrabeZa
                                                     );
                         break;
                     }
-                case EN量と測定の問題の条件.基本N242N水かさの合成NあわせてNアとイ:
-                case EN量と測定の問題の条件.基本N243N水かさの合成NあわせてNウとエ:
+                case EN量と測定の問題の条件.基本N242N水かさNあわせて:
+                case EN量と測定の問題の条件.基本N243N水かさNあわせてNとなりの位:
                 case EN量と測定の問題の条件.基本N244N水かさNあわせて:
                     {
                         yield return
@@ -207,8 +215,8 @@ namespace BrabeZa
 
                         break;
                     }
-                case EN量と測定の問題の条件.基本N246N水かさの合成NちがいNアとイ:
-                case EN量と測定の問題の条件.基本N247N水かさの合成NちがいNウとエ:
+                case EN量と測定の問題の条件.基本N246N水かさNあわせてNくりあげ:
+                case EN量と測定の問題の条件.基本N247N水かさNちがいNくりさがり:
                 case EN量と測定の問題の条件.基本N247N水かさの計算Nちがい:
                 // まとめN248 is laid out as a difference answer, with the third volume shown as ちがい.
                 case EN量と測定の問題の条件.まとめN248N水のかさのまとめ:
@@ -228,6 +236,24 @@ namespace BrabeZa
                         yield return string.Empty;
                         break;
                     }
+            }
+        }
+
+        internal override IEnumerable<string> Str計算記号Enumerator()
+        {
+            yield return this.str等号;
+        }
+
+        /// <summary>
+        /// With a 等号 and more than two volumes, the last volume is the total or difference and is
+        /// left out.
+        /// </summary>
+        internal override IEnumerable<string> Str問題の値Enumerator()
+        {
+            int _i個数 = this.str等号 != null && this.m液量群.Count > 2 ? this.m液量群.Count - 1 : this.m液量群.Count;
+            foreach (int _i液量 in this.m液量群.Take(_i個数))
+            {
+                yield return new DeciLiters(_i液量).GetI単位付き文字列();
             }
         }
 
@@ -306,11 +332,11 @@ namespace BrabeZa
                     _location = pDrawItems.draw液量onPanel("イ.", m液量群.ElementAt(1), _location);
                     _location = pDrawItems.draw液量onPanel("ウ.", m液量群.ElementAt(2), _location);
                     break;
-                case EN量と測定の問題の条件.基本N242N水かさの合成NあわせてNアとイ:
-                case EN量と測定の問題の条件.基本N243N水かさの合成NあわせてNウとエ:
+                case EN量と測定の問題の条件.基本N242N水かさNあわせて:
+                case EN量と測定の問題の条件.基本N243N水かさNあわせてNとなりの位:
                 case EN量と測定の問題の条件.基本N244N水かさNあわせて:
-                case EN量と測定の問題の条件.基本N246N水かさの合成NちがいNアとイ:
-                case EN量と測定の問題の条件.基本N247N水かさの合成NちがいNウとエ:
+                case EN量と測定の問題の条件.基本N246N水かさNあわせてNくりあげ:
+                case EN量と測定の問題の条件.基本N247N水かさNちがいNくりさがり:
                 case EN量と測定の問題の条件.基本N247N水かさの計算Nちがい:
                 case EN量と測定の問題の条件.まとめN248N水のかさのまとめ:
                     // Only ア and イ get containers. The total or difference appears only on the
@@ -353,11 +379,11 @@ namespace BrabeZa
                     // lines up with ア and イ.
                     pDrawItems.Add記号文字列(font図説12黒, mIEstrアイウ[2], _i解答下線left + _adjust5mm + _i解答left * 2 - 11, _rct作図領域.Bottom - 25 + 4);
                     break;
-                case EN量と測定の問題の条件.基本N242N水かさの合成NあわせてNアとイ:
-                case EN量と測定の問題の条件.基本N243N水かさの合成NあわせてNウとエ:
+                case EN量と測定の問題の条件.基本N242N水かさNあわせて:
+                case EN量と測定の問題の条件.基本N243N水かさNあわせてNとなりの位:
                 case EN量と測定の問題の条件.基本N244N水かさNあわせて:
-                case EN量と測定の問題の条件.基本N246N水かさの合成NちがいNアとイ:
-                case EN量と測定の問題の条件.基本N247N水かさの合成NちがいNウとエ:
+                case EN量と測定の問題の条件.基本N246N水かさNあわせてNくりあげ:
+                case EN量と測定の問題の条件.基本N247N水かさNちがいNくりさがり:
                 case EN量と測定の問題の条件.基本N247N水かさの計算Nちがい:
                 case EN量と測定の問題の条件.まとめN248N水のかさのまとめ:
                     // The extra 40 to the left sets the equals mark before the slot that holds the

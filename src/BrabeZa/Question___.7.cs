@@ -103,7 +103,7 @@ namespace BrabeZa
                             break;
 
                         default:
-                            throw new NotImplementedException("Question多項式.Get等号：未登録のEN問題の種類:{0}が使用されました。".Fill(mEN問題の種類));
+                            throw new NotImplementedException(string.Format("Question多項式.Get等号：未登録のEN問題の種類:{0}が使用されました。", mEN問題の種類));
                     }
                 }
 
@@ -379,13 +379,13 @@ namespace BrabeZa
                 Assist.Foreach(BrabeZa.FractionCalcurator.
                     ConvertTo逆ポーランド形式(mExp問題の要素群), x => str += x.Get記号);
 
-                return "{0}".Fill(str);
+                return string.Format("{0}", str);
             }
         }
 
         public override string ToString()
         {
-            return "Question多項式 : {0} ".Fill(Get問題と解AsString);
+            return string.Format("Question多項式 : {0} ", Get問題と解AsString);
         }
 
         internal IEnumerable<Exp式の要素> GetExp式の要素群Enumerator()

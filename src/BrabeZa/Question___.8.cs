@@ -133,6 +133,15 @@ namespace BrabeZa
 			:this(pTarget1, pTarget2, pConverted, true, true, true, p計算記号, pEN演算タイプ)
 		{
 		}
+		/// <summary>
+		/// 合計と一方の量から、もう一方の量を求める問題。
+		/// The answer is the difference in mL. Question単位 keeps no condition, so
+		/// pEN量と測定の問題の条件 is not stored.
+		/// </summary>
+		internal Question単位(I単位Decimal pTarget合計, I単位Decimal pTarget部分, EN量と測定の問題の条件 pEN量と測定の問題の条件, EN演算タイプ pEN演算タイプ)
+			: this(pTarget合計, pTarget部分, ((I体積)pTarget合計).As最小単位() - ((I体積)pTarget部分).As最小単位(), " － ", pEN演算タイプ)
+		{
+		}
 		#endregion
 
 		/// <summary>

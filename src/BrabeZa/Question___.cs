@@ -29,16 +29,16 @@ namespace BrabeZa
         private List<EN分数の表示形式> mEN分数の表示形式群;
         private EN文章題の条件 mEN文章題の条件;
         //
-        public Question文章題(IEnumerable<string> pIE問題文群, IEnumerable<I単位Fraction> pIE単位群, I単位Fraction p数え方Answer, IEnumerable<EN分数の表示形式> pEN分数の表示形式群, EN文章題の条件 pEN文章題の条件)
+        public Question文章題(IEnumerable<string> 文章, IEnumerable<I単位Fraction> IE情報群, I単位Fraction 答え, IEnumerable<EN分数の表示形式> IEFractionの表示形式, EN文章題の条件 EN文章題の条件)
         {
-            mIE問題文群 = pIE問題文群.ToList();
-            mIE単位Fraction群 = pIE単位群.ToList();
+            mIE問題文群 = 文章.ToList();
+            mIE単位Fraction群 = IE情報群.ToList();
 
             mStr文字列群 = new List<string>();
-            mI単位Answer群 = new List<I単位Fraction> { p数え方Answer };
-            mEN分数の表示形式群 = pEN分数の表示形式群.ToList();
+            mI単位Answer群 = new List<I単位Fraction> { 答え };
+            mEN分数の表示形式群 = IEFractionの表示形式.ToList();
             //
-            mEN文章題の条件 = pEN文章題の条件;
+            mEN文章題の条件 = EN文章題の条件;
             mIs交互解 = true;
             mAnswerCount = 1;
         }
@@ -152,21 +152,21 @@ namespace BrabeZa
             {
                 switch (mEN文章題の条件)
                 {
-                    case EN文章題の条件.基本N401Nおはじきの問題:
-                    case EN文章題の条件.基本N402Nおはじきの問題2:
-                    case EN文章題の条件.基本N403N整数の文章題:
-                    case EN文章題の条件.基本N404N整数の文章題:
-                    case EN文章題の条件.基本N405N小数の文章題:
-                    case EN文章題の条件.基本N406N小数の文章題:
-                    case EN文章題の条件.基本N407N小数の文章題:
-                    case EN文章題の条件.基本N411N整数の文章題:
+                    case EN文章題の条件.基本N401N和差算4年1差の２数:
+                    case EN文章題の条件.基本N402N和差算4年1差の３数:
+                    case EN文章題の条件.応用N403N和差算4年1割合の２数:
+                    case EN文章題の条件.基本N404N和差算4年1差と割合の２数:
+                    case EN文章題の条件.徹底N405N和差算4年1差と割合の２数:
+                    case EN文章題の条件.徹底N406N和差算4年1差と割合の３数:
+                    case EN文章題の条件.応用N407N和差算4年1差と割合の３数:
+                    case EN文章題の条件.基本N411N過不足算4年:
                     case EN文章題の条件.基本N413Nツルカメ算:
-                    case EN文章題の条件.徹底N413Nツルカメ算2:
+                    case EN文章題の条件.徹底N414N面積図を用いた時間の文章題2:
                     case EN文章題の条件.基本N421N消去算1N加減:
                     case EN文章題の条件.基本N422N消去算2N交換:
                     case EN文章題の条件.まとめN423N消去算N消去算1と消去算2の混合:
-                    case EN文章題の条件.基本N501N整数の文章題:
-                    case EN文章題の条件.基本N511N整数の文章題:
+                    case EN文章題の条件.基本N501N和差算1差の２数:
+                    case EN文章題の条件.基本N511N過不足算:
                     case EN文章題の条件.基本N521Nツルカメ算1:
                     case EN文章題の条件.基本N522Nツルカメ算2:
                     case EN文章題の条件.練習N541N消去算1:

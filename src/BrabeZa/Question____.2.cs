@@ -93,6 +93,146 @@ namespace BrabeZa
             this.mEN数と計算の条件 = pEN図形の問題の条件;
         }
 
+        /// <summary>
+        /// The condition name gives the grid: 縦 and 横 counts, the numbers on each axis and the
+        /// operator. 上固定 and 九九の表 keep the top row in order 1 to 9.
+        /// </summary>
+        internal Questionマス計算(EN数と計算の条件 pEN数と計算の条件)
+        {
+            IEnumerable<int> _IE縦 = Enumerable.Range(1, 9);
+            IEnumerable<int> _IE横 = Enumerable.Range(1, 9);
+            int _i縦Count = 5, _i横Count = 5;
+            string _str記号 = "×";
+            bool is縦の順 = false, is横の順 = false;
+
+            switch (pEN数と計算の条件)
+            {
+                case EN数と計算の条件.練習N121Nます計算５以下のたし算N縦5横5:
+                    _IE縦 = Enumerable.Range(1, 5); _IE横 = Enumerable.Range(1, 5); _str記号 = "＋";
+                    break;
+                case EN数と計算の条件.練習N1221Nます計算５以上のたし算N縦5横5:
+                    _IE縦 = Enumerable.Range(5, 5); _IE横 = Enumerable.Range(5, 5); _str記号 = "＋";
+                    break;
+                case EN数と計算の条件.練習N123Nます計算５以下と５以上N縦5横5:
+                    _IE縦 = Enumerable.Range(1, 5); _IE横 = Enumerable.Range(5, 5); _str記号 = "＋";
+                    break;
+                case EN数と計算の条件.練習N124Nます計算１桁のたし算N縦5横5:
+                    _str記号 = "＋";
+                    break;
+                case EN数と計算の条件.練習N125Nます計算１桁のたし算N縦5横7:
+                    _i横Count = 7; _str記号 = "＋";
+                    break;
+                case EN数と計算の条件.練習N126Nます計算１桁のたし算N縦5横8:
+                    _i横Count = 8; _str記号 = "＋";
+                    break;
+                case EN数と計算の条件.練習N127Nます計算１桁のたし算N縦5横9:
+                    _i横Count = 9; _str記号 = "＋";
+                    break;
+                case EN数と計算の条件.練習N128Nます計算１桁のたし算N縦5横10:
+                    _i横Count = 10; _str記号 = "＋";
+                    break;
+                case EN数と計算の条件.基本N129Nます計算１桁のたし算N縦9横9:
+                    _i縦Count = 9; _i横Count = 9; _str記号 = "＋";
+                    break;
+                case EN数と計算の条件.徹底N130Nます計算０から９のたし算N縦10横10:
+                    _IE縦 = Enumerable.Range(0, 10); _IE横 = Enumerable.Range(0, 10); _i縦Count = 10; _i横Count = 10; _str記号 = "＋";
+                    break;
+                case EN数と計算の条件.徹底N131Nます計算２桁ひく１桁N縦10横10:
+                    _IE縦 = Enumerable.Range(10, 10); _IE横 = Enumerable.Range(0, 10); _i縦Count = 10; _i横Count = 10; _str記号 = "－";
+                    break;
+
+                case EN数と計算の条件.練習N221Nます計算１から３の段N縦5横7:
+                    _IE縦 = Enumerable.Range(1, 3); _i横Count = 7;
+                    break;
+                case EN数と計算の条件.練習N222Nます計算５の段N縦5横5:
+                    _IE縦 = new int[] { 5 };
+                    break;
+                case EN数と計算の条件.練習N223Nます計算１から３の段N縦5横5:
+                    _IE縦 = Enumerable.Range(1, 3);
+                    break;
+                case EN数と計算の条件.基本N224Nます計算１から５の段N縦5横5:
+                    _IE縦 = Enumerable.Range(1, 5);
+                    break;
+                case EN数と計算の条件.基本N225Nます計算１から５の段N縦5横10:
+                    _IE縦 = Enumerable.Range(1, 5); _i横Count = 10;
+                    break;
+                case EN数と計算の条件.基本N226Nます計算１から５の段N縦9横9:
+                    _IE縦 = Enumerable.Range(1, 5); _i縦Count = 9; _i横Count = 9;
+                    break;
+                case EN数と計算の条件.基本N231Nます計算１から９の段N縦5横5:
+                    break;
+                case EN数と計算の条件.基本N232Nます計算３から９の段N縦7横9:
+                    _IE縦 = Enumerable.Range(3, 7); _i縦Count = 7; _i横Count = 9;
+                    break;
+                case EN数と計算の条件.基本N233Nます計算１から９の段N縦9横9上固定:
+                    _i縦Count = 9; _i横Count = 9; is横の順 = true;
+                    break;
+                case EN数と計算の条件.まとめN234Nます計算１から９の段N縦9横9:
+                    _i縦Count = 9; _i横Count = 9;
+                    break;
+                case EN数と計算の条件.徹底N235Nます計算０から９の段N縦10横10:
+                    _IE縦 = Enumerable.Range(0, 10); _IE横 = Enumerable.Range(0, 10); _i縦Count = 10; _i横Count = 10;
+                    break;
+                case EN数と計算の条件.基本N236Nます計算九九の表N縦9横9:
+                    _i縦Count = 9; _i横Count = 9; is縦の順 = true; is横の順 = true;
+                    break;
+
+                case EN数と計算の条件.練習N311Nます計算１０たす１桁N縦5横5:
+                    _IE縦 = new int[] { 10 }; _str記号 = "＋";
+                    break;
+                case EN数と計算の条件.練習N312Nます計算I１０たす１桁１桁ひく１０N縦5横5:
+                    _IE縦 = Enumerable.Range(11, 9); _IE横 = new int[] { 10 }; _str記号 = "－";
+                    break;
+                case EN数と計算の条件.練習N313Nます計算１から１９N縦5横5:
+                    _IE縦 = Enumerable.Range(1, 19);
+                    break;
+                case EN数と計算の条件.基本N314Nます計算11から19N縦5横5:
+                    _IE縦 = Enumerable.Range(11, 9);
+                    break;
+                case EN数と計算の条件.基本N315Nます計算11から19N縦9横9上固定:
+                    _IE縦 = Enumerable.Range(11, 9); _i縦Count = 9; _i横Count = 9; is横の順 = true;
+                    break;
+                case EN数と計算の条件.まとめN316Nます計算N縦11から19横1から9:
+                    _IE縦 = Enumerable.Range(11, 9); _i縦Count = 9; _i横Count = 9;
+                    break;
+                case EN数と計算の条件.基本N317Nます計算前半の九九たす２桁N縦5横5:
+                    _IE縦 = Enumerable.Range(10, 90); _str記号 = "＋";
+                    break;
+                case EN数と計算の条件.基本N318Nます計算２桁たす２桁N縦5横5:
+                    _IE縦 = Enumerable.Range(10, 90); _IE横 = Enumerable.Range(10, 90); _str記号 = "＋";
+                    break;
+                case EN数と計算の条件.徹底N319Nます計算２桁ひく２桁N縦5横5:
+                    _IE縦 = Enumerable.Range(50, 50); _IE横 = Enumerable.Range(10, 40); _str記号 = "－";
+                    break;
+            }
+
+            this.mマス縦Count = _i縦Count;
+            this.mマス横Count = _i横Count;
+
+            if (is縦の順)
+            {
+                this.mマス縦群 = _IE縦.Take(mマス縦Count).ToList();
+            }
+            else
+            {
+                mRandomTable.AddRandomBase(_IE縦);
+                this.mマス縦群 = mRandomTable.RandomEnumerator().Take(mマス縦Count).ToList();
+            }
+
+            if (is横の順)
+            {
+                this.mマス横群 = _IE横.Take(mマス横Count).ToList();
+            }
+            else
+            {
+                mRandomTable.AddRandomBase(_IE横);
+                this.mマス横群 = mRandomTable.RandomEnumerator().Take(mマス横Count).ToList();
+            }
+
+            this.m計算記号 = _str記号;
+            this.mEN数と計算の条件 = pEN数と計算の条件;
+        }
+
         #endregion
 
         internal IEnumerable<int> Getマス縦群

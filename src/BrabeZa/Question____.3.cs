@@ -105,10 +105,10 @@ namespace BrabeZa {
         // 内部プロパティ　実際の演算で使われる「計算タイプ」
         private EN演算タイプ getEN演算タイプ {
             get {
-                // The mapping is resolved once and cached in mEN演算タイプ. N0_指定なし marks it as not yet
+                // The mapping is resolved once and cached in mEN演算タイプ. None marks it as not yet
                 // resolved. A condition not listed throws NotImplementedException, so a new
                 // condition value must be added to this switch before any constructor can finish.
-                if (mEN演算タイプ == EN演算タイプ.N0_指定なし) {
+                if (mEN演算タイプ == EN演算タイプ.None) {
                     switch (mEN数と計算の条件) {
                         case EN数と計算の条件.練習N501N偶数N100以下:
                         case EN数と計算の条件.練習N502N奇数N100以下:

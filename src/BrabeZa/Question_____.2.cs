@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 
@@ -224,6 +225,18 @@ namespace BrabeZa
             {
                 return get指定形式の文字列(mFraction, mEN問題の出力タイプ) + str等号 + get指定形式の文字列(mFraction, mEN解答の出力タイプ);
             }
+        }
+        internal override IEnumerable<string> Str計算記号Enumerator()
+        {
+            yield return this.str計算記号;
+        }
+        internal override IEnumerable<string> Str問題の値Enumerator()
+        {
+            yield return get指定形式の文字列(mFraction, mEN問題の出力タイプ);
+        }
+        internal override IEnumerable<string> Str解Enumerator()
+        {
+            yield return get指定形式の文字列(mFraction, mEN解答の出力タイプ);
         }
         #endregion
         #region privateメソッド

@@ -85,11 +85,11 @@ namespace BrabeZa {
             get {
                 switch (mEN図形の問題の条件) {
                     case EN図形の問題の条件.平行四辺形の面積を求める:
-                        return base.str面積;
+                        return str面積;
                     case EN図形の問題の条件.平行四辺形の高さを求める:
-                        return base.str高さ;
+                        return str高さ;
                     case EN図形の問題の条件.平行四辺形の底辺を求める:
-                        return base.str底辺;
+                        return str底辺;
                     // Unlike the other figures, an unknown condition returns an empty string here
                     // instead of throwing.
                     default:

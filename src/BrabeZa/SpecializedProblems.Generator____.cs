@@ -47,7 +47,7 @@ namespace BrabeZa
                     return new Question文章題(
                           reDef1
                         , reangs1
-                        , "{0}{1}円 ,{2}{3}円".f(s, n0[0].abs変数X, t, n0[0].abs変数Y)
+                        , string.Format("{0}{1}円 ,{2}{3}円", s, n0[0].abs変数X, t, n0[0].abs変数Y)
                         , IE小小小小小小小小
                         , mEN文章題の条件);
 
@@ -70,7 +70,7 @@ namespace BrabeZa
                     return new Question文章題(
                           reDef
                         , reangs
-                        , "{0}{1}円 ,{2}{3}円".f(s, n1[0].abs変数X, t, n1[0].abs変数Y)
+                        , string.Format("{0}{1}円 ,{2}{3}円", s, n1[0].abs変数X, t, n1[0].abs変数Y)
                         , IE小小小小小小小小
                         , mEN文章題の条件);
 
@@ -91,7 +91,7 @@ namespace BrabeZa
                     return new Question文章題(
                         reDef2
                         , reangs2
-                        , "{0}{1}円 ,{2}{3}円".f(s, n2[0].abs変数X, t, n2[0].abs変数Y)
+                        , string.Format("{0}{1}円 ,{2}{3}円", s, n2[0].abs変数X, t, n2[0].abs変数Y)
                         , IE小小小小小小小小
                         , mEN文章題の条件);
 
@@ -115,7 +115,7 @@ namespace BrabeZa
                     return new Question文章題(
                         reDef3
                         , reangs3
-                        , "{0}{1}g ,{2}{3}g".f(s, n3[0].abs変数X, t, n3[0].abs変数Y)
+                        , string.Format("{0}{1}g ,{2}{3}g", s, n3[0].abs変数X, t, n3[0].abs変数Y)
                         , IE小小小小小小小小
                         , mEN文章題の条件);
 
@@ -138,7 +138,7 @@ namespace BrabeZa
                     return new Question文章題(
                         reDef4
                         , reangs4
-                        , "Ｌ字型{0}円 ,Ｔ字型{1}円".f( n4[0].abs変数X, n4[0].abs変数Y)
+                        , string.Format("Ｌ字型{0}円 ,Ｔ字型{1}円",  n4[0].abs変数X, n4[0].abs変数Y)
                         , IE小小小小小小小小
                         , mEN文章題の条件);            }
         }
@@ -223,7 +223,7 @@ namespace BrabeZa
                     return new Question文章題(
                         reDef1
                         , reangs1
-                        , "ロールケーキ{0}円 ,{1}{2}円".f(r1[0].abs変数X , s ,  r1[0].abs変数Y)
+                        , string.Format("ロールケーキ{0}円 ,{1}{2}円", r1[0].abs変数X , s ,  r1[0].abs変数Y)
                         , IE小小小小小小小
                         , mEN文章題の条件);
 
@@ -248,7 +248,7 @@ namespace BrabeZa
                     return new Question文章題(
                         reDef2
                         , reangs2
-                        , "おもりＡ{0}g ,おもりＢ{1}g".f(r2[0].abs変数X, r2[0].abs変数Y)
+                        , string.Format("おもりＡ{0}g ,おもりＢ{1}g", r2[0].abs変数X, r2[0].abs変数Y)
                         , IE小小小小小小小
                         , mEN文章題の条件);
 
@@ -278,7 +278,7 @@ namespace BrabeZa
                     return new Question文章題(
                         reDef3
                         , reangs3
-                        , "{0}{1}円 ,{2}{3}円".f(t , r3[0].abs変数Y , u , r3[0].abs変数X  )
+                        , string.Format("{0}{1}円 ,{2}{3}円", t , r3[0].abs変数Y , u , r3[0].abs変数X  )
                         , IE小小小小小小小
                         , mEN文章題の条件);
  
@@ -305,7 +305,7 @@ namespace BrabeZa
                     return new Question文章題(
                         reDef4
                         , reangs4
-                        , "{0}{1}円 ,{2}{3}円".f( s , r4[0].abs変数Y,t ,r4[0].abs変数X)
+                        , string.Format("{0}{1}円 ,{2}{3}円",  s , r4[0].abs変数Y,t ,r4[0].abs変数X)
                         , IE小小小小小小小
                         , mEN文章題の条件);
 

@@ -23,6 +23,7 @@ namespace BrabeZa
 			decimal _d長さ2 = 0;
 			int _num10の位 = 0;
 			int _num1の位 = 0;
+			int _選択 = 0;
 			var tmp長さmm = new MilliMeter(0);
 			var tmp長さcm = new CentiMeter(0);
 
@@ -271,29 +272,29 @@ namespace BrabeZa
 					// This mixes the four mm problem kinds with equal chance. The goto reuses the
 					// operator already drawn for this pass.
 					case EN量と測定の問題の条件.基本N225N長さの計算Ncmとmm:
-						switch (_random.Next(0, 4))
+						_選択 = _random.Next(0, 4);
 						{
-							case 0:
+							if (_選択 == 0)
 								goto case EN量と測定の問題の条件.基本N221N長さの計算Nmmの単位;
-							case 1:
+							if (_選択 == 1)
 								goto case EN量と測定の問題の条件.基本N222N長さの計算Nmmの繰り上がり;
-							case 2:
+							if (_選択 == 2)
 								goto case EN量と測定の問題の条件.基本N223N長さの計算Nmmの繰り下がり;
-							case 3:
+							if (_選択 == 3)
 								goto case EN量と測定の問題の条件.基本N224N長さの計算NmmN0つなき;
 						}
 						break;
 					// This mixes the four metre problem kinds with equal chance.
 					case EN量と測定の問題の条件.まとめN315N長さの計算のまとめNkmとm:
-						switch (_random.Next(0, 4))
+						_選択 = _random.Next(0, 4);
 						{
-							case 0:
+							if (_選択 == 0)
 								goto case EN量と測定の問題の条件.基本N311N長さの計算Nm;
-							case 1:
+							if (_選択 == 1)
 								goto case EN量と測定の問題の条件.基本N312N長さの計算Nmの繰り上がり;
-							case 2:
+							if (_選択 == 2)
 								goto case EN量と測定の問題の条件.基本N313N長さの計算Nmの繰り下がり;
-							case 3:
+							if (_選択 == 3)
 								goto case EN量と測定の問題の条件.基本N314N長さの計算NmN三桁ぴったり;
 						}
 						break;
@@ -518,15 +519,15 @@ namespace BrabeZa
 
 						break;
 					case EN量と測定の問題の条件.基本N235N長さの計算Nmとcm:
-						switch (_random.Next(0, 4))
+						_選択 = _random.Next(0, 4);
 						{
-							case 0:
+							if (_選択 == 0)
 								goto case EN量と測定の問題の条件.基本N231N長さの計算Ncm;
-							case 1:
+							if (_選択 == 1)
 								goto case EN量と測定の問題の条件.基本N232N長さの計算Ncmの繰り上がり;
-							case 2:
+							if (_選択 == 2)
 								goto case EN量と測定の問題の条件.基本N233N長さの計算Ncmの繰り下がり;
-							case 3:
+							if (_選択 == 3)
 								goto case EN量と測定の問題の条件.基本N234N長さの計算NcmN0つなき;
 						}
 
@@ -534,11 +535,11 @@ namespace BrabeZa
 					// This picks between the mixed mm and cm sets, which then pick again among
 					// their four kinds.
 					case EN量と測定の問題の条件.まとめN236N長さの計算のまとめ:
-						switch (_random.Next(0, 2))
+						_選択 = _random.Next(0, 2);
 						{
-							case 0:
+							if (_選択 == 0)
 								goto case EN量と測定の問題の条件.基本N225N長さの計算Ncmとmm;
-							case 1:
+							if (_選択 == 1)
 								goto case EN量と測定の問題の条件.基本N235N長さの計算Nmとcm;
 						}
 

@@ -1,4 +1,3 @@
-using abΩ;
 using 単位系;
 using System.Collections.Generic;
 using System.Linq;

@@ -22,11 +22,11 @@ EN量と測定の問題の条件
 		None = Int32.MaxValue,
 
 		/// <summary>
-		/// An unset field or default value of this type holds 0, which is Test, not None. None sits
+		/// An unset field or default value of this type holds 0, which is その他N0, not None. None sits
 		/// at Int32.MaxValue, far from every numbered sheet, so a missing choice must be checked
-		/// against both Test and None.
+		/// against both その他N0 and None.
 		/// </summary>
-		Test = 0
+		その他N0 = 0
 		#region 時計の数量
 
 		#region 101
@@ -35,7 +35,7 @@ EN量と測定の問題の条件
 		/// Every value is written out, so members can be inserted or moved without renumbering the
 		/// others. A new member needs a number no other member uses: C# accepts two members with
 		/// the same value, and a name lookup by that value may then return either one. Numbers
-		/// between groups, such as 107 to 110, have no member; a cast from int still succeeds for
+		/// between groups, such as 117 to 200, have no member; a cast from int still succeeds for
 		/// them, but Enum.IsDefined returns false. The order of the Tittle and Comment attributes
 		/// on a member has no effect.
 		/// </summary>
@@ -75,6 +75,10 @@ EN量と測定の問題の条件
 		[Tittle("とけい(6)")]
 		[Comment("つぎのとけいがしめす じこくをこたえましょう。")]
 		まとめN106N何時何分でしょうN1分刻み = 106,
+		基本N107N発展N時刻と区間 = 107,
+		基本N108N発展N時刻と区間 = 108,
+		基本N109N発展N時刻と区間 = 109,
+		計算N110N時刻と区間 = 110,
 		#endregion
 
 		#region 111
@@ -141,22 +145,22 @@ EN量と測定の問題の条件
 		#region 207
 		[Tittle("長さ(7)")]
 		[Comment("下の ア,イのテープの長さと２本のテープをあわせた長さをこたえましょう。")]
-		問題N207N長さの和 = 207,
+		基本N207N長さの和Ncmとmm = 207,
 		#endregion
 		#region 208
 		[Tittle("長さ(8)")]
 		[Comment("下の ア,イのテープの長さと２本のテープの長さのちがいをこたえましょう。")]
-		問題N208N長さの差 = 208,
+		基本N208N長さの差Ncmとmm = 208,
 		#endregion
 		#region 209
 		[Comment("下の ア,イのテープの長さと２本のテープをあわせた長さをこたえましょう。")]
 		[Tittle("長さ(9)")]
-		問題N209N長さの和 = 209,
+		基本N209N長さの和Nくり上がりあり = 209,
 		#endregion
 		#region 210
 		[Tittle("長さ(10)")]
 		[Comment("下の ア,イのテープの長さと２本のテープの長さのちがいをこたえましょう。")]
-		問題N210N長さの差 = 210,
+		基本N210N長さの差Nくり下がりあり = 210,
 		#endregion
 		#region 211
 		/// <summary>
@@ -213,22 +217,22 @@ EN量と測定の問題の条件
 		#region 221
 		[Tittle("長さのけいさん(1)")]
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
-		問題N221N長さの計算 = 221,
+		基本N221N長さの計算Nmmの単位 = 221,
 		#endregion
 		#region 222
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
 		[Tittle("長さのけいさん(2)")]
-		問題N222N長さの計算 = 222,
+		基本N222N長さの計算Nmmの繰り上がり = 222,
 		#endregion
 		#region 223
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
 		[Tittle("長さのけいさん(3)")]
-		問題N223N長さの計算 = 223,
+		基本N223N長さの計算Nmmの繰り下がり = 223,
 		#endregion
 		#region 224
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
 		[Tittle("長さのけいさん(4)")]
-		問題N224N長さの計算 = 224,
+		基本N224N長さの計算NmmN0つなき = 224,
 		#endregion
 		#region 225
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
@@ -238,22 +242,22 @@ EN量と測定の問題の条件
 		#region 231
 		[Tittle("長さのけいさん(1)")]
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
-		問題N231N長さの計算 = 231,
+		基本N231N長さの計算Ncm = 231,
 		#endregion
 		#region 232
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
 		[Tittle("長さのけいさん(2)")]
-		問題N232N長さの計算 = 232,
+		基本N232N長さの計算Ncmの繰り上がり = 232,
 		#endregion
 		#region 233
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
 		[Tittle("長さのけいさん(3)")]
-		問題N233N長さの計算 = 233,
+		基本N233N長さの計算Ncmの繰り下がり = 233,
 		#endregion
 		#region 234
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
 		[Tittle("長さのけいさん(4)")]
-		問題N234N長さの計算 = 234,
+		基本N234N長さの計算NcmN0つなき = 234,
 		#endregion
 		#region 235
 		[Tittle("長さのけいさん(5)")]
@@ -279,12 +283,12 @@ EN量と測定の問題の条件
 		#region 242
 		[Tittle("水のかさ(2)")]
 		[Comment("下の ア,イの水のかさと２つをあわせた水のかさをこたえましょう。")]
-		問題N242N水かさNあわせて = 242,
+		基本N242N水かさNあわせて = 242,
 		#endregion
 		#region 243
 		[Comment("下の ア,イの水のかさと２つをあわせた水のかさをこたえましょう。")]
 		[Tittle("水のかさ(3)")]
-		問題N243N水かさNあわせて = 243,
+		基本N243N水かさNあわせてNとなりの位 = 243,
 		#endregion
 		#region 244
 		[Tittle("水のかさ(4)")]
@@ -299,12 +303,12 @@ EN量と測定の問題の条件
 		#region 246
 		[Tittle("水のかさ(5)")]
 		[Comment("下の ア,イの水のかさと２つの水のかさのちがいをこたえましょう。")]
-		問題N246N水かさNちがい = 246,
+		基本N246N水かさNあわせてNくりあげ = 246,
 		#endregion
 		#region 247
 		[Comment("下の ア,イの水のかさと２つの水のかさのちがいをこたえましょう。")]
 		[Tittle("水のかさ(6)")]
-		問題N247N水かさNちがい = 247,
+		基本N247N水かさNちがいNくりさがり = 247,
 		#endregion
 		#region 248
 		[Comment("下の ア,イの水のかさと２つの水のかさのちがいをこたえましょう。")]
@@ -355,22 +359,22 @@ EN量と測定の問題の条件
 		#region 257
 		[Tittle("水かさのけいさん(1)")]
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
-		問題N257N水かさの計算 = 257,
+		練習N257N水かさの計算NLとdL = 257,
 		#endregion
 		#region 258
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
 		[Tittle("水かさのけいさん(2)")]
-		問題N258N水かさの計算 = 258,
+		練習N258N水かさの計算NLとmL = 258,
 		#endregion
 		#region 259
 		[Tittle("水かさのけいさん(3)")]
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
-		問題N259N水かさの計算 = 259,
+		練習N259N水かさの計算NdLとmL = 259,
 		#endregion
 		#region 260
 		[Tittle("水かさのけいさん(4)")]
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
-		問題N260N水かさの計算 = 260,
+		基本N260N水かさの計算NLとdLとmL = 260,
 		#endregion
 		#region 261
 		[Tittle("水かさのけいさん(5)")]
@@ -380,17 +384,17 @@ EN量と測定の問題の条件
 		#region 262
 		[Tittle("水かさのけいさん(6)")]
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
-		問題N262N水かさの計算 = 262,
+		徹底N262N水かさの計算NLとmL = 262,
 		#endregion
 		#region 263
 		[Tittle("水かさのけいさん(7)")]
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
-		問題N263N水かさの計算 = 263,
+		徹底N263N水かさの計算NdLとmL = 263,
 		#endregion
 		#region 264
 		[Tittle("水かさのけいさん(8)")]
 		[Comment("つぎの□にあてはまる数を入れましょう。")]
-		問題N264N水かさの計算 = 264,
+		徹底N264N水かさの計算NLとdLとmL = 264,
 		#endregion
 		#region 265
 		[Tittle("水かさのけいさん(9)")]
@@ -416,22 +420,22 @@ EN量と測定の問題の条件
 		#region 272
 		[Tittle("かかった時間(2)")]
 		[Comment("左の時こくから右の時こくまでかかった時間をこたえましょう。")]
-		問題N272Nかかった時間 = 272,
+		基本N272N合成N15分刻み = 272,
 		#endregion
 		#region 273
 		[Tittle("かかった時間(3)")]
 		[Comment("左の時こくから右の時こくまでかかった時間をこたえましょう。")]
-		問題N273Nかかった時間 = 273,
+		基本N273N時間の加法のみ = 273,
 		#endregion
 		#region 274
 		[Comment("左の時こくから右の時こくまでかかった時間をこたえましょう。")]
 		[Tittle("かかった時間(4)")]
-		問題N274Nかかった時間 = 274,
+		練習N274N合成N1分刻み = 274,
 		#endregion
 		#region 275
 		[Comment("左の時こくから右の時こくまでかかった時間をこたえましょう。")]
 		[Tittle("かかった時間(5)")]
-		問題N275Nかかった時間 = 275,
+		練習N275N合成N5分刻み = 275,
 		#endregion
 		#region 276
 		[Comment("左の時こくから右の時こくまでかかった時間をこたえましょう。")]
@@ -446,12 +450,12 @@ EN量と測定の問題の条件
 		#region 278
 		[Tittle("時こくと時間(2)")]
 		[Comment("とけいをみて、つぎの前後の時こくをこたえましょう。")]
-		問題N278N前後の時刻 = 278,
+		練習N278N合成N15分刻み = 278,
 		#endregion
 		#region 279
 		[Comment("とけいをみて、つぎの前後の時こくをこたえましょう。")]
 		[Tittle("時こくと時間(2)")]
-		問題N279N前後の時刻 = 279,
+		基本N279N合成N10分刻み = 279,
 		#endregion
 		#region 280
 		[Comment("とけいをみて、つぎの前後の時こくをこたえましょう。")]
@@ -466,7 +470,7 @@ EN量と測定の問題の条件
 		#region 282
 		[Comment("時間のけいさんをしましょう。")]
 		[Tittle("時間のけいさん(2)")]
-		問題N282N時間の加減 = 282,
+		基本N282N合成N10分刻み = 282,
 		#endregion
 		#region 283
 		/// <summary>
@@ -519,12 +523,12 @@ EN量と測定の問題の条件
 		#region 302
 		[Tittle("長さの単位(2)")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
-		問題N302N長さの換算 = 302,
+		練習N302N長さの換算Nmとcmとmm = 302,
 		#endregion
 		#region 303
 		[Tittle("長さの単位(3)")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
-		問題N303N長さの換算 = 303,
+		基本N303N長さの換算Ncmとmmとmの併用 = 303,
 		#endregion
 		#region 304
 		/// <summary>
@@ -542,7 +546,7 @@ EN量と測定の問題の条件
 		#region 306
 		[Tittle("長さの単位(6)")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
-		問題N306N長さの換算 = 306,
+		発展N306N長さの換算Nmとkmとcmの併用 = 306,
 		#endregion
 		#region 307
 		[Tittle("長さの単位のまとめ")]
@@ -552,22 +556,22 @@ EN量と測定の問題の条件
 		#region 311
 		[Tittle("長さの計算(1)")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
-		問題N311N長さの計算 = 311,
+		基本N311N長さの計算Nm = 311,
 		#endregion
 		#region 312
 		[Tittle("長さの計算(2)")]
 		[Comment("次の□にあてはまる数を入れましょう。")]
-		問題N312N長さの計算 = 312,
+		基本N312N長さの計算Nmの繰り上がり = 312,
 		#endregion
 		#region 313
 		[Tittle("長さの計算(3)")]
 		[Comment("次の□にあてはまる数を入れましょう。")]
-		問題N313N長さの計算 = 313,
+		基本N313N長さの計算Nmの繰り下がり = 313,
 		#endregion
 		#region 314
 		[Tittle("長さの計算(4)")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
-		問題N314N長さの計算 = 314,
+		基本N314N長さの計算NmN三桁ぴったり = 314,
 		#endregion
 		#region 315
 		[Tittle("長さの計算のまとめ")]
@@ -577,7 +581,7 @@ EN量と測定の問題の条件
 		#region 316
 		[Tittle("長さの計算(5)")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
-		問題N316N長さの計算 = 316,
+		まとめN316N単位の計算のまとめ = 316,
 		#endregion
 		#endregion
 
@@ -585,12 +589,12 @@ EN量と測定の問題の条件
 		#region 321
 		[Tittle("水かさの単位(1)")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
-		問題N321N水かさの換算 = 321,
+		_321_かさの単位換算リットル = 321,
 		#endregion
 		#region 322
 		[Tittle("水かさの単位(2)")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
-		問題N322N水かさの換算 = 322,
+		_322_かさの単位換算デシリットル = 322,
 		#endregion
 		#region 323
 		/// <summary>
@@ -608,32 +612,36 @@ EN量と測定の問題の条件
 		#region 325
 		[Tittle("水かさの単位(5)")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
-		問題N325N水かさの換算 = 325,
+		_325_かさの単位換算キロリットル = 325,
 		#endregion
 		#region 326
 		[Tittle("水かさの単位のまとめ")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
 		まとめN306N水かさの換算のまとめ = 326,
+		科学N327N62x = 327,
+		科学N328N6x = 328,
+		科学N329N62_mlxLとkL = 329,
+		科学N330N62x = 330,
 		#endregion
 		#region 331
 		[Tittle("水かさの計算(1)")]
 		[Comment("次の□にあてはまる数を入れましょう。")]
-		問題N331N水かさの計算 = 331,
+		_331_水かさの計算の問題リットル = 331,
 		#endregion
 		#region 332
 		[Tittle("水かさの計算(2)")]
 		[Comment("次の□にあてはまる数を入れましょう。")]
-		問題N332N水かさの計算 = 332,
+		_332_水かさの計算の問題リットルとD = 332,
 		#endregion
 		#region 333
 		[Tittle("水かさの計算(3)")]
 		[Comment("次の□にあてはまる数を入れましょう。")]
-		問題N333N水かさの計算 = 333,
+		_333_水かさの計算の問題リットルとml = 333,
 		#endregion
 		#region 334
 		[Tittle("水かさの計算(4)")]
 		[Comment("次の□にあてはまる数を入れましょう。")]
-		問題N334N水かさの計算 = 334,
+		_334_水かさの計算の問題dlとml = 334,
 		#endregion
 		#region 335
 		[Tittle("水かさの計算(5)")]
@@ -653,12 +661,12 @@ EN量と測定の問題の条件
 		#region 338
 		[Tittle("水かさの計算(8)")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
-		問題N338N水かさの計算 = 338,
+		_338_水かさの計算の問題kLL = 338,
 		#endregion
 		#region 339
 		[Tittle("水かさの計算(9)")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
-		問題N339N水かさの計算 = 339,
+		_339_水かさの計算の問題KLとL = 339,
 		#endregion
 		#endregion
 
@@ -720,27 +728,32 @@ EN量と測定の問題の条件
 		#region 361
 		[Tittle("かかった時間(1)")]
 		[Comment("左の時こくから右の時こくまでかかった時間をこたえましょう。")]
-		問題N361Nかかった時間 = 361,
+		基本N361N秒から分N60秒を1分 = 361,
 		#endregion
 		#region 362
 		[Tittle("かかった時間(2)")]
 		[Comment("左の時こくから右の時こくまでかかった時間をこたえましょう。")]
-		問題N362Nかかった時間 = 362,
+		練習N362N分から時N30分を1時 = 362,
 		#endregion
 		#region 363
 		[Tittle("かかった時間(3)")]
 		[Comment("左の時こくから右の時こくまでかかった時間をこたえましょう。")]
-		問題N363Nかかった時間 = 363,
+		徹底N363N時から日N24時間で1日 = 363,
 		#endregion
 		#region 364
 		[Tittle("かかった時間(4)")]
 		[Comment("左の時こくから右の時こくまでかかった時間をこたえましょう。")]
-		問題N364Nかかった時間 = 364,
+		基本N364N単名数Nその1 = 364,
 		#endregion
 		#region 365
 		[Tittle("かかった時間(5)")]
 		[Comment("左の時こくから右の時こくまでかかった時間をこたえましょう。")]
-		問題N365Nかかった時間 = 365,
+		練習N365N単名数Nその2 = 365,
+		基本N366N単位の併用Nその1 = 366,
+		練習N367N単位の併用Nその2 = 367,
+		徹底N368N単位の併用Nその3 = 368,
+		挑戦N369N単位の併用Nその4 = 369,
+		計算N370N単位の併用Nその5 = 370,
 		#endregion
 		#endregion
 
@@ -748,22 +761,22 @@ EN量と測定の問題の条件
 		#region 371
 		[Tittle("時こくと時間(1)")]
 		[Comment("とけいをみて、つぎの前後の時こくをこたえましょう。")]
-		問題N371N前後の時刻 = 371,
+		基本N371N分数N30分がなぜ小数 = 371,
 		#endregion
 		#region 372
 		[Tittle("時こくと時間(2)")]
 		[Comment("とけいをみて、つぎの前後の時こくをこたえましょう。")]
-		問題N372N前後の時刻 = 372,
+		練習N372N分数N15分が小数に = 372,
 		#endregion
 		#region 373
 		[Tittle("時こくと時間(3)")]
 		[Comment("とけいをみて、つぎの前後の時こくをこたえましょう。")]
-		問題N373N前後の時刻 = 373,
+		基本N373N分数N10分が小数に = 373,
 		#endregion
 		#region 374
 		[Tittle("時こくと時間(4)")]
 		[Comment("とけいをみて、つぎの前後の時こくをこたえましょう。")]
-		問題N374N前後の時刻 = 374,
+		練習N374N分数N5分が小数に = 374,
 		#endregion
 		#region 375
 		[Tittle("時こくと時間(5)")]
@@ -776,12 +789,15 @@ EN量と測定の問題の条件
 		/// </summary>
 		[Tittle("時間のたんい(1)")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
-		問題N376N時間の換算 = 376,
+		基本N376N時間の単純換算N時間分秒 = 376,
 		#endregion
 		#region 377
 		[Tittle("時間のたんい(2)")]
 		[Comment("次の□に当てはまる数を入れましょう。")]
 		基本N377N時間の換算N単位の併用 = 377,
+		基本N378N分数N10分の倍数 = 378,
+		基本N379N分数N5分の倍数 = 379,
+		徹底N380N分数N1分の倍数 = 380,
 		#endregion
 		#endregion
 
@@ -797,32 +813,32 @@ EN量と測定の問題の条件
 		#region 382
 		[Tittle("時間の計算(2)")]
 		[Comment("次の時間を答えましょう。")]
-		問題N382N時間の合成 = 382,
+		基本N382N分数N10分の倍数 = 382,
 		#endregion
 		#region 383
 		[Tittle("時間の計算(3)")]
 		[Comment("次の時間を答えましょう。")]
-		問題N383N時間の合成 = 383,
+		基本N383N分数N5分の倍数 = 383,
 		#endregion
 		#region 384
 		[Tittle("時間の計算(4)")]
 		[Comment("次の時間を答えましょう。")]
-		問題N384N時間の合成 = 384,
+		徹底N384N分数N1分の倍数 = 384,
 		#endregion
 		#region 385
 		[Tittle("時間の計算(5)")]
 		[Comment("次の時間を答えましょう。")]
-		問題N385N時間の合成 = 385,
+		練習N385N単名数N10の倍数 = 385,
 		#endregion
 		#region 386
 		[Tittle("時間の計算(6)")]
 		[Comment("次の時間を答えましょう。")]
-		問題N386N時間の合成 = 386,
+		練習N386N単名数N5の倍数 = 386,
 		#endregion
 		#region 387
 		[Tittle("時間の計算(7)")]
 		[Comment("次の時間を答えましょう。")]
-		問題N387N時間の合成 = 387,
+		練習N387N単名数N30分の倍数 = 387,
 		#endregion
 		#region 388
 		[Tittle("時間の計算のまとめ")]
@@ -1428,6 +1444,8 @@ EN量と測定の問題の条件
 		[Comment("次の□に当てはまる数を入れましょう。")]
 		[Tittle("速さ：速さの換算のまとめ")]
 		まとめN649N速さの換算のまとめ = 647,
+		練習N648N速さの換算N距離と時間が異なるN時間が小数 = 648,
+		練習N650ToタイトルN時間が小数 = 650,
 		#endregion
 
 		#endregion
@@ -1469,13 +1487,13 @@ EN量と測定の問題の条件
 		#region 655
 		[Comment("次の□に当てはまる数を入れましょう。")]
 		[Tittle("速さ(5)")]
-		問題N655N速さ = 655,
+		基本N655N道のりを求める = 655,
 		#endregion
 
 		#region 656
 		[Comment("次の□に当てはまる数を入れましょう。")]
 		[Tittle("速さ(6)")]
-		問題N656N速さ = 656,
+		基本N656N時間を求める = 656,
 		#endregion
 
 		#region 657
@@ -1491,7 +1509,7 @@ EN量と測定の問題の条件
 		#region 658
 		[Comment("次の□に当てはまる数を入れましょう。")]
 		[Tittle("速さ(8)")]
-		問題N658N速さ = 658,
+		徹底N658N道のりを求めるN道のりが不揃い = 658,
 		#endregion
 
 		#region 659

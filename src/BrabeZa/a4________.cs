@@ -1,6 +1,5 @@
 namespace BrabeZa
 {
-	using A4Renderer;
 	using System;
 	/// <summary>
 	/// 列挙型にAttributeをつける
@@ -76,13 +75,13 @@ namespace BrabeZa
 		練習N124Nます計算１桁のたし算N縦5横5,
 		[Tittle("たしざん")]
 		[Comment("けいさんをしましょう。")]
-		予備N125,
+		練習N125Nます計算１桁のたし算N縦5横7,
 		[Tittle("たしざん")]
 		[Comment("けいさんをしましょう。")]
-		予備N126,
+		練習N126Nます計算１桁のたし算N縦5横8,
 		[Tittle("たしざん")]
 		[Comment("けいさんをしましょう。")]
-		予備N127,
+		練習N127Nます計算１桁のたし算N縦5横9,
 		[Tittle("たしざん")]
 		[Comment("けいさんをしましょう。")]
 		練習N128Nます計算１桁のたし算N縦5横10,
@@ -100,28 +99,30 @@ namespace BrabeZa
 		徹底N131Nます計算２桁ひく１桁N縦10横10,
 		[Tittle("九九")]
 		[Comment("□にあてはまるかずをこたえましょう。")]
-		予備N201 = 201,
+		練習N201N数の数え方N九九昇順N１５７ = 201,
 		[Tittle("九九")]
 		[Comment("□にあてはまるかずをこたえましょう。")]
-		予備N202,
+		練習N202N数の数え方N九九昇順N２４８,
 		[Tittle("九九")]
 		[Comment("□にあてはまるかずをこたえましょう。")]
-		予備N203,
+		練習N203N数の数え方N九九昇順N３６９,
 		[Tittle("九九")]
 		[Comment("□にあてはまるかずをこたえましょう。")]
 		基本N204N数の数え方N九九昇順,
 		[Tittle("九九")]
 		[Comment("□にあてはまるかずをこたえましょう。")]
-		予備N205,
+		練習N205N数の数え方N九九降順N１５７,
 		[Tittle("九九")]
 		[Comment("□にあてはまるかずをこたえましょう。")]
-		予備N206,
+		練習N206N数の数え方N九九降順N２４８,
 		[Tittle("九九")]
 		[Comment("□にあてはまるかずをこたえましょう。")]
-		予備N207,
+		練習N207N数の数え方N九九降順N３６９,
 		[Tittle("九九")]
 		[Comment("□にあてはまるかずをこたえましょう。")]
 		まとめN208N数の数え方N九九,
+		基本N209N数の数え方Nいくつから始めて何ずつ,
+		基本N210N数の数え方Nいくつから始めて何ずつ逆,
 		[Tittle("１０００までのかず")]
 		[Comment("□にあてはまるかずをこたえましょう。")]
 		練習N211N千までの数N１００ずつ = 211,
@@ -154,22 +155,22 @@ namespace BrabeZa
 		まとめN220N１万までの数,
 		[Tittle("九九のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
-		予備N221,
+		練習N221Nます計算１から３の段N縦5横7,
 		[Tittle("九九のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
-		予備N222,
+		練習N222Nます計算５の段N縦5横5,
 		[Tittle("九九のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
-		予備N223,
+		練習N223Nます計算１から３の段N縦5横5,
 		[Tittle("九九のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
-		予備N224,
+		基本N224Nます計算１から５の段N縦5横5,
 		[Tittle("九九のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
-		予備N225,
+		基本N225Nます計算１から５の段N縦5横10,
 		[Tittle("九九のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
-		予備N226,
+		基本N226Nます計算１から５の段N縦9横9,
 		[Tittle("九九のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
 		基本N231Nます計算１から９の段N縦5横5 = 231,
@@ -190,13 +191,13 @@ namespace BrabeZa
 		基本N236Nます計算九九の表N縦9横9,
 		[Tittle("かけ算のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
-		予備N311 = 311,
+		練習N311Nます計算１０たす１桁N縦5横5 = 311,
 		[Tittle("かけ算のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
-		予備N312,
+		練習N312Nます計算I１０たす１桁１桁ひく１０N縦5横5,
 		[Tittle("かけ算のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
-		予備N313,
+		練習N313Nます計算１から１９N縦5横5,
 		[Tittle("かけ算のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
 		基本N314Nます計算11から19N縦5横5,
@@ -208,13 +209,13 @@ namespace BrabeZa
 		まとめN316Nます計算N縦11から19横1から9,
 		[Tittle("かけ算のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
-		予備N317,
+		基本N317Nます計算前半の九九たす２桁N縦5横5,
 		[Tittle("かけ算のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
-		予備N318,
+		基本N318Nます計算２桁たす２桁N縦5横5,
 		[Tittle("かけ算のれんしゅう")]
 		[Comment("つぎのけいさんをしましょう。")]
-		予備N319,
+		徹底N319Nます計算２桁ひく２桁N縦5横5,
 		[Tittle("およその数：がい数(1)")]
 		[Comment("次の数を切り上げて、()の位までのがい数にましょう。")]
 		練習N401N切り上げN十か百の位 = 401,
@@ -473,76 +474,76 @@ namespace BrabeZa
 		用紙N707Nます計算用紙N縦5横5,
 		[Tittle("")]
 		[Comment("")]
-		予備N711 = 711,
+		用紙N711N方眼紙Nラベル付きN10mmNマスNV線 = 711,
 		[Tittle("")]
 		[Comment("")]
-		予備N712,
+		用紙N712N方眼紙Nラベル付きN7mmNマスNV線,
 		[Tittle("")]
 		[Comment("")]
-		予備N713,
+		用紙N713N方眼紙Nラベル付きN5mmNマスNV線,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N714,
+		用紙N714N方眼紙N10mmNマスNV線灰,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N715,
+		用紙N715N方眼紙N10mmNマスNV線青,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N716,
+		用紙N716N方眼紙N10mmNマスNV線赤,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N717,
+		用紙N717N方眼紙N10mmNマスNV線緑,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N718,
+		用紙N718N方眼紙N7mmNマスNV線灰,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N719,
+		用紙N719N方眼紙N7mmNマスNV線青,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N720,
+		用紙N720N方眼紙N7mmNマスNV線赤,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N721,
+		用紙N721N方眼紙N7mmNマスNV線緑,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N722,
+		用紙N722N方眼紙N5mmNマスNV線灰,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N723,
+		用紙N723N方眼紙N5mmNマスNV線青,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N724,
+		用紙N724N方眼紙N5mmNマスNV線赤,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N725,
+		用紙N725N方眼紙N5mmNマスNV線緑,
 		[Tittle("")]
 		[Comment("")]
-		予備N731 = 731,
+		用紙N731Nラベル付きN18mmNマスNV線 = 731,
 		[Tittle("")]
 		[Comment("")]
-		予備N732,
+		用紙N732Nラベル付きN15mmNマスNV線,
 		[Tittle("")]
 		[Comment("")]
-		予備N733,
+		用紙N733Nラベル付きN12mmNマスNV線,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N734,
+		用紙N734N算数用紙N18mmNマスNV線灰,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N735,
+		用紙N735N算数用紙N18mmNマスNV線青,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N736,
+		用紙N736N算数用紙N15mmNマスNV線灰,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N737,
+		用紙N737N算数用紙N15mmNマスNV線青,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N738,
+		用紙N738N算数用紙N12mmNマスNV線灰,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N739,
+		用紙N739N算数用紙N12mmNマスNV線青,
 		[Tittle("")]
 		[Comment("")]
 		用紙N741N英罫12mmラベル付きN10段 = 741,
@@ -578,64 +579,64 @@ namespace BrabeZa
 		用紙N755N漢字練習14mm罫N３段組,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N761 = 761,
+		用紙N761N国語原稿用紙N21mmN９Ｘ１０N灰NA4横使い = 761,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N762,
+		用紙N762N国語原稿用紙N21mmN９Ｘ１０N青NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N763,
+		用紙N763N国語原稿用紙N21mmN９Ｘ１０N赤NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N764,
+		用紙N764N国語原稿用紙N21mmN９Ｘ１０N緑NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N765,
+		用紙N765N国語原稿用紙N18mmN１０Ｘ１２N灰NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N766,
+		用紙N766N国語原稿用紙N18mmN１０Ｘ１２N青NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N767,
+		用紙N767N国語原稿用紙N18mmN１０Ｘ１２N赤NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N768,
+		用紙N768N国語原稿用紙N18mmN１０Ｘ１２N緑NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N769,
+		用紙N769N国語原稿用紙N14mmN１３ｘ１５N灰NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N770,
+		用紙N770N国語原稿用紙N14mmN１３ｘ１５N青NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N771,
+		用紙N771N国語原稿用紙N14mmN１３ｘ１５N赤NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N772,
+		用紙N772N国語原稿用紙N14mmN１３ｘ１５N緑NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N781 = 781,
+		用紙N781N国語原稿用紙N12mmN２０Ｘ２０N灰NA4横使い = 781,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N782,
+		用紙N782N国語原稿用紙N12mmN２０ｘ２０N青NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N783,
+		用紙N783N国語原稿用紙N12mmN２０Ｘ２０N赤NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N784,
+		用紙N784N国語原稿用紙N12mmN２０ｘ２０N緑NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N785,
+		用紙N785N国語原稿用紙N9mmN１５Ｘ１６N灰NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N786,
+		用紙N786N国語原稿用紙N9mmN１５Ｘ１６N青NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N787,
+		用紙N787N国語原稿用紙N9mmN１５Ｘ１６N赤NA4横使い,
 		[Tittle("ラベルなし")]
 		[Comment("")]
-		予備N788,
+		用紙N788N国語原稿用紙N9mmN１５Ｘ１６N緑NA4横使い,
 		/// <summary>
 		/// None sits at int.MaxValue, above every catalogue number. A member added after it without
 		/// an explicit value fails to compile, because the next value would not fit in int.

@@ -32,10 +32,11 @@ namespace BrabeZa
 		}
 
 		/// <summary>
-		/// Passes an empty 前後, which makes the arithmetic problems render with "－".
+		/// Every caller passes p時刻B = p時刻A + p時間, so 前後 is "後" and the arithmetic problems
+		/// render with "＋".
 		/// </summary>
 		internal Question時計( TimeSpan p時刻A, TimeSpan p時刻B, TimeSpan p時間, EN量と測定の問題の条件 pEN量と測定の問題の条件 )
-			: this( p時刻A, p時刻B, p時間, string.Empty, pEN量と測定の問題の条件 )
+			: this( p時刻A, p時刻B, p時間, str後, pEN量と測定の問題の条件 )
 		{
 		}
 
@@ -94,17 +95,17 @@ namespace BrabeZa
 					#region 加減
 
 					case EN量と測定の問題の条件.練習N271Nかかった時間N何時間:
-					case EN量と測定の問題の条件.練習N272Nかかった時間N時間とじゅんばんが反対:
-					case EN量と測定の問題の条件.徹底N273Nかかった時間N何時間何分:
-					case EN量と測定の問題の条件.徹底N274Nかかった時間N分のくり上がり:
-					case EN量と測定の問題の条件.徹底N275Nかかった時間N分のくり下がり:
+					case EN量と測定の問題の条件.基本N272N合成N15分刻み:
+					case EN量と測定の問題の条件.基本N273N時間の加法のみ:
+					case EN量と測定の問題の条件.練習N274N合成N1分刻み:
+					case EN量と測定の問題の条件.練習N275N合成N5分刻み:
 					case EN量と測定の問題の条件.まとめN276Nかかった時間のまとめ:
 
-					case EN量と測定の問題の条件.N361N時間のたしひき_時間と分_ふん減がある:
-					case EN量と測定の問題の条件.N362N時間のたしひき_時間と分_ふんくり上がりくりさがり:
-					case EN量と測定の問題の条件.N363N時間のたしひき_時間と分と秒_びょう減がある:
-					case EN量と測定の問題の条件.N364N時間のたしひき_時間と分と秒_びょうくり上がりくりさがり:
-					case EN量と測定の問題の条件.N365N時間のたしひき_時間と分と秒_たしひき揃う:
+					case EN量と測定の問題の条件.基本N361N秒から分N60秒を1分:
+					case EN量と測定の問題の条件.練習N362N分から時N30分を1時:
+					case EN量と測定の問題の条件.徹底N363N時から日N24時間で1日:
+					case EN量と測定の問題の条件.基本N364N単名数Nその1:
+					case EN量と測定の問題の条件.練習N365N単名数Nその2:
 					
 						return Get問題AsString + strは + Str解Enumerator().First();
 
@@ -113,14 +114,14 @@ namespace BrabeZa
 					#region 前後の時刻【加法乗法のみ】
 
 					case EN量と測定の問題の条件.基本N277N前後の時刻N何時間前後:
-					case EN量と測定の問題の条件.練習N278N前後の時刻N逆の問題:
-					case EN量と測定の問題の条件.徹底N279N前後の時刻N前か後か分からない:
+					case EN量と測定の問題の条件.練習N278N合成N15分刻み:
+					case EN量と測定の問題の条件.基本N279N合成N10分刻み:
 					case EN量と測定の問題の条件.まとめN280N前後の時刻:
 
-					case EN量と測定の問題の条件.N371N時間のたしひき_時刻と時間_時刻を求める:
-					case EN量と測定の問題の条件.N372N時間のたしひき_時刻と時間_逆の問題:
-					case EN量と測定の問題の条件.N373N時間のたしひき_時刻と時間_前か後か分からない:
-					case EN量と測定の問題の条件.N374N時間のたしひき_時刻と時間_２つの問題:
+					case EN量と測定の問題の条件.基本N371N分数N30分がなぜ小数:
+					case EN量と測定の問題の条件.練習N372N分数N15分が小数に:
+					case EN量と測定の問題の条件.基本N373N分数N10分が小数に:
+					case EN量と測定の問題の条件.練習N374N分数N5分が小数に:
 					case EN量と測定の問題の条件.まとめN375N前後の時刻:
 						return Get問題AsString + strは + Str解Enumerator().First();
 
@@ -129,7 +130,7 @@ namespace BrabeZa
 					#region 時間の加減
 
 					case EN量と測定の問題の条件.練習N281N時間の加減N何時間と何時間:
-					case EN量と測定の問題の条件.練習N282N時間の加減N短い時間のひき算:
+					case EN量と測定の問題の条件.基本N282N合成N10分刻み:
 					case EN量と測定の問題の条件.徹底N283N分の加減Nくり上がり:
 					case EN量と測定の問題の条件.徹底N284N分の加減Nくり下がり:
 					case EN量と測定の問題の条件.まとめN285N時間の計算のまとめ:
@@ -142,12 +143,12 @@ namespace BrabeZa
 					#region 時間の合成
 
 					case EN量と測定の問題の条件.練習N361N分と秒N加減:
-					case EN量と測定の問題の条件.N382N時間のたしひき_計算をあわせる_時間と分_ふん減がある:
-					case EN量と測定の問題の条件.N383N時間のたしひき_計算をあわせる_時間と分_ふんくり上がりくりさがり:
-					case EN量と測定の問題の条件.N384N時間のたしひき_計算をあわせる_時間と分と秒_びょう減がある:
-					case EN量と測定の問題の条件.N385N数学であつかうかけ算と割り算_３日本とのちがい１:
-					case EN量と測定の問題の条件.N386N時間のたしひき_計算をあわせる_時間と分と秒_びょうくり上がりくりさがり:
-					case EN量と測定の問題の条件.N387N時間のたしひき_計算をあわせる_時間と分と秒_たしひき揃う:
+					case EN量と測定の問題の条件.基本N382N分数N10分の倍数:
+					case EN量と測定の問題の条件.基本N383N分数N5分の倍数:
+					case EN量と測定の問題の条件.徹底N384N分数N1分の倍数:
+					case EN量と測定の問題の条件.練習N385N単名数N10の倍数:
+					case EN量と測定の問題の条件.練習N386N単名数N5の倍数:
+					case EN量と測定の問題の条件.練習N387N単名数N30分の倍数:
 					case EN量と測定の問題の条件.まとめN368N時間の合成のまとめ:
 					case EN量と測定の問題の条件.挑戦N369N時間の合成N時間と分と秒:
 						return Get問題AsString + strは + Str解Enumerator().First();
@@ -162,14 +163,13 @@ namespace BrabeZa
 
 					#endregion
 
-					case EN量と測定の問題の条件.練習N104N時刻の計算N時と分の加減:
-					case EN量と測定の問題の条件.N366N時間の計算のまとめ:
-					case EN量と測定の問題の条件.N368N時間の合成N最小と最大:
-					case EN量と測定の問題の条件.N369N時間の合成N時間と分と秒:
-					case EN量と測定の問題の条件.N376N時間の計算N時と分と秒:
-					case EN量と測定の問題の条件.N378N計ちくてき_基本_時こくと時こくの間の時間:
-					case EN量と測定の問題の条件.N379N計ちくてき_まとめ_時こくと時間の計算と計ちく的な計算:
-					case EN量と測定の問題の条件.N380N計ちくてき_挑戦_時こくと時間の計算と大きい単位をふくむ計ちく的な計算:
+					case EN量と測定の問題の条件.基本N366N単位の併用Nその1:
+					case EN量と測定の問題の条件.徹底N368N単位の併用Nその3:
+					case EN量と測定の問題の条件.挑戦N369N単位の併用Nその4:
+					case EN量と測定の問題の条件.基本N376N時間の単純換算N時間分秒:
+					case EN量と測定の問題の条件.基本N378N分数N10分の倍数:
+					case EN量と測定の問題の条件.基本N379N分数N5分の倍数:
+					case EN量と測定の問題の条件.徹底N380N分数N1分の倍数:
 					default:
 						return string.Empty;
 				}
@@ -205,17 +205,17 @@ namespace BrabeZa
 					#region 加減
 
 					case EN量と測定の問題の条件.練習N271Nかかった時間N何時間:
-					case EN量と測定の問題の条件.練習N272Nかかった時間N時間とじゅんばんが反対:
-					case EN量と測定の問題の条件.徹底N273Nかかった時間N何時間何分:
-					case EN量と測定の問題の条件.徹底N274Nかかった時間N分のくり上がり:
-					case EN量と測定の問題の条件.徹底N275Nかかった時間N分のくり下がり:
+					case EN量と測定の問題の条件.基本N272N合成N15分刻み:
+					case EN量と測定の問題の条件.基本N273N時間の加法のみ:
+					case EN量と測定の問題の条件.練習N274N合成N1分刻み:
+					case EN量と測定の問題の条件.練習N275N合成N5分刻み:
 					case EN量と測定の問題の条件.まとめN276Nかかった時間のまとめ:
 
-					case EN量と測定の問題の条件.N361N時間のたしひき_時間と分_ふん減がある:
-					case EN量と測定の問題の条件.N362N時間のたしひき_時間と分_ふんくり上がりくりさがり:
-					case EN量と測定の問題の条件.N363N時間のたしひき_時間と分と秒_びょう減がある:
-					case EN量と測定の問題の条件.N364N時間のたしひき_時間と分と秒_びょうくり上がりくりさがり:
-					case EN量と測定の問題の条件.N365N時間のたしひき_時間と分と秒_たしひき揃う:
+					case EN量と測定の問題の条件.基本N361N秒から分N60秒を1分:
+					case EN量と測定の問題の条件.練習N362N分から時N30分を1時:
+					case EN量と測定の問題の条件.徹底N363N時から日N24時間で1日:
+					case EN量と測定の問題の条件.基本N364N単名数Nその1:
+					case EN量と測定の問題の条件.練習N365N単名数Nその2:
 						return ConvertToString時刻(t時刻A, false) + strから + ConvertToString時刻(t時刻B, false) + strまでの時間;
 
 					#endregion
@@ -223,14 +223,14 @@ namespace BrabeZa
 					#region 前後の時刻【加法乗法のみ】
 
 					case EN量と測定の問題の条件.基本N277N前後の時刻N何時間前後:
-					case EN量と測定の問題の条件.練習N278N前後の時刻N逆の問題:
-					case EN量と測定の問題の条件.徹底N279N前後の時刻N前か後か分からない:
+					case EN量と測定の問題の条件.練習N278N合成N15分刻み:
+					case EN量と測定の問題の条件.基本N279N合成N10分刻み:
 					case EN量と測定の問題の条件.まとめN280N前後の時刻:
 
-					case EN量と測定の問題の条件.N371N時間のたしひき_時刻と時間_時刻を求める:
-					case EN量と測定の問題の条件.N372N時間のたしひき_時刻と時間_逆の問題:
-					case EN量と測定の問題の条件.N373N時間のたしひき_時刻と時間_前か後か分からない:
-					case EN量と測定の問題の条件.N374N時間のたしひき_時刻と時間_２つの問題:
+					case EN量と測定の問題の条件.基本N371N分数N30分がなぜ小数:
+					case EN量と測定の問題の条件.練習N372N分数N15分が小数に:
+					case EN量と測定の問題の条件.基本N373N分数N10分が小数に:
+					case EN量と測定の問題の条件.練習N374N分数N5分が小数に:
 					case EN量と測定の問題の条件.まとめN375N前後の時刻:
 						return ConvertToString時刻(t時刻A, false) + strの + ConvertToString何時間(t時間, mStr前後) + "の時こく";
 
@@ -239,13 +239,12 @@ namespace BrabeZa
 					#region 時間の加減
 
 					case EN量と測定の問題の条件.練習N281N時間の加減N何時間と何時間:
-					case EN量と測定の問題の条件.練習N282N時間の加減N短い時間のひき算:
+					case EN量と測定の問題の条件.基本N282N合成N10分刻み:
 					case EN量と測定の問題の条件.徹底N283N分の加減Nくり上がり:
 					case EN量と測定の問題の条件.徹底N284N分の加減Nくり下がり:
 					case EN量と測定の問題の条件.まとめN285N時間の計算のまとめ:
 					case EN量と測定の問題の条件.挑戦N286N時間の計算N何時間何分の加減:
-						// Only the exact string "後" selects "＋". Any other value, including the
-						// empty string from the four-argument constructor, gives "－".
+						// Only the exact string "後" selects "＋". Any other value gives "－".
 						return ConvertToString時間(t時刻A) + (mStr前後 == "後" ? "＋" : "－") + ConvertToString時間(t時間) + "＝";
 					
 					#endregion
@@ -261,12 +260,12 @@ namespace BrabeZa
 					#region 時間の合成
 
 					case EN量と測定の問題の条件.練習N361N分と秒N加減:
-					case EN量と測定の問題の条件.N382N時間のたしひき_計算をあわせる_時間と分_ふん減がある:
-					case EN量と測定の問題の条件.N383N時間のたしひき_計算をあわせる_時間と分_ふんくり上がりくりさがり:
-					case EN量と測定の問題の条件.N384N時間のたしひき_計算をあわせる_時間と分と秒_びょう減がある:
-					case EN量と測定の問題の条件.N385N数学であつかうかけ算と割り算_３日本とのちがい１:
-					case EN量と測定の問題の条件.N386N時間のたしひき_計算をあわせる_時間と分と秒_びょうくり上がりくりさがり:
-					case EN量と測定の問題の条件.N387N時間のたしひき_計算をあわせる_時間と分と秒_たしひき揃う:
+					case EN量と測定の問題の条件.基本N382N分数N10分の倍数:
+					case EN量と測定の問題の条件.基本N383N分数N5分の倍数:
+					case EN量と測定の問題の条件.徹底N384N分数N1分の倍数:
+					case EN量と測定の問題の条件.練習N385N単名数N10の倍数:
+					case EN量と測定の問題の条件.練習N386N単名数N5の倍数:
+					case EN量と測定の問題の条件.練習N387N単名数N30分の倍数:
 					case EN量と測定の問題の条件.まとめN368N時間の合成のまとめ:
 					case EN量と測定の問題の条件.挑戦N369N時間の合成N時間と分と秒:
 						// Same sign rule as above, but there is no trailing "＝" because the
@@ -275,14 +274,13 @@ namespace BrabeZa
 
 					#endregion
 
-					case EN量と測定の問題の条件.練習N104N時刻の計算N時と分の加減:
-					case EN量と測定の問題の条件.N366N時間の計算のまとめ:
-					case EN量と測定の問題の条件.N368N時間の合成N最小と最大:
-					case EN量と測定の問題の条件.N369N時間の合成N時間と分と秒:
-					case EN量と測定の問題の条件.N376N時間の計算N時と分と秒:
-					case EN量と測定の問題の条件.N378N計ちくてき_基本_時こくと時こくの間の時間:
-					case EN量と測定の問題の条件.N379N計ちくてき_まとめ_時こくと時間の計算と計ちく的な計算:
-					case EN量と測定の問題の条件.N380N計ちくてき_挑戦_時こくと時間の計算と大きい単位をふくむ計ちく的な計算:
+					case EN量と測定の問題の条件.基本N366N単位の併用Nその1:
+					case EN量と測定の問題の条件.徹底N368N単位の併用Nその3:
+					case EN量と測定の問題の条件.挑戦N369N単位の併用Nその4:
+					case EN量と測定の問題の条件.基本N376N時間の単純換算N時間分秒:
+					case EN量と測定の問題の条件.基本N378N分数N10分の倍数:
+					case EN量と測定の問題の条件.基本N379N分数N5分の倍数:
+					case EN量と測定の問題の条件.徹底N380N分数N1分の倍数:
 					default:
 						return "時刻と時間の問題";
 				}
@@ -312,31 +310,31 @@ namespace BrabeZa
 					break;
 				#region 加減
 				case EN量と測定の問題の条件.練習N271Nかかった時間N何時間:
-				case EN量と測定の問題の条件.練習N272Nかかった時間N時間とじゅんばんが反対:
-				case EN量と測定の問題の条件.徹底N273Nかかった時間N何時間何分:
-				case EN量と測定の問題の条件.徹底N274Nかかった時間N分のくり上がり:
-				case EN量と測定の問題の条件.徹底N275Nかかった時間N分のくり下がり:
+				case EN量と測定の問題の条件.基本N272N合成N15分刻み:
+				case EN量と測定の問題の条件.基本N273N時間の加法のみ:
+				case EN量と測定の問題の条件.練習N274N合成N1分刻み:
+				case EN量と測定の問題の条件.練習N275N合成N5分刻み:
 				case EN量と測定の問題の条件.まとめN276Nかかった時間のまとめ:
 
-				case EN量と測定の問題の条件.N361N時間のたしひき_時間と分_ふん減がある:
-				case EN量と測定の問題の条件.N362N時間のたしひき_時間と分_ふんくり上がりくりさがり:
-				case EN量と測定の問題の条件.N363N時間のたしひき_時間と分と秒_びょう減がある:
-				case EN量と測定の問題の条件.N364N時間のたしひき_時間と分と秒_びょうくり上がりくりさがり:
-				case EN量と測定の問題の条件.N365N時間のたしひき_時間と分と秒_たしひき揃う:
+				case EN量と測定の問題の条件.基本N361N秒から分N60秒を1分:
+				case EN量と測定の問題の条件.練習N362N分から時N30分を1時:
+				case EN量と測定の問題の条件.徹底N363N時から日N24時間で1日:
+				case EN量と測定の問題の条件.基本N364N単名数Nその1:
+				case EN量と測定の問題の条件.練習N365N単名数Nその2:
 					yield return ConvertToString何時間(t時間);
 					break;
 				#endregion
 
 				#region 前後の時刻
 				case EN量と測定の問題の条件.基本N277N前後の時刻N何時間前後:
-				case EN量と測定の問題の条件.練習N278N前後の時刻N逆の問題:
-				case EN量と測定の問題の条件.徹底N279N前後の時刻N前か後か分からない:
+				case EN量と測定の問題の条件.練習N278N合成N15分刻み:
+				case EN量と測定の問題の条件.基本N279N合成N10分刻み:
 				case EN量と測定の問題の条件.まとめN280N前後の時刻:
 
-				case EN量と測定の問題の条件.N371N時間のたしひき_時刻と時間_時刻を求める:
-				case EN量と測定の問題の条件.N372N時間のたしひき_時刻と時間_逆の問題:
-				case EN量と測定の問題の条件.N373N時間のたしひき_時刻と時間_前か後か分からない:
-				case EN量と測定の問題の条件.N374N時間のたしひき_時刻と時間_２つの問題:
+				case EN量と測定の問題の条件.基本N371N分数N30分がなぜ小数:
+				case EN量と測定の問題の条件.練習N372N分数N15分が小数に:
+				case EN量と測定の問題の条件.基本N373N分数N10分が小数に:
+				case EN量と測定の問題の条件.練習N374N分数N5分が小数に:
 				case EN量と測定の問題の条件.まとめN375N前後の時刻:
 					// Before/after-time problems store the computed answer time in t時刻B, not in
 					// t時間.
@@ -346,7 +344,7 @@ namespace BrabeZa
 
 				#region 時間の加減
 				case EN量と測定の問題の条件.練習N281N時間の加減N何時間と何時間:
-				case EN量と測定の問題の条件.練習N282N時間の加減N短い時間のひき算:
+				case EN量と測定の問題の条件.基本N282N合成N10分刻み:
 				case EN量と測定の問題の条件.徹底N283N分の加減Nくり上がり:
 				case EN量と測定の問題の条件.徹底N284N分の加減Nくり下がり:
 				case EN量と測定の問題の条件.まとめN285N時間の計算のまとめ:
@@ -359,12 +357,12 @@ namespace BrabeZa
 
 				#region 時間の合成
 				case EN量と測定の問題の条件.練習N361N分と秒N加減:
-				case EN量と測定の問題の条件.N382N時間のたしひき_計算をあわせる_時間と分_ふん減がある:
-				case EN量と測定の問題の条件.N383N時間のたしひき_計算をあわせる_時間と分_ふんくり上がりくりさがり:
-				case EN量と測定の問題の条件.N384N時間のたしひき_計算をあわせる_時間と分と秒_びょう減がある:
-				case EN量と測定の問題の条件.N385N数学であつかうかけ算と割り算_３日本とのちがい１:
-				case EN量と測定の問題の条件.N386N時間のたしひき_計算をあわせる_時間と分と秒_びょうくり上がりくりさがり:
-				case EN量と測定の問題の条件.N387N時間のたしひき_計算をあわせる_時間と分と秒_たしひき揃う:
+				case EN量と測定の問題の条件.基本N382N分数N10分の倍数:
+				case EN量と測定の問題の条件.基本N383N分数N5分の倍数:
+				case EN量と測定の問題の条件.徹底N384N分数N1分の倍数:
+				case EN量と測定の問題の条件.練習N385N単名数N10の倍数:
+				case EN量と測定の問題の条件.練習N386N単名数N5の倍数:
+				case EN量と測定の問題の条件.練習N387N単名数N30分の倍数:
 				case EN量と測定の問題の条件.まとめN368N時間の合成のまとめ:
 				case EN量と測定の問題の条件.挑戦N369N時間の合成N時間と分と秒:
 					yield return ConvertToString時間(t時刻B);
@@ -381,18 +379,44 @@ namespace BrabeZa
 				#endregion
 					
 
-				case EN量と測定の問題の条件.練習N104N時刻の計算N時と分の加減:
-				case EN量と測定の問題の条件.N366N時間の計算のまとめ:
-				case EN量と測定の問題の条件.N368N時間の合成N最小と最大:
-				case EN量と測定の問題の条件.N369N時間の合成N時間と分と秒:
-				case EN量と測定の問題の条件.N376N時間の計算N時と分と秒:
-				case EN量と測定の問題の条件.N378N計ちくてき_基本_時こくと時こくの間の時間:
-				case EN量と測定の問題の条件.N379N計ちくてき_まとめ_時こくと時間の計算と計ちく的な計算:
-				case EN量と測定の問題の条件.N380N計ちくてき_挑戦_時こくと時間の計算と大きい単位をふくむ計ちく的な計算:
+				case EN量と測定の問題の条件.基本N366N単位の併用Nその1:
+				case EN量と測定の問題の条件.徹底N368N単位の併用Nその3:
+				case EN量と測定の問題の条件.挑戦N369N単位の併用Nその4:
+				case EN量と測定の問題の条件.基本N376N時間の単純換算N時間分秒:
+				case EN量と測定の問題の条件.基本N378N分数N10分の倍数:
+				case EN量と測定の問題の条件.基本N379N分数N5分の倍数:
+				case EN量と測定の問題の条件.徹底N380N分数N1分の倍数:
 				default:
 					yield return "解";
 					break;
 			}
+		}
+
+		/// <summary>
+		/// One sign, chosen as in Get問題AsString: "＋" only when 前後 is "後".
+		/// </summary>
+		internal override IEnumerable<string> Str計算記号Enumerator()
+		{
+			yield return mStr前後 == str後 ? "＋" : "－";
+		}
+
+		/// <summary>
+		/// Time A, then the interval. Clock reading and hand drawing have no interval and give the
+		/// clock time alone.
+		/// </summary>
+		internal override IEnumerable<string> Str問題の値Enumerator()
+		{
+			if( t時間 == TimeSpan.Zero ) {
+				yield return ConvertToString時刻( t時刻A, false );
+			} else {
+				yield return ConvertToString時間( t時刻A );
+				yield return ConvertToString時間( t時間 );
+			}
+		}
+
+		public override string ToString()
+		{
+			return string.Format( "[Question時計]：{0}", Get問題と解AsString );
 		}
 
 		/// <summary>
@@ -480,17 +504,18 @@ namespace BrabeZa
 		}
 
 		/// <summary>
-		/// Formats durations that may include seconds. Components are tested with != 0, so a
-		/// negative component is printed with its minus sign, e.g. "-5分".
+		/// Formats durations that may include seconds. Whole days count as hours, so 1 day 3:30
+		/// gives "27時間30分". Components are tested with != 0, so a negative component is printed
+		/// with its minus sign, e.g. "-5分".
 		/// </summary>
 		static string ConvertToString時間( TimeSpan p時間 )
 		{
-			if( p時間.Hours == 0 && p時間.Minutes == 0 && p時間.Seconds == 0 ) {
+			if( (int)p時間.TotalHours == 0 && p時間.Minutes == 0 && p時間.Seconds == 0 ) {
 				return "0";
 			}
 			string str = string.Empty;
-			if( p時間.Hours != 0 ) {
-				str += ( p時間.Hours );
+			if( (int)p時間.TotalHours != 0 ) {
+				str += ( (int)p時間.TotalHours );
 				str += str時間;
 			}
 			if( p時間.Minutes != 0 ) {
@@ -620,17 +645,17 @@ namespace BrabeZa
 
 					switch( i量と測定の問題の条件 ) {
 						case EN量と測定の問題の条件.練習N271Nかかった時間N何時間:
-						case EN量と測定の問題の条件.練習N272Nかかった時間N時間とじゅんばんが反対:
-						case EN量と測定の問題の条件.徹底N273Nかかった時間N何時間何分:
-						case EN量と測定の問題の条件.徹底N274Nかかった時間N分のくり上がり:
-						case EN量と測定の問題の条件.徹底N275Nかかった時間N分のくり下がり:
+						case EN量と測定の問題の条件.基本N272N合成N15分刻み:
+						case EN量と測定の問題の条件.基本N273N時間の加法のみ:
+						case EN量と測定の問題の条件.練習N274N合成N1分刻み:
+						case EN量と測定の問題の条件.練習N275N合成N5分刻み:
 						case EN量と測定の問題の条件.まとめN276Nかかった時間のまとめ:
 
-						case EN量と測定の問題の条件.N361N時間のたしひき_時間と分_ふん減がある:
-						case EN量と測定の問題の条件.N362N時間のたしひき_時間と分_ふんくり上がりくりさがり:
-						case EN量と測定の問題の条件.N363N時間のたしひき_時間と分と秒_びょう減がある:
-						case EN量と測定の問題の条件.N364N時間のたしひき_時間と分と秒_びょうくり上がりくりさがり:
-						case EN量と測定の問題の条件.N365N時間のたしひき_時間と分と秒_たしひき揃う:
+						case EN量と測定の問題の条件.基本N361N秒から分N60秒を1分:
+						case EN量と測定の問題の条件.練習N362N分から時N30分を1時:
+						case EN量と測定の問題の条件.徹底N363N時から日N24時間で1日:
+						case EN量と測定の問題の条件.基本N364N単名数Nその1:
+						case EN量と測定の問題の条件.練習N365N単名数Nその2:
 
 							// 矢印を出力する。
 							pDrawItems.Add矢印塗り潰し(left + ( right - left ) / 2, iy, 20, 12, 12, 30);
@@ -646,14 +671,14 @@ namespace BrabeZa
 							break;
 
 						case EN量と測定の問題の条件.基本N277N前後の時刻N何時間前後:
-						case EN量と測定の問題の条件.練習N278N前後の時刻N逆の問題:
-						case EN量と測定の問題の条件.徹底N279N前後の時刻N前か後か分からない:
+						case EN量と測定の問題の条件.練習N278N合成N15分刻み:
+						case EN量と測定の問題の条件.基本N279N合成N10分刻み:
 						case EN量と測定の問題の条件.まとめN280N前後の時刻:
 
-						case EN量と測定の問題の条件.N371N時間のたしひき_時刻と時間_時刻を求める:
-						case EN量と測定の問題の条件.N372N時間のたしひき_時刻と時間_逆の問題:
-						case EN量と測定の問題の条件.N373N時間のたしひき_時刻と時間_前か後か分からない:
-						case EN量と測定の問題の条件.N374N時間のたしひき_時刻と時間_２つの問題:
+						case EN量と測定の問題の条件.基本N371N分数N30分がなぜ小数:
+						case EN量と測定の問題の条件.練習N372N分数N15分が小数に:
+						case EN量と測定の問題の条件.基本N373N分数N10分が小数に:
+						case EN量と測定の問題の条件.練習N374N分数N5分が小数に:
 						case EN量と測定の問題の条件.まとめN375N前後の時刻:
 
 							//時計の盤を描く。
@@ -666,7 +691,7 @@ namespace BrabeZa
 							break;
 
 						case EN量と測定の問題の条件.練習N281N時間の加減N何時間と何時間:
-						case EN量と測定の問題の条件.練習N282N時間の加減N短い時間のひき算:
+						case EN量と測定の問題の条件.基本N282N合成N10分刻み:
 						case EN量と測定の問題の条件.徹底N283N分の加減Nくり上がり:
 						case EN量と測定の問題の条件.徹底N284N分の加減Nくり下がり:
 						case EN量と測定の問題の条件.まとめN285N時間の計算のまとめ:
@@ -676,12 +701,12 @@ namespace BrabeZa
 						case EN量と測定の問題の条件.基本N288N午前と午後N混合:
 
 						case EN量と測定の問題の条件.練習N361N分と秒N加減:
-						case EN量と測定の問題の条件.N382N時間のたしひき_計算をあわせる_時間と分_ふん減がある:
-						case EN量と測定の問題の条件.N383N時間のたしひき_計算をあわせる_時間と分_ふんくり上がりくりさがり:
-						case EN量と測定の問題の条件.N384N時間のたしひき_計算をあわせる_時間と分と秒_びょう減がある:
-						case EN量と測定の問題の条件.N385N数学であつかうかけ算と割り算_３日本とのちがい１:
-						case EN量と測定の問題の条件.N386N時間のたしひき_計算をあわせる_時間と分と秒_びょうくり上がりくりさがり:
-						case EN量と測定の問題の条件.N387N時間のたしひき_計算をあわせる_時間と分と秒_たしひき揃う:
+						case EN量と測定の問題の条件.基本N382N分数N10分の倍数:
+						case EN量と測定の問題の条件.基本N383N分数N5分の倍数:
+						case EN量と測定の問題の条件.徹底N384N分数N1分の倍数:
+						case EN量と測定の問題の条件.練習N385N単名数N10の倍数:
+						case EN量と測定の問題の条件.練習N386N単名数N5の倍数:
+						case EN量と測定の問題の条件.練習N387N単名数N30分の倍数:
 						case EN量と測定の問題の条件.まとめN368N時間の合成のまとめ:
 
 							// 問題を出力する。
