@@ -1,0 +1,117 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using Xunit;
+using 単位系;
+
+namespace BrabeZa.Tests {
+    public class 応用問題Tests {
+        // PrintMediator と同じく、条件の名前から Adapter に問題を作らせる
+        static AdapterGenerator問題作成 作成(EN文章題の条件 p条件, EN問題の出力形式 p出力形式 = EN問題の出力形式.式と枠) {
+            var i条件 = new Tuple問題作成の条件(EN問題作成用のジェネレータの種類.Generator応用問題,
+                AssistEnum<EN文章題の条件>.ToStr問題の作成条件(p条件), 4, p出力形式, new 用紙(En用紙タイプ.A4縦, false), "");
+            var adapter = new AdapterGenerator問題作成();
+            adapter.CreateQuestion(i条件);
+            return adapter;
+        }
+
+        // 再度作成を重ねて、1枚分より多くの問題を集める
+        static List<Question文章題> 集める(AdapterGenerator問題作成 adapter, int p回数) {
+            var list = new List<Question文章題>();
+            for (int i = 0; i < p回数; i++) {
+                list.AddRange(adapter.GetEnumerator().Cast<Question文章題>());
+                Assert.All(adapter.GetEnumerator(), q => Assert.Contains(" 答え ", q.Get問題と解AsString));
+                adapter.ReCreateQuestion();
+            }
+            return list;
+        }
+
+        static List<T> 欄<T>(Question文章題 q, string name) =>
+            (List<T>)typeof(Question文章題).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(q);
+
+        static List<decimal> 与えた値(Question文章題 q) => 欄<I単位Fraction>(q, "mIE単位Fraction群").Select(u => u.GetValue).ToList();
+
+        [Fact]
+        public void 和差算の答えは和と差から求めた2数になる() {
+            var adapter = 作成(EN文章題の条件.基本N401N和差算4年1差の２数);
+            Assert.True(adapter.HasQuestion);
+
+            int checked数 = 0;
+            foreach (var q in 集める(adapter, 20)) {
+                var v = 与えた値(q);
+                if (v.Count != 2) { continue; }   // 昼と夜の問題は差だけを与える
+                decimal 和 = v.Max(), 差 = v.Min();
+                var 二数 = new[] { (和 + 差) / 2, (和 - 差) / 2 };
+                var answers = 欄<I単位Fraction>(q, "mI単位Answer群");
+                var 答え = answers.Any()
+                    ? answers.Select(a => a.GetValue).ToList()
+                    : Regex.Matches(欄<string>(q, "mStr文字列群")[0], @"\d+(\.\d+)?").Cast<Match>().Select(m => decimal.Parse(m.Value)).ToList();
+                Assert.NotEmpty(答え);
+                Assert.All(答え, a => Assert.Contains(a, 二数));
+                checked数++;
+            }
+            Assert.True(checked数 > 0);
+        }
+
+        [Fact]
+        public void ツルカメ算の答えは頭数と足の数の合計を満たす() {
+            var 足 = new Dictionary<string, int> {
+                { "ツル", 2 }, { "カメ", 4 }, { "ワニ", 4 }, { "ダチョウ", 2 }, { "カブトムシ", 6 }, { "トカゲ", 4 },
+                { "バッタ", 6 }, { "クモ", 8 }, { "タコ", 8 }, { "イカ", 10 }, { "ネコ", 4 }, { "スズメ", 2 } };
+            var adapter = 作成(EN文章題の条件.基本N413Nツルカメ算);
+            Assert.True(adapter.HasQuestion);
+
+            int checked数 = 0;
+            foreach (var q in 集める(adapter, 30)) {
+                var v = 与えた値(q);
+                var strs = 欄<string>(q, "mStr文字列群");
+                if (v.Count != 2 || strs.Count != 1) { continue; }
+                // 「ツル3羽 ,カメ5匹」「10円玉4枚 ,5円玉3枚」の形の答え
+                var pairs = Regex.Matches(strs[0], @"(.+?)(\d+)(羽|匹|頭|枚)").Cast<Match>()
+                    .Select(m => new { name = m.Groups[1].Value.TrimStart(' ', ','), count = int.Parse(m.Groups[2].Value) }).ToList();
+                if (pairs.Count != 2) { continue; }
+                int 合計 = 0, 足の合計 = 0;
+                bool known = true;
+                foreach (var p in pairs) {
+                    var coin = Regex.Match(p.name, @"^(\d+)円");
+                    int per = coin.Success ? int.Parse(coin.Groups[1].Value) : (足.ContainsKey(p.name) ? 足[p.name] : -1);
+                    if (per < 0) { known = false; break; }
+                    合計 += p.count;
+                    足の合計 += per * p.count;
+                }
+                if (!known) { continue; }
+                Assert.Equal(v[0], 合計);
+                Assert.Equal(v[1], 足の合計);
+                checked数++;
+            }
+            Assert.True(checked数 > 0);
+        }
+
+        [Fact]
+        public void 比の文章題6年の全体から値を求める答えは比で分けた量になる() {
+            var adapter = 作成(EN文章題の条件.徹底N613N比の文章題3);
+            Assert.True(adapter.HasQuestion);
+
+            int checked数 = 0;
+            foreach (var q in 集める(adapter, 30)) {
+                // 「比はa:b:cで、全部で…」の問題は、全体を比で分けた1つが答え
+                var m = Regex.Match(q.Get問題AsString, @"(\d+):(\d+):(\d+)");
+                var v = 与えた値(q);
+                var answers = 欄<I単位Fraction>(q, "mI単位Answer群");
+                if (!m.Success || v.Count != 1 || answers.Count != 1) { continue; }
+                var terms = new[] { 1, 2, 3 }.Select(i => decimal.Parse(m.Groups[i].Value)).ToList();
+                var 分けた量 = terms.Select(t => v[0] * t / terms.Sum()).ToList();
+                Assert.Contains(answers[0].GetValue, 分けた量);
+                checked数++;
+            }
+            Assert.True(checked数 > 0);
+        }
+
+        [Fact]
+        public void 筆算の形式では文章題を作らない() {
+            var adapter = 作成(EN文章題の条件.基本N401N和差算4年1差の２数, EN問題の出力形式.筆算);
+            Assert.False(adapter.HasQuestion);
+        }
+    }
+}
