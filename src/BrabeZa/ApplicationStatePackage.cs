@@ -593,7 +593,7 @@ namespace BrabeZa
                                     _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.基本N241N水かさの計測NLとdL,EN量と測定の問題の条件.まとめN256N水かさの換算のまとめ);
                                 }
                                 else if(4 == _radioButtonTag) {
-                                    _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.練習N257N水かさの計算NLとdL ,EN量と測定の問題の条件.まとめN266N水かさの計算のまとめNLとdLとmL);
+                                    _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.基本N257N水かさの計算NLとdLのたし算ひき算 ,EN量と測定の問題の条件.まとめN266N水かさの計算のまとめNLとdLとmL);
                                 }
                                 break;
                             case 学年２量と測定2:
@@ -691,7 +691,7 @@ namespace BrabeZa
                             }
                             else if(2 == _radioButtonTag) {
                                 _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件._321_かさの単位換算リットル
-                                                                      , EN量と測定の問題の条件._339_水かさの計算の問題KLとL);
+                                                                      , EN量と測定の問題の条件.基本N339N水かさの計算NkL_小数);
                             }
                             else if(3 == _radioButtonTag) {
                                 _IEobject = getListBoxItems<EN量と測定の問題の条件>(EN量と測定の問題の条件.練習N341N重さの換算Nkgとg,EN量と測定の問題の条件.基本N353N重さの計算Ntとkgとg);

@@ -747,8 +747,11 @@ namespace BrabeZa
                     i停止文字数 = Assist.Get文字列の半角スペース数(ToString(EN分数の表示形式.歩合));
                     return get指定文字数の鍵括弧(i停止文字数 < 5 ? 5 : i停止文字数);
                 case EN分数の表示形式.鍵括弧と空欄小数用:
-                case EN分数の表示形式.整数省略値:
                     i停止文字数 = Assist.Get文字列の半角スペース数(ToString(EN分数の表示形式.小数));
+                    return get指定文字数の鍵括弧(i停止文字数 < 5 ? 5 : i停止文字数);
+                case EN分数の表示形式.整数省略値:
+                    // 値を伏せた空欄。幅は ToString() の自然な表し方から決めます。
+                    i停止文字数 = Assist.Get文字列の半角スペース数(ToString());
                     return get指定文字数の鍵括弧(i停止文字数 < 5 ? 5 : i停止文字数);
 
                 default:

@@ -417,6 +417,11 @@ namespace BrabeZa
                     }
                 }
 
+                // The next pass draws new values.
+                _ie分子.MoveNext();
+                _ie分母.MoveNext();
+                _ieSet通分.MoveNext();
+                _ieSigns正負.MoveNext();
                 yield return new Fraction(_分子int, _分母int, _分母off13);
 
             }

@@ -886,7 +886,7 @@ namespace BrabeZa
                 case EN量と測定の問題の条件.徹底N212N長さの計算Ncmとmm:
                     this.m演算タイプ = EN演算タイプ.EN長さの問題;
 
-                    IEQ長さ = this.getRandom長さの問題(this.mEN量と測定の問題の条件);
+                    IEQ長さ = this.getものさしの問題Enumerator(this.mEN量と測定の問題の条件);
                     break;
                 default:
                     break;

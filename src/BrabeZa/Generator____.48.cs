@@ -229,7 +229,7 @@ namespace BrabeZa
                 case EN量と測定の問題の条件.まとめN248N水のかさのまとめ:
                     // Every listed condition uses the same enumerator and differs only by the
                     // value passed in.
-                    _iQ水かさ = this.水かさの計測(this.mEN量と測定の問題の条件);
+                    _iQ水かさ = this.get水かさの問題Enumerator(this.mEN量と測定の問題の条件);
                     break;
                 default:
                     throw new NotImplementedException("get水かさの問題群()");
@@ -433,32 +433,32 @@ namespace BrabeZa
                                                                 ,EN単位換算.キロリットルとリットル
                                                 });
                     break;
-                case EN量と測定の問題の条件.練習N257N水かさの計算NLとdL:
-                case EN量と測定の問題の条件.練習N258N水かさの計算NLとmL:
-                case EN量と測定の問題の条件.練習N259N水かさの計算NdLとmL:
-                case EN量と測定の問題の条件.基本N260N水かさの計算NLとdLとmL:
+                case EN量と測定の問題の条件.基本N257N水かさの計算NLとdLのたし算ひき算:
+                case EN量と測定の問題の条件.基本N258N水かさの計算NLとdLのくり上がり:
+                case EN量と測定の問題の条件.基本N259N水かさの計算NLとdLのくり下がり:
+                case EN量と測定の問題の条件.基本N260N水かさの計算NdL:
                 case EN量と測定の問題の条件.基本N261N水かさの計算NLとdL:
-                case EN量と測定の問題の条件.徹底N262N水かさの計算NLとmL:
-                case EN量と測定の問題の条件.徹底N263N水かさの計算NdLとmL:
-                case EN量と測定の問題の条件.徹底N264N水かさの計算NLとdLとmL:
+                case EN量と測定の問題の条件.基本N262N水かさの計算NLとmLのたし算ひき算:
+                case EN量と測定の問題の条件.基本N263N水かさの計算NLとmLのくり上がり:
+                case EN量と測定の問題の条件.基本N264N水かさの計算NLとmLのくり下がり:
                 case EN量と測定の問題の条件.基本N265N水かさの計算NLとmL:
                 case EN量と測定の問題の条件.まとめN266N水かさの計算のまとめNLとdLとmL:
                     // The operation type is switched to 単位の計算 here, before the enumerator is
                     // created. The converters below set 単位の換算 themselves when they are enumerated.
                     this.m演算タイプ = EN演算タイプ.EN単位の計算;
-                    _iQ単位 = this.GenerateQuestion();
+                    _iQ単位 = this.get水かさの合成の問題Enumerator(this.mEN量と測定の問題の条件);
                     break;
-                case EN量と測定の問題の条件._331_水かさの計算の問題リットル:
-                case EN量と測定の問題の条件._332_水かさの計算の問題リットルとD:
-                case EN量と測定の問題の条件._333_水かさの計算の問題リットルとml:
-                case EN量と測定の問題の条件._334_水かさの計算の問題dlとml:
+                case EN量と測定の問題の条件.基本N331N水かさの計算NLとmLのたし算ひき算:
+                case EN量と測定の問題の条件.基本N332N水かさの計算N50mLのくり上がり:
+                case EN量と測定の問題の条件.基本N333N水かさの計算N50mLのくり下がり:
+                case EN量と測定の問題の条件.基本N334N水かさの計算NmLの穴埋め:
                 case EN量と測定の問題の条件.基本N335N水かさの計算NLとmL:
                 case EN量と測定の問題の条件.徹底N336N水かさの計算NdLとmL:
                 case EN量と測定の問題の条件.基本N337N水かさの計算NkLとL:
-                case EN量と測定の問題の条件._338_水かさの計算の問題kLL:
-                case EN量と測定の問題の条件._339_水かさの計算の問題KLとL:
+                case EN量と測定の問題の条件.基本N338N水かさの計算NkLとmL:
+                case EN量と測定の問題の条件.基本N339N水かさの計算NkL_小数:
                     this.m演算タイプ = EN演算タイプ.EN単位の計算;
-                    _iQ単位 = this.GenerateQuestion();
+                    _iQ単位 = this.get水かさの合成の問題Enumerator(this.mEN量と測定の問題の条件);
                     break;
                 // These conditions leave _iQ単位 null, so the Take or Where calls below throw for
                 // them. Any condition outside the switch does the same.
@@ -494,25 +494,25 @@ namespace BrabeZa
                 switch (pEN量と測定の問題の条件)
                 {
                     #region 合成リットル
-                    case EN量と測定の問題の条件.練習N257N水かさの計算NLとdL:
+                    case EN量と測定の問題の条件.基本N257N水かさの計算NLとdLのたし算ひき算:
                         this.set液量mLとdL(out _d水かさ1, out _d水かさ2);
                         var _milliLiters_かす1_L_dL = new MilliLiters(_d水かさ1);
                         var _deciLiters_かす2_L_dL = new DeciLiters(_d水かさ2);
                         yield return new Question単位(_milliLiters_かす1_L_dL + _deciLiters_かす2_L_dL, new Liters(), this.m演算タイプ);
                         break;
-                    case EN量と測定の問題の条件.練習N258N水かさの計算NLとmL:
+                    case EN量と測定の問題の条件.基本N258N水かさの計算NLとdLのくり上がり:
                         this.set液量kLとL(out _d水かさ1, out _d水かさ2);
                         var _milliLiters_かす1_L_ml = new KiloLiters(_d水かさ1);
                         var _deciLiters_かす2_L_ml = new Liters(_d水かさ2);
                         yield return new Question単位(_milliLiters_かす1_L_ml + _deciLiters_かす2_L_ml, new Liters(), this.m演算タイプ);
                         break;
-                    case EN量と測定の問題の条件.練習N259N水かさの計算NdLとmL:
+                    case EN量と測定の問題の条件.基本N259N水かさの計算NLとdLのくり下がり:
                         this.set液量mLとdL(out _d水かさ1, out _d水かさ2);
                         var _deciLiters_かす1_dL_ml = new DeciLiters(_d水かさ1);
                         var _milliLiters_かす2_dL_ml = new MilliLiters(_d水かさ2);
                         yield return new Question単位(_deciLiters_かす1_dL_ml + _milliLiters_かす2_dL_ml, new Liters(), this.m演算タイプ);
                         break;
-                    case EN量と測定の問題の条件.基本N260N水かさの計算NLとdLとmL:
+                    case EN量と測定の問題の条件.基本N260N水かさの計算NdL:
                         this.set液量deciLとdLとMillilters(out _d水かさ1, out _d水かさ2);
                         var m = new MilliLiters(_d水かさ1);
                         var _deciLiters_かす2_L_dL_ml = new DeciLiters(_d水かさ2);
@@ -529,21 +529,21 @@ namespace BrabeZa
                         // difference, 200 mL.
                         yield return new Question単位(new MilliLiters(_d水かさ1 + _d水かさ2), new MilliLiters(_d水かさ1), EN量と測定の問題の条件.基本N261N水かさの計算NLとdL, this.m演算タイプ);
                         break;
-                    case EN量と測定の問題の条件.徹底N262N水かさの計算NLとmL:
+                    case EN量と測定の問題の条件.基本N262N水かさの計算NLとmLのたし算ひき算:
                         this.set液量kLとL(out _d水かさ1, out _d水かさ2);
-                        yield return new Question単位(new KiloLiters(_d水かさ1 + _d水かさ2), new KiloLiters(_d水かさ1), EN量と測定の問題の条件.徹底N262N水かさの計算NLとmL, this.m演算タイプ);
+                        yield return new Question単位(new KiloLiters(_d水かさ1 + _d水かさ2), new KiloLiters(_d水かさ1), EN量と測定の問題の条件.基本N262N水かさの計算NLとmLのたし算ひき算, this.m演算タイプ);
                         break;
-                    case EN量と測定の問題の条件.徹底N263N水かさの計算NdLとmL:
+                    case EN量と測定の問題の条件.基本N263N水かさの計算NLとmLのくり上がり:
                         this.set液量mLとdL(out _d水かさ1, out _d水かさ2);
-                        yield return new Question単位(new DeciLiters(_d水かさ1 + _d水かさ2), new DeciLiters(_d水かさ1), EN量と測定の問題の条件.徹底N263N水かさの計算NdLとmL, this.m演算タイプ);
+                        yield return new Question単位(new DeciLiters(_d水かさ1 + _d水かさ2), new DeciLiters(_d水かさ1), EN量と測定の問題の条件.基本N263N水かさの計算NLとmLのくり上がり, this.m演算タイプ);
                         break;
-                    case EN量と測定の問題の条件.徹底N264N水かさの計算NLとdLとmL:
+                    case EN量と測定の問題の条件.基本N264N水かさの計算NLとmLのくり下がり:
                         this.set液量deciLとdLとMillilters(out _d水かさ1, out _d水かさ2);
                         var _deciLiters_かす5_L_dL_ml = new DeciLiters(_d水かさ1);
                         var _milliLiters_かす6_L_dL_ml = new MilliLiters(_d水かさ2);
                         yield return new Question単位(_deciLiters_かす5_L_dL_ml
                             , _random.Next(0, 2) == 0 ? _milliLiters_かす6_L_dL_ml : _deciLiters_かす5_L_dL_ml - _milliLiters_かす6_L_dL_ml
-                            , EN量と測定の問題の条件.徹底N264N水かさの計算NLとdLとmL
+                            , EN量と測定の問題の条件.基本N264N水かさの計算NLとmLのくり下がり
                             , this.m演算タイプ
                             );
                         break;
@@ -572,7 +572,7 @@ namespace BrabeZa
                             , _random.Next(0, 2) == 0 ? _liters_かす2_L_ml : _kiloLiters_かす1_L_ml
                             , this.m演算タイプ);
                         break;
-                    case EN量と測定の問題の条件._338_水かさの計算の問題kLL:
+                    case EN量と測定の問題の条件.基本N338N水かさの計算NkLとmL:
                         this.set液量LとdL(out _d水かさ1, out _d水かさ2);
                         var _liters_dL_ml = new Liters(_d水かさ1);
                         var _deciLiters_かす2_dL_ml = new DeciLiters(_d水かさ2);
@@ -580,7 +580,7 @@ namespace BrabeZa
                             , _random.Next(0, 2) == 0 ? _deciLiters_かす2_dL_ml : _liters_dL_ml
                             , this.m演算タイプ);
                         break;
-                    case EN量と測定の問題の条件._339_水かさの計算の問題KLとL:
+                    case EN量と測定の問題の条件.基本N339N水かさの計算NkL_小数:
                         this.set液量mLとdL(out _d水かさ1, out _d水かさ2);
                         var _Milliters_ml = new MilliLiters(_d水かさ1);
                         var _Deciliters_dL = new DeciLiters(_d水かさ2);
@@ -588,17 +588,17 @@ namespace BrabeZa
                             , _random.Next(0, 2) == 0 ? _Milliters_ml : _Deciliters_dL
                             , this.m演算タイプ);
                         break;
-                    case EN量と測定の問題の条件._331_水かさの計算の問題リットル:
+                    case EN量と測定の問題の条件.基本N331N水かさの計算NLとmLのたし算ひき算:
                         this.set液量mLとdL(out _d水かさ1, out _d水かさ2);
-                        yield return new Question単位(new MilliLiters(_d水かさ1 + _d水かさ2), new MilliLiters(_d水かさ1), EN量と測定の問題の条件._331_水かさの計算の問題リットル, this.m演算タイプ);
+                        yield return new Question単位(new MilliLiters(_d水かさ1 + _d水かさ2), new MilliLiters(_d水かさ1), EN量と測定の問題の条件.基本N331N水かさの計算NLとmLのたし算ひき算, this.m演算タイプ);
                         break;
-                    case EN量と測定の問題の条件._332_水かさの計算の問題リットルとD:
+                    case EN量と測定の問題の条件.基本N332N水かさの計算N50mLのくり上がり:
                         this.set液量LとmL(out _d水かさ1, out _d水かさ2);
-                        yield return new Question単位(new MilliLiters(_d水かさ1 + _d水かさ2), new MilliLiters(_d水かさ1), EN量と測定の問題の条件._332_水かさの計算の問題リットルとD, this.m演算タイプ);
+                        yield return new Question単位(new MilliLiters(_d水かさ1 + _d水かさ2), new MilliLiters(_d水かさ1), EN量と測定の問題の条件.基本N332N水かさの計算N50mLのくり上がり, this.m演算タイプ);
                         break;
-                    case EN量と測定の問題の条件._333_水かさの計算の問題リットルとml:
+                    case EN量と測定の問題の条件.基本N333N水かさの計算N50mLのくり下がり:
                         this.set液量dLとmL(out _d水かさ1, out _d水かさ2);
-                        yield return new Question単位(new MilliLiters(_d水かさ1 + _d水かさ2), new MilliLiters(_d水かさ1), EN量と測定の問題の条件._333_水かさの計算の問題リットルとml, this.m演算タイプ);
+                        yield return new Question単位(new MilliLiters(_d水かさ1 + _d水かさ2), new MilliLiters(_d水かさ1), EN量と測定の問題の条件.基本N333N水かさの計算N50mLのくり下がり, this.m演算タイプ);
                         break;
                     case EN量と測定の問題の条件.基本N265N水かさの計算NLとmL:
                         this.set液量kLとL(out _d水かさ1, out _d水かさ2);

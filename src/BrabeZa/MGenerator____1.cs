@@ -45,13 +45,13 @@ namespace BrabeZa
                         // Mixed drill: _random.Next(0, 4) returns 0 to 3, so one of the four L/dL
                         // drills is always chosen and the continue after them is not reached.
                         選択 = _random.Next(0, 4);
-                        if (選択 == 0) goto case EN量と測定の問題の条件.練習N257N水かさの計算NLとdL;
-                        if (選択 == 1) goto case EN量と測定の問題の条件.練習N258N水かさの計算NLとmL;
-                        if (選択 == 2) goto case EN量と測定の問題の条件.練習N259N水かさの計算NdLとmL;
-                        if (選択 == 3) goto case EN量と測定の問題の条件.基本N260N水かさの計算NLとdLとmL;
+                        if (選択 == 0) goto case EN量と測定の問題の条件.基本N257N水かさの計算NLとdLのたし算ひき算;
+                        if (選択 == 1) goto case EN量と測定の問題の条件.基本N258N水かさの計算NLとdLのくり上がり;
+                        if (選択 == 2) goto case EN量と測定の問題の条件.基本N259N水かさの計算NLとdLのくり下がり;
+                        if (選択 == 3) goto case EN量と測定の問題の条件.基本N260N水かさの計算NdL;
                         continue;
 
-                    case EN量と測定の問題の条件.練習N257N水かさの計算NLとdL:
+                    case EN量と測定の問題の条件.基本N257N水かさの計算NLとdLのたし算ひき算:
                         switch (数)
                         {
                             case " ＋ ":
@@ -155,7 +155,7 @@ namespace BrabeZa
                         // operator in 数.
                         yield return new Question単位(new 単位系.DeciLiters(A), new 単位系.DeciLiters(B), new 単位系.DeciLiters(数 == " ＋ " ? A + B : A - B), 数, EN演算タイプ.EN単位の計算);
                         break;
-                    case EN量と測定の問題の条件.練習N258N水かさの計算NLとmL:
+                    case EN量と測定の問題の条件.基本N258N水かさの計算NLとdLのくり上がり:
                         // Carry drill: B's ones digit is drawn from 10 − 下位 to 9, so the ones
                         // always sum to 10 or more. For example, 下位 = 4 gives B from 6 to 9 and a
                         // ones sum from 10 to 13.
@@ -182,7 +182,7 @@ namespace BrabeZa
 
                         yield return new Question単位(new 単位系.DeciLiters(A), new 単位系.DeciLiters(B), new 単位系.DeciLiters(A + B), " ＋ ", EN演算タイプ.EN単位の計算);
                         break;
-                    case EN量と測定の問題の条件.練習N259N水かさの計算NdLとmL:
+                    case EN量と測定の問題の条件.基本N259N水かさの計算NLとdLのくり下がり:
                         // 下位 is at most 8, so 下位 + 1 ≤ 9 and the range for B's ones digit is never
                         // empty. B's ones are always greater than A's, which forces a borrow.
                         下位 = _random.Next(1, 9);
@@ -220,7 +220,7 @@ namespace BrabeZa
                         if (A <= B) continue;
                         yield return new Question単位(new 単位系.DeciLiters(A), new 単位系.DeciLiters(B), new 単位系.DeciLiters(A - B), " － ", EN演算タイプ.EN単位の計算);
                         break;
-                    case EN量と測定の問題の条件.基本N260N水かさの計算NLとdLとmL:
+                    case EN量と測定の問題の条件.基本N260N水かさの計算NdL:
                         switch (数)
                         {
                             case " ＋ ":
@@ -262,9 +262,9 @@ namespace BrabeZa
                         // with no problem, so mixed L/mL sheets need more passes than the other
                         // mixes.
                         選択 = _random.Next(0, 4);
-                        if (選択 == 0) goto case EN量と測定の問題の条件.徹底N262N水かさの計算NLとmL;
-                        if (選択 == 1) goto case EN量と測定の問題の条件.徹底N263N水かさの計算NdLとmL;
-                        if (選択 == 2) goto case EN量と測定の問題の条件.徹底N264N水かさの計算NLとdLとmL;
+                        if (選択 == 0) goto case EN量と測定の問題の条件.基本N262N水かさの計算NLとmLのたし算ひき算;
+                        if (選択 == 1) goto case EN量と測定の問題の条件.基本N263N水かさの計算NLとmLのくり上がり;
+                        if (選択 == 2) goto case EN量と測定の問題の条件.基本N264N水かさの計算NLとmLのくり下がり;
                         continue;
 
                     case EN量と測定の問題の条件.まとめN266N水かさの計算のまとめNLとdLとmL:
@@ -275,7 +275,7 @@ namespace BrabeZa
                         if (選択 == 1) goto case EN量と測定の問題の条件.基本N265N水かさの計算NLとmL;
                         continue;
 
-                    case EN量と測定の問題の条件.徹底N262N水かさの計算NLとmL:
+                    case EN量と測定の問題の条件.基本N262N水かさの計算NLとmLのたし算ひき算:
                         switch (数)
                         {
                             case " ＋ ":
@@ -347,7 +347,7 @@ namespace BrabeZa
                                 continue;
                         }
                         break;
-                    case EN量と測定の問題の条件.徹底N263N水かさの計算NdLとmL:
+                    case EN量と測定の問題の条件.基本N263N水かさの計算NLとmLのくり上がり:
                         switch (_random.Next(0, 4))
                         {
                             case 0:
@@ -372,7 +372,7 @@ namespace BrabeZa
 
                         yield return new Question単位(new 単位系.MilliLiters(A), new 単位系.MilliLiters(B), new 単位系.MilliLiters(A + B), " ＋ ", EN演算タイプ.EN単位の計算);
                         break;
-                    case EN量と測定の問題の条件.徹底N264N水かさの計算NLとdLとmL:
+                    case EN量と測定の問題の条件.基本N264N水かさの計算NLとmLのくり下がり:
                         switch (_random.Next(0, 3))
                         {
                             case 0:
@@ -400,13 +400,13 @@ namespace BrabeZa
 
                     case EN量と測定の問題の条件.基本N335N水かさの計算NLとmL:
                         選択 = _random.Next(0, 4);
-                        if (選択 == 0) goto case EN量と測定の問題の条件._331_水かさの計算の問題リットル;
-                        if (選択 == 1) goto case EN量と測定の問題の条件._332_水かさの計算の問題リットルとD;
-                        if (選択 == 2) goto case EN量と測定の問題の条件._333_水かさの計算の問題リットルとml;
-                        if (選択 == 3) goto case EN量と測定の問題の条件._334_水かさの計算の問題dlとml;
+                        if (選択 == 0) goto case EN量と測定の問題の条件.基本N331N水かさの計算NLとmLのたし算ひき算;
+                        if (選択 == 1) goto case EN量と測定の問題の条件.基本N332N水かさの計算N50mLのくり上がり;
+                        if (選択 == 2) goto case EN量と測定の問題の条件.基本N333N水かさの計算N50mLのくり下がり;
+                        if (選択 == 3) goto case EN量と測定の問題の条件.基本N334N水かさの計算NmLの穴埋め;
                         continue;
 
-                    case EN量と測定の問題の条件._331_水かさの計算の問題リットル:
+                    case EN量と測定の問題の条件.基本N331N水かさの計算NLとmLのたし算ひき算:
                         switch (数)
                         {
                             case " ＋ ":
@@ -466,7 +466,7 @@ namespace BrabeZa
                                 continue;
                         }
                         break;
-                    case EN量と測定の問題の条件._332_水かさの計算の問題リットルとD:
+                    case EN量と測定の問題の条件.基本N332N水かさの計算N50mLのくり上がり:
                         switch (_random.Next(0, 4))
                         {
                             case 0:
@@ -496,7 +496,7 @@ namespace BrabeZa
 
                         yield return new Question単位(new 単位系.MilliLiters(A), new 単位系.MilliLiters(B), new 単位系.MilliLiters(A + B), " ＋ ", EN演算タイプ.EN単位の計算);
                         break;
-                    case EN量と測定の問題の条件._333_水かさの計算の問題リットルとml:
+                    case EN量と測定の問題の条件.基本N333N水かさの計算N50mLのくり下がり:
                         switch (_random.Next(0, 4))
                         {
                             case 0:
@@ -528,7 +528,7 @@ namespace BrabeZa
                         if (A <= B) continue;
                         yield return new Question単位(new 単位系.MilliLiters(A), new 単位系.MilliLiters(B), new 単位系.MilliLiters(A - B), " － ", EN演算タイプ.EN単位の計算);
                         break;
-                    case EN量と測定の問題の条件._334_水かさの計算の問題dlとml:
+                    case EN量と測定の問題の条件.基本N334N水かさの計算NmLの穴埋め:
                         A = Assist.Next(_random, 1, 25, 100);
                         B = Assist.Next(_random, 1, 25, 100);
                         // Fill-in-the-blank mL drill. Equal operands are rejected. Subtraction
@@ -620,7 +620,7 @@ namespace BrabeZa
 
                         yield return new Question単位(new 単位系.Liters(A), new 単位系.Liters(B), new 単位系.Liters(数 == " ＋ " ? A + B : A - B), 数, EN演算タイプ.EN単位の計算);
                         break;
-                    case EN量と測定の問題の条件._338_水かさの計算の問題kLL:
+                    case EN量と測定の問題の条件.基本N338N水かさの計算NkLとmL:
                         set液量kLとL(out A, out B);
                         if (数 == " － " && A <= B) continue;
                         if ((数 == " ＋ " ? A + B : A - B) > 13000) continue;
@@ -641,7 +641,7 @@ namespace BrabeZa
                                 continue;
                         }
                         break;
-                    case EN量と測定の問題の条件._339_水かさの計算の問題KLとL:
+                    case EN量と測定の問題の条件.基本N339N水かさの計算NkL_小数:
                         set液量kLとL(out A, out B);
                         if (数 == " － " && A <= B) continue;
                         if ((数 == " ＋ " ? A + B : A - B) > 13000) continue;

@@ -32,7 +32,9 @@ namespace BrabeZa.Tests {
             var adapter = 作成("練習N121Nます計算５以下のたし算N縦5横5");
 
             Assert.True(adapter.HasQuestion);
-            foreach (var q in adapter.GetEnumerator().Cast<Questionマス計算>()) {
+            var questions = adapter.GetEnumerator().Cast<Questionマス計算>().ToList();
+            Assert.NotEmpty(questions);
+            foreach (var q in questions) {
                 var 縦 = q.Getマス縦群.ToList();
                 var 横 = q.Getマス横群.ToList();
                 Assert.Equal(5, 縦.Count);

@@ -36,9 +36,12 @@ namespace BrabeZa.Tests {
             var adapter = 作成("基本N548N割合を求めるN百分率", EN問題の出力形式.問題と解);
 
             Assert.True(adapter.HasQuestion);
-            var texts = adapter.Get問題Enumerator().ToList();
-            Assert.NotEmpty(texts);
-            foreach (var text in texts) {
+            var questions = adapter.GetEnumerator().Cast<Question倍と割合>().ToList();
+            Assert.NotEmpty(questions);
+            foreach (var q in questions) {
+                // 問題文では割合が空欄になる。
+                Assert.Matches(@"\[ +\]％", q.Get問題AsString);
+                string text = q.Get問題と解AsString;
                 // 例: 150m に対し 60m は [40]％です。 割合が空欄で、残る二つの量は一方が他方の割合倍。
                 var m割合 = Regex.Match(text, @"\[([\d.]+)\]％");
                 Assert.True(m割合.Success, text);
