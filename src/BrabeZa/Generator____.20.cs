@@ -301,7 +301,7 @@ namespace BrabeZa
 					{
 						tuple2 = this.get通過和差算for人を追い越す();
 						os = Generator応用問題.getRandom名前男子.Next();
-						IEnumerable<string> strs24 = new string[] { " " + os + "さんが線路沿いの道を", "で進んでいると、後方から長さ", "の" + tuple2.mStr列車名1 + "がで走ってきました。列車が"+ os + "君を追い越すのに", "かかったすると この" + tuple2.mStr列車名1 + "の速さは時速何kmですか。" };
+						IEnumerable<string> strs24 = new string[] { " " + os + "さんが線路沿いの道を", "で進んでいると、後方から長さ", "の" + tuple2.mStr列車名1 + "が走ってきました。列車が"+ os + "君を追い越すのに", "かかったすると この" + tuple2.mStr列車名1 + "の速さは時速何kmですか。" };
 						// In this case the walker's speed is given in its stored per-second unit
 						// rather than per minute. The asked train speed is per hour.
 						return new Question文章題(strs24, new I単位Fraction[] { tuple2.m列車の秒速2, tuple2.m列車長1, tuple2.mSecond追い越し }, (KiloMeter毎時)tuple2.m列車の秒速1, IE小小小小, this.mEN文章題の条件);
@@ -392,7 +392,7 @@ namespace BrabeZa
 				case 25:
 					{
 						tuple2 = this.get通過旅人算for追い越し();
-						IEnumerable<string> strs33 = new string[] { " 長さ", "の"+ tuple2.mStr列車名1 + "が", "で走っています。この" + tuple2.mStr列車名1 + "が、同じ方向に走っている長さ", "の" + tuple2.mStr列車名2 + "に 追いついてから追い越すまで", "かかりました。"+ tuple2.mStr列車名2 + "の長さは何mですか。" };
+						IEnumerable<string> strs33 = new string[] { " 長さ", "の"+ tuple2.mStr列車名1 + "が", "で走っています。この" + tuple2.mStr列車名1 + "が、同じ方向に", "で走っている" + tuple2.mStr列車名2 + "に 追いついてから追い越すまで", "かかりました。"+ tuple2.mStr列車名2 + "の長さは何mですか。" };
 						int num18 = _random.Next(0, 2);
 						if (num18 == 0)
 						{

@@ -114,7 +114,7 @@ namespace BrabeZa
                         new I単位Fraction[] { m分速, m時間1, mS分速, m時間2 }, mSecond, IE小整小整小, mEN文章題の条件);
                 case 3://速さの平均
                     s名前 = getRandom名前男子.Next();
-                    mStr問題= new List<string> { " " + s名前 + "君はＡ町とＢ町を往復しました。行きは", "で進み、帰りは同じ道を", "で戻りました。" + s名前 + "君の往復の平均の速さは時速何kmですか。" };
+                    mStr問題= new List<string> { " " + s名前 + "君はＡ町とＢ町を往復しました。行きは", "で進み、帰りは同じ道を", "で戻りました。" + s名前 + "君の往復の平均の速さは分速何mですか。" };
                     do
                     {
                         m分速 = new Meter毎分(_random.Next(30, 65));

@@ -575,7 +575,7 @@ namespace BrabeZa
                 default:
                     {
                         var 条文0 = new String[] { " 週末のセールで定価","の品物を値下げして売ったところ，平日の","増しの数が売れ，売上は", "増しになりました．いくら値下げしましたか。" };
-                        return new Question文章題( 条文0, new 単位系.I単位Fraction[] {定価ベース,(割)割引,(割)売り上げ割合偽物 }, 値下げ個数, IE小整整小, mEN文章題の条件);
+                        return new Question文章題( 条文0, new 単位系.I単位Fraction[] {定価ベース,(割)割引,(割)売り上げ割合偽物 }, new 数え方(定価ベース.GetFraction - 値下げ額.GetFraction, EN単位名.円), IE小整整小, mEN文章題の条件);
                     }
             }
         }

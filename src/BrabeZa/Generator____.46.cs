@@ -282,23 +282,23 @@ namespace BrabeZa
             {
                 case EN量と測定の問題の条件.練習N571N数量の平均N平均値が整数:
                     m演算タイプ = EN演算タイプ.EN数量の平均Nデータに小数を含む;
-                    _Q = get平均の問題Enumerator(単位拡張.Get数え方測り方群, 50, 100, 25, 1m, 1m);
+                    _Q = getRandom平均の問題(単位拡張.Get数え方測り方群, 50, 100, 25, 1m, 1m);
                     break;
                 case EN量と測定の問題の条件.練習N572N数量の平均N平均値に小数値を含む:
                     m演算タイプ = EN演算タイプ.EN数量の平均Nデータに小数を含む;
-                    _Q = get平均の問題Enumerator(単位拡張.Get測り方群, 0, 100, 25, 1m, 0.1m);
+                    _Q = getRandom平均の問題(単位拡張.Get測り方群, 0, 100, 25, 1m, 0.1m);
                     break;
                 case EN量と測定の問題の条件.基本N573N数量の平均:
                     m演算タイプ = EN演算タイプ.EN数量の平均Nデータに小数を含む;
-                    _Q = get平均の問題Enumerator(単位拡張.Get測り方群, 0, 70, 25, 0.1m, 0.1m);
+                    _Q = getRandom平均の問題(単位拡張.Get測り方群, 0, 70, 25, 0.1m, 0.1m);
                     break;
                 case EN量と測定の問題の条件.基本N575N平均の比較:
                     m演算タイプ = EN演算タイプ.EN表の平均;
-                    _Q = get平均の比較の問題Enumerator();
+                    _Q = get量の平均と個数Enumerator();
                     break;
                 case EN量と測定の問題の条件.徹底N576N部分の平均と全体の平均:
                     m演算タイプ = EN演算タイプ.EN表の平均;
-                    _Q = get全体の平均の問題Enumerator();
+                    _Q = getRandom全体の平均問題();
                     break;
                 default:
                     return;

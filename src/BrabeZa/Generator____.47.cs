@@ -948,7 +948,6 @@ namespace BrabeZa
                     {
                         case EN量と測定の問題の条件.基本N203N線分の作図Ncm:
                         case EN量と測定の問題の条件.基本N204N線分の作図Ncmとmm:
-                        case EN量と測定の問題の条件.徹底N212N長さの計算Ncmとmm:
                             yield return new Question線分の作図(pEN量と測定の問題の条件, xEN単位順, E単位名);
                             break;
                         default:

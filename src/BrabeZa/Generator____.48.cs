@@ -229,7 +229,7 @@ namespace BrabeZa
                 case EN量と測定の問題の条件.まとめN248N水のかさのまとめ:
                     // Every listed condition uses the same enumerator and differs only by the
                     // value passed in.
-                    _iQ水かさ = this.get水かさの問題Enumerator(this.mEN量と測定の問題の条件);
+                    _iQ水かさ = this.水かさの計測(this.mEN量と測定の問題の条件);
                     break;
                 default:
                     throw new NotImplementedException("get水かさの問題群()");
@@ -446,7 +446,7 @@ namespace BrabeZa
                     // The operation type is switched to 単位の計算 here, before the enumerator is
                     // created. The converters below set 単位の換算 themselves when they are enumerated.
                     this.m演算タイプ = EN演算タイプ.EN単位の計算;
-                    _iQ単位 = this.get水かさの合成の問題Enumerator(this.mEN量と測定の問題の条件);
+                    _iQ単位 = this.GenerateQuestion();
                     break;
                 case EN量と測定の問題の条件.基本N331N水かさの計算NLとmLのたし算ひき算:
                 case EN量と測定の問題の条件.基本N332N水かさの計算N50mLのくり上がり:
@@ -458,7 +458,7 @@ namespace BrabeZa
                 case EN量と測定の問題の条件.基本N338N水かさの計算NkLとmL:
                 case EN量と測定の問題の条件.基本N339N水かさの計算NkL_小数:
                     this.m演算タイプ = EN演算タイプ.EN単位の計算;
-                    _iQ単位 = this.get水かさの合成の問題Enumerator(this.mEN量と測定の問題の条件);
+                    _iQ単位 = this.GenerateQuestion();
                     break;
                 // These conditions leave _iQ単位 null, so the Take or Where calls below throw for
                 // them. Any condition outside the switch does the same.

@@ -15,23 +15,23 @@ namespace BrabeZa
 			{
 				case EN量と測定の問題の条件.練習N645N速さの換算N距離が異なる:
 					m演算タイプ = EN演算タイプ.EN速さの換算;
-					Q問題列 = getランダムな速さの換算問題群(en距離が異なる, true);
+					Q問題列 = getQuestion速さ(en距離が異なる, true);
 					break;
 				case EN量と測定の問題の条件.練習N646N速さの換算N時間が異なる:
 					m演算タイプ = EN演算タイプ.EN速さの換算;
-					Q問題列 = getランダムな速さの換算問題群(en時間が異なる, true);
+					Q問題列 = getQuestion速さ(en時間が異なる, true);
 					break;
 				case EN量と測定の問題の条件.基本N647N速さの換算N距離か時間が異なる:
 					m演算タイプ = EN演算タイプ.EN速さの換算;
-					Q問題列 = getランダムな速さの換算問題群(en距離か時間が異なる, false);
+					Q問題列 = getQuestion速さ(en距離か時間が異なる, false);
 					break;
 				case EN量と測定の問題の条件.徹底N648N速さの換算N距離と時間が異なる:
 					m演算タイプ = EN演算タイプ.EN速さの換算;
-					Q問題列 = getランダムな速さの換算問題群(en距離と時間が異なる, true);
+					Q問題列 = getQuestion速さ(en距離と時間が異なる, true);
 					break;
 				case EN量と測定の問題の条件.まとめN649N速さの換算のまとめ:
 					m演算タイプ = EN演算タイプ.EN速さの換算;
-					Q問題列 = getランダムな速さの換算問題群(en換算のまとめ, false);
+					Q問題列 = getQuestion速さ(en換算のまとめ, false);
 					break;
 				case EN量と測定の問題の条件.練習N651N速さを求めるN時速km:
 					Q問題列 = getランダムな速さの問題群(en_速さの表示形式群_時速km, en式の順序群_速さ, en_分数の表示形式群_小数, en_設問対象群_速さ);

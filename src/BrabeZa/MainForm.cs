@@ -318,19 +318,19 @@ namespace BrabeZa {
             switch (_selectedIndexRadioButton) {
                 case 1:
                 default:
-                    radioButton問題の種類1.Select();
+                    radioButton問題の種類1.Checked = true;
                     break;
                 case 2:
-                    radioButton問題の種類2.Select();
+                    radioButton問題の種類2.Checked = true;
                     break;
                 case 3:
-                    radioButton問題の種類3.Select();
+                    radioButton問題の種類3.Checked = true;
                     break;
                 case 4:
-                    radioButton問題の種類4.Select();
+                    radioButton問題の種類4.Checked = true;
                     break;
                 case 5:
-                    radioButton問題の種類5.Select();
+                    radioButton問題の種類5.Checked = true;
                     break;
             }
             if (0 < iPrintMediator.Count) {

@@ -612,7 +612,7 @@ namespace BrabeZa {
                 return;
             }
             var _group = listView_問題表示欄.Groups[_groupCount];
-            foreach (ListViewItem _item in listView_問題表示欄.Items) {
+            foreach (ListViewItem _item in listView_問題表示欄.Items.Cast<ListViewItem>().ToList()) {
                 if (_item.Group == _group) {
                     listView_問題表示欄.Items.Remove(_item);
                 }
@@ -717,7 +717,7 @@ namespace BrabeZa {
             setラジオボタンのラベルの更新(AppState.GetRadioButtonLabelCollection());
             listBox_問題の種類欄.SelectedIndex = -1;
             str問題の作成条件 = string.Empty;
-            radioButton問題の種類1.Select();
+            radioButton問題の種類1.Checked = true;
         }
 
         private void setラジオボタンのラベルの更新(Collection<string> strCollection) {

@@ -113,5 +113,19 @@ namespace BrabeZa.Tests {
             var adapter = 作成(EN文章題の条件.基本N401N和差算4年1差の２数, EN問題の出力形式.筆算);
             Assert.False(adapter.HasQuestion);
         }
+
+        [Fact]
+        public void 学年4と5と速さの一覧の条件はどれも問題文のある1枚になる() {
+            // MainForm が並べる一覧の名前から、生成と問題文の表示までを通す
+            var 一覧 = new[] { (EN学年.学年４, 1), (EN学年.学年４, 2), (EN学年.学年５, 1), (EN学年.学年５, 2), (EN学年.学年５, 3), (EN学年.学年６, 3) }
+                .SelectMany(t => new ApplicationStatePackage(t.Item1, "", t.Item2, EN問題作成用のジェネレータの種類.Generator応用問題).GetListBoxItemsEnumerator())
+                .Cast<string>().ToList();
+            Assert.Equal(31, 一覧.Count);
+            foreach (var str in 一覧) {
+                var adapter = 作成(AssistEnum<EN文章題の条件>.ToEnum文字列から列挙型名(str));
+                Assert.True(adapter.HasQuestion, str);
+                Assert.All(adapter.GetEnumerator(), q => Assert.DoesNotContain("問題は作成されていません", q.Get問題AsString));
+            }
+        }
     }
 }

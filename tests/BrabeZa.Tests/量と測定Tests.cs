@@ -72,6 +72,16 @@ namespace BrabeZa.Tests {
         }
 
         [Fact]
+        public void 長さの計算の答えは二本の和か差() {
+            foreach (Question長さ q in 作成("徹底N212N長さの計算Ncmとmm", 10)) {
+                var i長さ = q.Get長さ群.ToList();
+                string str記号 = q.Str計算記号Enumerator().Single();
+                Assert.Contains(str記号, new[] { "あわせて", "ちがい" });
+                Assert.Equal(str記号 == "あわせて" ? i長さ[0] + i長さ[1] : i長さ[0] - i長さ[1], i長さ[2]);
+            }
+        }
+
+        [Fact]
         public void 長方形の面積はたてかける横() {
             foreach (Question長方形 q in 作成("練習N412N長方形の面積マス目付きNcm2とm2", 8)) {
                 var i辺 = q.Get問題の値Enumerator().ToList();

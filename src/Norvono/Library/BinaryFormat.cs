@@ -6,6 +6,38 @@ namespace Norvono.Library
     static class BinaryFormat
     {
         /// <summary>
+        /// System.Random は Mono では Serializable でないので、その内部の値をそのまま書いて、そのまま戻す
+        /// </summary>
+        sealed class RandomSurrogate : System.Runtime.Serialization.ISerializationSurrogate
+        {
+            static readonly System.Reflection.FieldInfo[] fields = typeof(System.Random).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+
+            public void GetObjectData(object obj, System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            {
+                foreach (var field in fields)
+                {
+                    info.AddValue(field.Name, field.GetValue(obj));
+                }
+            }
+
+            public object SetObjectData(object obj, System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context, System.Runtime.Serialization.ISurrogateSelector selector)
+            {
+                foreach (var field in fields)
+                {
+                    field.SetValue(obj, info.GetValue(field.Name, field.FieldType));
+                }
+                return obj;
+            }
+        }
+
+        static System.Runtime.Serialization.Formatters.Binary.BinaryFormatter CreateBinaryFormatter()
+        {
+            var selector = new System.Runtime.Serialization.SurrogateSelector();
+            selector.AddSurrogate(typeof(System.Random), new System.Runtime.Serialization.StreamingContext(System.Runtime.Serialization.StreamingContextStates.All), new RandomSurrogate());
+            return new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { SurrogateSelector = selector };
+        }
+
+        /// <summary>
         /// 指定されたオブジェクトを Binaryシリアライズして base64形式の文字に変換する
         /// </summary>
         /// <param name="instanse">変換対象のオブジェクト。シリアライズ化可能オブジェクトを指定すること</param>
@@ -21,7 +53,7 @@ namespace Norvono.Library
                 using (var ms = new System.IO.MemoryStream())
                 {
                     //  Binaryシリアライズを実行
-                    var bin = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    var bin = CreateBinaryFormatter();
                     bin.Serialize(ms, instanse);
 
                     //  ストリーム内容を byte配列に保存
@@ -53,7 +85,7 @@ namespace Norvono.Library
                 //  デシリアライズしてオブジェクト復元
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(bytes))
                 {
-                    var bin = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    var bin = CreateBinaryFormatter();
                     instance = (T)bin.Deserialize(ms);
                 }
 
