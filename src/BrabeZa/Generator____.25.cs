@@ -551,9 +551,9 @@ namespace BrabeZa
                     n = _random.Next(0, 2);
                     if (n == 0)
                         return new Question文章題(mStr問題,
-                        new I単位Fraction[] { o通過算.m列車の秒速, o通過算.mSecond列車長, o通過算.mSecond鉄橋通過 }, o通過算.m対象長, IE小整整小, mEN文章題の条件);
+                        new I単位Fraction[] { o通過算.m列車の秒速, o通過算.mSecond列車長, o通過算.mSecondトンネル通過 }, o通過算.m対象長, IE小整整小, mEN文章題の条件);
                     return new Question文章題(mStr問題,
-                        new I単位Fraction[] { (KiloMeter毎時)o通過算.m列車の秒速, o通過算.mSecond列車長, o通過算.mSecond鉄橋通過 }, o通過算.m対象長, IE小整整小, mEN文章題の条件);
+                        new I単位Fraction[] { (KiloMeter毎時)o通過算.m列車の秒速, o通過算.mSecond列車長, o通過算.mSecondトンネル通過 }, o通過算.m対象長, IE小整整小, mEN文章題の条件);
                 case 20://追いかけっこ
                     s名前 = getRandom名前女子.Next();
                     mStr問題= new List<string> { " " + s名前 + "さんとお兄さんが公園の",
@@ -646,7 +646,7 @@ namespace BrabeZa
                         " " + s名前 + "さんは駅から家へ、お母さんは家から駅へ、同時に出発しました。" + s名前 + "さんは",
                         "お母さんは",
                         "で歩きます。家から駅が",
-                        "離れているとすると、2人が出会うのは家から何mの地点ですか。"
+                        "離れているとすると、2人が出会うのは駅から何mの地点ですか。"
                     };
 
                     do

@@ -142,12 +142,11 @@ namespace BrabeZa
                     //5
                     {
                         // The template is chosen by which sale price is higher, so the wording
-                        // "下げ" or "増え" and the value 円7 or 円差 match the real direction of the
-                        // change.
+                        // "下げ" or "増え" matches the real direction of the change 円差.
                         if (円5.GetFraction > 円6.GetFraction)
                         {
                             var 条文1 = new String[] { " いつもは定価の", "引きで売っていた品物を、定価の", "引きで売ることにして売値を", "下げました。いくらで売ることになりましたか。" };
-                            return new Question文章題( 条文1, new 単位系.I単位Fraction[] { 原価率, 損率, 円7 }, 円6, IE小小小小, mEN文章題の条件);
+                            return new Question文章題( 条文1, new 単位系.I単位Fraction[] { 原価率, 損率, 円差 }, 円6, IE小小小小, mEN文章題の条件);
                         }
                         else
                         {
