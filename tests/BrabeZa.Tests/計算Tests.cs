@@ -114,5 +114,13 @@ namespace BrabeZa.Tests {
                 Assert.Equal(q.Num1st + q.Num2nd + q.Num3rd, q.Answer);
             }
         }
+
+        [Fact]
+        public void 三つの数の計算に筆算はない() {
+            var adapter = new AdapterGenerator問題作成();
+            Assert.False(adapter.CreateQuestion(new Tuple問題作成の条件(EN問題作成用のジェネレータの種類.Generator３つの数の計算,
+                "徹底N133N和と差の混合Nランダム", 5, EN問題の出力形式.筆算, new 用紙(En用紙タイプ.A4縦, false), "")));
+            Assert.False(adapter.HasQuestion);
+        }
     }
 }
