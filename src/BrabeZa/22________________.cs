@@ -26,7 +26,7 @@ namespace BrabeZa {
 
                         // Each call passes five pairs of lower and upper bounds; every case uses
                         // its own ranges sized to fit the amounts in its story.
-                        tup3List = CreateIE分数倍6年_倍倍(50, 120, 1, 10, 35, 1, 60, 95, 55, 95).ToList();
+                        tup3List = GetGenX2020(50, 120, 1, 10, 35, 1, 60, 95, 55, 95).ToList();
 
                         stringarray = new[] { " 貯金箱に100円玉,50円玉,10円玉が何枚かずつ入っています。100円玉は",
                                               "入っていますが、これは10円玉の枚数の", 
@@ -40,7 +40,7 @@ namespace BrabeZa {
                     }
                 case 1: {
                         setランダムな名前(getRandomパン個, out var name);
-                        tup3List = CreateIE分数倍6年_倍倍(50, 120, 1, 10, 50, 1, 20, 70, 15, 65).ToList();
+                        tup3List = GetGenX2020(50, 120, 1, 10, 50, 1, 20, 70, 15, 65).ToList();
 
                         stringarray = new[] { " " + name + "が人気のパン屋さんがあります。木曜日のお客さんの",
                                               "が" + name + "を買いました。そのうちの",
@@ -50,7 +50,7 @@ namespace BrabeZa {
                         return new Question文章題( stringarray, new 単位系.I単位Fraction[] { new 単位系.数え方(tup3List[0].abs変数X, 単位系.EN単位名.None), new 単位系.数え方(tup3List[1].abs変数X, 単位系.EN単位名.None), new 単位系.数え方(tup3List[1].absVal, 単位系.EN単位名.人) }, $"{tup3List[0].abs係数A}人 ", IE分分分分分分, mEN文章題の条件 );
                     }
                 case 2: {
-                        tup3List = CreateIE分数倍6年_倍倍(50, 200, 1, 15, 100, 1, 30, 80, 35, 75).ToList();
+                        tup3List = GetGenX2020(50, 200, 1, 15, 100, 1, 30, 80, 35, 75).ToList();
 
                         stringarray = new[] { " ロープが1本あります。これを全体の",
                                               "の長さで切り取り、さらにその",
@@ -62,7 +62,7 @@ namespace BrabeZa {
                 case 3: {
                         set女子の名前(out var name女子);
 
-                        tup3List = CreateIE分数倍6年_倍倍(21, 49, 100, 50, 160, 10, 10, 60, 45, 95).ToList();
+                        tup3List = GetGenX2020(21, 49, 100, 50, 160, 10, 10, 60, 45, 95).ToList();
 
                         stringarray = new[] { " 貯金箱に入っていたお金の",
                                               "を取り出して買い物に行きました。",
@@ -95,7 +95,7 @@ namespace BrabeZa {
                 default: {
                         set男子の名前(out var name);
 
-                        tup3List = CreateIE分数倍6年_倍倍(200, 400, 1, 25, 65, 1, 45, 85, 40, 80).ToList();
+                        tup3List = GetGenX2020(200, 400, 1, 25, 65, 1, 45, 85, 40, 80).ToList();
 
                         stringarray = new[] { " 容器の",
                                               "まで水が入っています。中に入っている水の",
@@ -110,7 +110,7 @@ namespace BrabeZa {
                 case 1: {
 
                         set男子の名前(out var name);
-                        tup3List = CreateIE分数倍6年_倍倍(8, 22, 100, 35, 120, 10, 15, 50, 30, 70).ToList();
+                        tup3List = GetGenX2020(8, 22, 100, 35, 120, 10, 15, 50, 30, 70).ToList();
 
                         stringarray = new[] { " " + name + "君は公園に行くことにしました。家から公園まで はじめは平らな道を進み、後の",
                                               "は坂道を上ります。坂道の",
@@ -122,7 +122,7 @@ namespace BrabeZa {
                 case 2: {
                         
                         setランダムな名前(getRandomお菓子個, out var name, out var name1);
-                        tup3List = CreateIE分数倍6年_倍倍(35, 85, 1, 5, 30, 1, 25, 75, 30, 70).ToList();
+                        tup3List = GetGenX2020(35, 85, 1, 5, 30, 1, 25, 75, 30, 70).ToList();
 
                         stringarray = new[] { " " + name + "と" + name1 + "がいくつかあります。" + name + "の数は" + name1 + "の数の",
                                               "で、" + name + "を全体の",
@@ -133,7 +133,7 @@ namespace BrabeZa {
                     }
                 case 3: {
                         set女子の名前(out var name, out var name1);
-                        tup3List = CreateIE分数倍6年_倍倍(11, 33, 100, 55, 150, 10, 45, 95, 30, 70).ToList();
+                        tup3List = GetGenX2020(11, 33, 100, 55, 150, 10, 45, 95, 30, 70).ToList();
 
                         stringarray = new[] { " " + name + "さんの所持金は、" + name1 + "さんの",
                                               "です。" + name + "さんが持っていたお金の",
@@ -166,7 +166,7 @@ namespace BrabeZa {
                 default: {
 
                         set男子の名前(out var name);
-                        tup3List = CreateIE分数倍6年_倍倍(4, 12, 10, 8, 30, 1, 15, 45, 25, 65).ToList();
+                        tup3List = GetGenX2020(4, 12, 10, 8, 30, 1, 15, 45, 25, 65).ToList();
 
                         stringarray = new[] { " 貯金箱に100円玉,10円玉,1円玉が何枚か入っています。全体の",
                                               "は100円玉で、残りの硬貨のうち",
@@ -179,7 +179,7 @@ namespace BrabeZa {
                         return new Question文章題( stringarray, new 単位系.I単位Fraction[] { new 単位系.数え方(1 - tup3List[0].abs変数X, 単位系.EN単位名.None), new 単位系.数え方(tup3List[1].abs変数X, 単位系.EN単位名.None), new 単位系.数え方(tup3List[1].absVal, 単位系.EN単位名.枚) }, $"{tup3List[0].abs係数A * (1 - tup3List[0].abs変数X)}枚 ", IE分分分分分分, mEN文章題の条件 );
                     }
                 case 1: {
-                        tup3List = CreateIE分数倍6年_倍倍(9, 31, 10, 8, 40, 5, 15, 55, 35, 75).ToList();
+                        tup3List = GetGenX2020(9, 31, 10, 8, 40, 5, 15, 55, 35, 75).ToList();
 
                         stringarray = new[] { " はり金が1本あります。兄がはり金全体の",
                                               "の長さを切り取ると、弟は残ったはり金の",
@@ -192,7 +192,7 @@ namespace BrabeZa {
                         return new Question文章題( stringarray, new 単位系.I単位Fraction[] { new 単位系.数え方(1 - tup3List[0].abs変数X, 単位系.EN単位名.None), new 単位系.数え方(tup3List[1].abs変数X, 単位系.EN単位名.None), new 単位系.数え方(tup3List[1].absVal, 単位系.EN単位名.CentiMeter) }, $"{tup3List[0].abs係数A}cm ", IE分分分分分分, mEN文章題の条件 );
                     }
                 case 2: {
-                        tup3List = CreateIE分数倍6年_倍倍(6, 25, 10, 3, 12, 10, 10, 40, 35, 75).ToList();
+                        tup3List = GetGenX2020(6, 25, 10, 3, 12, 10, 10, 40, 35, 75).ToList();
 
                         stringarray = new[] { " 箱に赤色,白色,黄色の玉が入っています。全体の",
                                               "は赤色の玉です。残りの玉のうち",
@@ -202,7 +202,7 @@ namespace BrabeZa {
                         return new Question文章題( stringarray, new 単位系.I単位Fraction[] { new 単位系.数え方(1 - tup3List[0].abs変数X, 単位系.EN単位名.None), new 単位系.数え方(tup3List[1].abs変数X, 単位系.EN単位名.None), new 単位系.数え方(tup3List[1].absVal, 単位系.EN単位名.個) }, $"{tup3List[0].abs係数A}個 ", IE分分分分分分, mEN文章題の条件 );
                     }
                 case 3: {
-                        tup3List = CreateIE分数倍6年_倍倍(22, 45, 10, 9, 31, 10, 10, 40, 35, 75).ToList();
+                        tup3List = GetGenX2020(22, 45, 10, 9, 31, 10, 10, 40, 35, 75).ToList();
 
                         stringarray = new[] { " Ｌサイズ,Ｍサイズ,Ｓサイズのミカンを仕入れました。全体の",
                                                "はＬサイズです。残りのミカンのうち",
@@ -230,7 +230,7 @@ namespace BrabeZa {
             switch (pNumber) {
                 case 0:
                 default: {
-                        tup3List = CreateIE分数倍6年_倍倍(50, 110, 10, 6, 28, 10, 30, 65, 10, 35).ToList();
+                        tup3List = GetGenX2020(50, 110, 10, 6, 28, 10, 30, 65, 10, 35).ToList();
 
                         stringarray = new[] { " 公園で乗車券を買うとミニＳＬに1回乗れます。日曜日に公園に訪れた子供全体の",
                                               "がＳＬに乗り、そのうち",
@@ -238,7 +238,7 @@ namespace BrabeZa {
                                               "売れたそうです。公園を訪れた子供は何人でしたか。" };
 
 
-                        // The increase cases read the fourth entry's value, so CreateIE分数倍6年_倍倍
+                        // The increase cases read the fourth entry's value, so GetGenX2020
                         // must yield at least four items for these calls.
                         return new Question文章題( stringarray, new 単位系.I単位Fraction[] { new 単位系.数え方(tup3List[0].abs変数X, 単位系.EN単位名.None), new 単位系.数え方(tup3List[1].abs変数X, 単位系.EN単位名.None), new 単位系.数え方(tup3List[3].absVal, 単位系.EN単位名.枚) }, $"{tup3List[0].abs係数A}人 ", IE分分分分分分, mEN文章題の条件 );
                     }
@@ -246,7 +246,7 @@ namespace BrabeZa {
                         // The percentage variant takes eleven arguments; the second fraction is
                         // shown through As百分率に近似, so the printed percent may be rounded from the
                         // exact fraction used for the answer.
-                        tup3List = CreateIE分数倍6年_倍倍_百分率(36, 86, 50, 50, 320, 10, 45, 95, 2, 5, 5).ToList();
+                        tup3List = GetGenX2020(36, 86, 50, 50, 320, 10, 45, 95, 2, 5, 5).ToList();
 
                         stringarray = new[] { " 土曜日の水族館の入館者の",
                                               "がイルカショーを見ました。日曜日にイルカショーを見た人は、土曜日の観客より",
@@ -258,7 +258,7 @@ namespace BrabeZa {
                     }
                 case 2: {
                         do {
-                            tup3List = CreateIE分数倍6年_倍倍_百分率(8, 21, 100, 80, 350, 10, 35, 75, 5, 25, 1).ToList();
+                            tup3List = GetGenX2020(8, 21, 100, 80, 350, 10, 35, 75, 5, 25, 1).ToList();
                         } while (!(tup3List[3].absVal / 10).Is整数 || !(tup3List[0].abs係数A * (1 + tup3List[1].abs変数X) / 10).Is整数);
                         stringarray = new[] { " 毎年行われるコンサートがあります。今年の参加者は去年よりも",
                                               "多くなりました。今年の参加者のうち",

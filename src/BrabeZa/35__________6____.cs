@@ -21,7 +21,7 @@ namespace BrabeZa
                 case 0:
                     {
                         var tvList =
-                            CreateIE分数倍6年_倍(15, 49, 1, 2, 7, 3, 9, 5, 55).ToList();
+                            GetGen1(15, 49, 1, 2, 7, 3, 9, 5, 55).ToList();
                         var ar = new[] {
                             " 夏休みのキャンプに参加した子供のうち女の子は", "でした。これは参加者全体の", "です。このキャンプの参加者は全部で何人でしたか。"
                         };
@@ -29,8 +29,8 @@ namespace BrabeZa
                         // matching the sentence order "girls were N, this is X of all".
                         return new Question文章題(ar,
                             new 単位系.I単位Fraction[]{
-                            new 単位系.数え方(tvList[0].absVal, 単位系.EN単位名.None),
-                            new 単位系.数え方(tvList[0].abs変数X, 単位系.EN単位名.人),
+                            new 単位系.数え方(tvList[0].absVal, 単位系.EN単位名.人),
+                            new 単位系.数え方(tvList[0].abs変数X, 単位系.EN単位名.None),
                             },
                             string.Format("{0}人 ", tvList[0].abs係数A), IE小分小小, mEN文章題の条件);
                     }
@@ -39,7 +39,7 @@ namespace BrabeZa
                         string 名前1;
                         set男子の名前(out 名前1);
                         var tvList =
-                            CreateIE分数倍6年_倍(15, 64, 1, 2, 7, 3, 9, 5, 70).ToList();
+                            GetGen1(15, 64, 1, 2, 7, 3, 9, 5, 70).ToList();
                         var ar = new[] {
                             " "+名前1+"君は、夏休みのドリルを", "ページやりました。これはドリル全体の", "です。このドリルは何ページですか。" };
                         return new Question文章題(ar,
@@ -54,7 +54,7 @@ namespace BrabeZa
                         string 女の名前1;
                         set女子の名前(out 女の名前1);
                         var tvList =
-                            CreateIE分数倍6年_倍(8, 32, 100, 2, 7, 3, 15, 5, 55).ToList();
+                            GetGen1(8, 32, 100, 2, 7, 3, 15, 5, 55).ToList();
                         var ar = new[] {
                             " "+女の名前1+"さんは所持金の", "を使って、", "の雑貨を買いました。"+女の名前1+"さんのはじめの所持金はいくらでしたか。" };
                         // The sentence gives the fraction before the spent amount, so abs変数X comes
@@ -73,7 +73,7 @@ namespace BrabeZa
                         string 持っていたもの;
                         setランダムな名前(getRandom枚, out 持っていたもの);
                         var tvList =
-                            CreateIE分数倍6年_倍(15, 64, 1, 2, 7, 3, 13, 5, 70).ToList();
+                            GetGen1(15, 64, 1, 2, 7, 3, 13, 5, 70).ToList();
                         var ar = new[] {
                             " "+女の名前1+"さんは、何枚か持っていた"+持っていたもの+"の", "を"+女の名前2+"さんにあげました。"+女の名前2+"さんがもらった"+持っていたもの+"は", "です。" + 女の名前1 + "さんは、はじめに何枚の" + 持っていたもの + "を持っていましたか。" };
 
@@ -114,7 +114,7 @@ namespace BrabeZa
                 case 0:
                     {
                         var tvList =
-                            CreateIE分数倍6年_倍(15, 49, 1, 2, 7, 5, 20, 45, 85).ToList();
+                            GetGen1(15, 49, 1, 2, 7, 5, 20, 45, 85).ToList();
                         var ar = new[] {
                             " 水そうに赤と黒の金魚が合わせて", "泳いでいます。全体の", "は赤い金魚です。黒い金魚は何匹いますか。"};
                         return new Question文章題(ar,
@@ -131,7 +131,7 @@ namespace BrabeZa
                         string 果物1個;
                         setランダムな名前(getRandom果物個1, out 果物1個);
                         var tvList =
-                            CreateIE分数倍6年_倍(8, 24, 10, 2, 7, 3, 12, 25, 75).ToList();
+                            GetGen1(8, 24, 10, 2, 7, 3, 12, 25, 75).ToList();
                         var ar = new[] {
                             " あるスーパーで、", "の"+果物1個+"を仕入れ、その", "がその日のうちに売れました。まだ店に残っている"+果物1個+"は何個ありますか" };
                         return new Question文章題(ar,
@@ -154,7 +154,7 @@ namespace BrabeZa
                         // fraction's numerator, so that pairing never reaches the worksheet.
                         do
                         {
-                            tvList = CreateIE分数倍6年_倍(6, 24, 10, 3, 9, 5, 19, 18, 75).ToList();
+                            tvList = GetGen1(6, 24, 10, 3, 9, 5, 19, 18, 75).ToList();
                             考え = tvList[0].abs変数X.Get分子 * 10;
                         } while (考え == tvList[0].absVal);
 
@@ -183,7 +183,7 @@ namespace BrabeZa
                         // ranges, so only the wording and the cm unit differ.
                         do
                         {
-                            tvList = CreateIE分数倍6年_倍(6, 24, 10, 3, 9, 5, 19, 18, 75).ToList();
+                            tvList = GetGen1(6, 24, 10, 3, 9, 5, 19, 18, 75).ToList();
                             考え = tvList[0].abs変数X.Get分子 * 10;
                         } while (考え == tvList[0].absVal);
 
@@ -230,7 +230,7 @@ namespace BrabeZa
                         // fraction's denominator, so that pairing is never produced.
                         do
                         {
-                            tvList = CreateIE分数倍6年_倍(5, 20, 100, 3, 9, 5, 16, 5, 50).ToList();
+                            tvList = GetGen1(5, 20, 100, 3, 9, 5, 16, 5, 50).ToList();
                         } while (tvList[0].abs係数A / 100 == tvList[0].abs変数X.Get分母);
                         var ar = new[] {
                             " "+男の名前1+"君は毎月", "のおこづかいをもらいます。先月はおこづかいの", "を使わず残しました。今月のおこづかいと合わせるといくらになりますか。" };
@@ -253,7 +253,7 @@ namespace BrabeZa
                         // denominator. Only drawings that pass both checks are used.
                         do
                         {
-                            tvList = CreateIE分数倍6年_倍(12, 25, 10, 3, 9, 5, 16, 5, 50).ToList();
+                            tvList = GetGen1(12, 25, 10, 3, 9, 5, 16, 5, 50).ToList();
                         } while (tvList[0].abs係数A.Get分子 * 10 % 10 > 0 || tvList[0].abs係数A.Get分子 == tvList[0].abs変数X.Get分母);
                         var ar = new[] {
                             " 長さが", "のバネがあります。このバネにおもりを下げると元の長さの", "だけ伸びました。バネ全体の長さは何mmになりましたか。" };
@@ -277,7 +277,7 @@ namespace BrabeZa
                         // is the third tuple's value.
                         do
                         {
-                            tvList = CreateIE分数倍6年_倍(18, 46, 1, 3, 9, 5, 13, 11, 45).ToList();
+                            tvList = GetGen1(18, 46, 1, 3, 9, 5, 13, 11, 45).ToList();
                              考え = tvList[0].abs変数X.Get分子 * 10;
 
                         } while ( 考え == tvList[0].absVal);
@@ -299,7 +299,7 @@ namespace BrabeZa
                         // the answer.
                         do
                         {
-                            tvList = CreateIE分数倍6年_倍(18, 46, 1, 3, 9, 5, 13, 11, 45).ToList();
+                            tvList = GetGen1(18, 46, 1, 3, 9, 5, 13, 11, 45).ToList();
                             考え = tvList[0].abs変数X.Get分子 * 10;
 
                         } while (考え == tvList[0].absVal);
@@ -337,7 +337,7 @@ namespace BrabeZa
                 case 0:
                     {
                         var tvList =
-                            CreateIE分数倍6年_倍の和差(40, 400, 1, 20, 80).ToList();
+                            GetGenX2020(40, 400, 1, 20, 80).ToList();
                         var ar = new[] {
                             " 赤色,青色,白色の3色の色画用紙が合わせて", "あります。全体の", "は赤色で、", "は青色です。赤色の色画用紙と青色の色画用紙より何枚多いですか。 " };
                         return new Question文章題(ar,
@@ -358,7 +358,7 @@ namespace BrabeZa
                         // a numerator of 120 is accepted and 125 is redrawn.
                         do
                         {
-                            tvList = CreateIE分数倍6年_倍の和差(80, 260, 10, 20, 60).ToList();
+                            tvList = GetGenX2020(80, 260, 10, 20, 60).ToList();
                             考え = tvList[1];
                         } while (考え.absVal.Get分子 % 10 > 0);
 
@@ -378,7 +378,7 @@ namespace BrabeZa
                         string 女の名前1;
                         set女子の名前(out 女の名前1);
                         var tvList =
-                            CreateIE分数倍6年_倍の和差(40, 200, 1, 20, 80).ToList();
+                            GetGenX2020(40, 200, 1, 20, 80).ToList();
                         var ar = new[] {
                             " "+女の名前1+"さんは、家族でクリを拾いに行き、家族合わせて", "のクリを拾いました。お父さんは全体の", "を拾い、"+女の名前1+"さんは全体の", "拾いました。お父さんは"+女の名前1+"さんより何個多く拾いましたか。" };
                         return new Question文章題(ar,
@@ -394,7 +394,7 @@ namespace BrabeZa
                 case 3:
                     {
                         var tvList =
-                            CreateIE分数倍6年_倍の和差(40, 200, 1, 40, 90).ToList();
+                            GetGenX2020(40, 200, 1, 40, 90).ToList();
                         var ar = new[] {
                             " 貯金箱に100円玉,50円玉,10円玉が合わせて","入っています。全体の", "は10円玉で、", "は100円玉です。10円玉は100円玉より何枚多いですか。" };
                         return new Question文章題(ar,

@@ -50,7 +50,7 @@ namespace BrabeZa {
 							_下 = Assist.Next(_random, 2, 9, 1);
 						} while (_上 == _下);
 
-						_問題文 = new string[] { " " + _男の名前 + "君の貯金箱に、100円玉と10円玉が同じ枚数ずつ入っていました。そこへ100円玉を", "、10円玉を", "枚入れると中の硬貨は全部で", "になりました。貯金箱にはいくら入っていますか。 " };
+						_問題文 = new string[] { " " + _男の名前 + "君の貯金箱に、100円玉と10円玉が同じ枚数ずつ入っていました。そこへ100円玉を", "、10円玉を", "入れると中の硬貨は全部で", "になりました。貯金箱にはいくら入っていますか。 " };
 						// Each coin count rises by its own addition. The answer is the money
 						// value: hundred-yen coins times 100 plus ten-yen coins times 10.
 						return new Question文章題(_問題文, new I単位Fraction[] { new 数え方(_上, EN単位名.枚), new 数え方(_下, EN単位名.枚), new 数え方(_人 * 2 + _上 + _下, EN単位名.枚) }, new 数え方((_人 + _上) * 100 + (_人 + _下) * 10, EN単位名.円), IE小小小小, mEN文章題の条件);
@@ -70,7 +70,7 @@ namespace BrabeZa {
 							_下 = Assist.Next(_random, 2, 10, 1);
 						} while (_上 == _下);
 
-						問題文 = new string[] { " " + _女の名前 + "さんの貯金箱に、100円玉と10円玉が同じ枚数ずつ入っていました。100円玉を", "取り出して、10円玉を", "枚入れると貯金箱の中の硬貨は全部で", "になりました。貯金箱にはいくら入っていますか。" };
+						問題文 = new string[] { " " + _女の名前 + "さんの貯金箱に、100円玉と10円玉が同じ枚数ずつ入っていました。100円玉を", "取り出して、10円玉を", "入れると貯金箱の中の硬貨は全部で", "になりました。貯金箱にはいくら入っていますか。" };
 						// Hundred-yen coins are taken out and ten-yen coins are put in, so the
 						// total is 2*_人 - _上 + _下. For example, _人 12, _上 3 and _下 6 give 27 coins
 						// and 9*100 + 18*10 = 1080 yen.

@@ -185,7 +185,7 @@ namespace BrabeZa
 
                         // In this wording the first boy is the middle weight, so the answer below
                         // is Y and the first given value is the Y-Z gap.
-                        IEnumerable<string> strs = new string[] { " 3人の男の子が体重を量りました。" + strFirst + "君の体重は" + strSecond + "君より" , "重く、" + strThird + "君より" , "軽いです。また、" + strFirst + "君と" + strThird + "君の体重を合わせると" , "です。" + strFirst + "君の体重は何kgですか。" };
+                        IEnumerable<string> strs = new string[] { " 3人の男の子が体重を量りました。" + strFirst + "君の体重は" + strSecond + "君より" , "重く、" + strThird + "君より" , "軽いです。また、" + strSecond + "君と" + strThird + "君の体重を合わせると" , "です。" + strFirst + "君の体重は何kgですか。" };
                         I単位Fraction[] iunits = new I単位Fraction[] {
                             new 数え方( datas[ 0 ].i変数Y - datas[ 0 ].i変数Z, 単位系.EN単位名.KiloGrams ) ,
                             new 数え方( datas[ 0 ].i変数X - datas[ 0 ].i変数Y , 単位系.EN単位名.KiloGrams ) ,

@@ -21,7 +21,7 @@ namespace BrabeZa
                     set女子の名前(out n女);
                     while (true)
                     {
-                        f = CreateIE分数倍6年_倍の和差(110, 360, 10, 20, 80).ToList();
+                        f = GetGenX2020(110, 360, 10, 20, 80).ToList();
                         // Retry until the first total's numerator is a multiple of 100 and the
                         // answer's numerator a multiple of 10, so prices print as round yen
                         // amounts; the loop has no cap and relies on the ranges passed above
@@ -38,14 +38,14 @@ namespace BrabeZa
                 case 1:
                     do
                     {
-                        f = CreateIE分数倍6年_倍の和差(60, 300, 1, 20, 80).ToList();
+                        f = GetGenX2020(60, 300, 1, 20, 80).ToList();
                     } while (f[0].abs係数A.Get分子 % 10 > 0);
                     文章 = new[] {" ある品物を",
                                 "仕入れました。1日目に全体の",
                                 "が売れ、2日目全体の", "が売れました。いくつ売れましたか。" };
                     return new Question文章題(文章, new I単位Fraction[] { new 数え方(f[0].abs係数A, EN単位名.個), new 数え方(f[0].abs変数X, EN単位名.None), new 数え方(f[0].abs変数Y, EN単位名.None),   }, $"{f[2].absVal}個 ", IE分分分分分, mEN文章題の条件);
                 case 2:
-                    f = CreateIE分数倍6年_倍の和差(50, 280, 1, 20, 60).ToList();
+                    f = GetGenX2020(50, 280, 1, 20, 60).ToList();
 
                     文章 = new[] {" 長さが",
                                 "のはり金があります。1回目に全体の", "、2回目に全体の",
@@ -54,7 +54,7 @@ namespace BrabeZa
                     // both cuts, because the question asks what is left.
                     return new Question文章題(文章, new I単位Fraction[] { new 数え方(f[0].abs係数A, EN単位名.CentiMeter), new 数え方(f[0].abs変数X, EN単位名.None), new 数え方(f[0].abs変数Y, EN単位名.None),   }, $"{f[0].abs変数Z}cm ", IE分分分分分, mEN文章題の条件);
                 case 3:
-                    f = CreateIE分数倍6年_倍の和差(60, 300, 1, 20, 60).ToList();
+                    f = GetGenX2020(60, 300, 1, 20, 60).ToList();
                     文章 = new[] {" 図書館で",
                                 "ページある本を借りました。1日目に全体の", "を読み、2日目全体の",
                                 "を読みました。あと何ページ残っていますか。" };
@@ -116,13 +116,13 @@ namespace BrabeZa
                     set女子の名前(out n女);
                     // The second fraction, f[1].abs変数X, is a share of the first share, so the
                     // answer f[1].absVal is the count of a part of a part.
-                    f = CreateIE分数倍6年_倍倍(50, 200, 1, 15, 100, 1, 30, 80, 35, 75).ToList();
+                    f = GetGenX2020(50, 200, 1, 15, 100, 1, 30, 80, 35, 75).ToList();
                     文章 = new[] {$" {n女}さんの学年の人数は",
                                 "です。全体の",
                                 "の人が25m以上泳ぐことができ、そのうちの", "の人は50m以上泳げます。50m以上泳げる人は何人いますか。" };
                     return new Question文章題(文章, new I単位Fraction[] { new 数え方(f[0].abs係数A, EN単位名.人), new 数え方(f[0].abs変数X, EN単位名.None), new 数え方(f[1].abs変数X, EN単位名.None),   }, $"{f[1].absVal}人 ", IE分分分分分分, mEN文章題の条件);
                 case 1:
-                    f = CreateIE分数倍6年_倍倍(50, 200, 1, 8, 33, 1, 25, 75, 15, 65).ToList();
+                    f = GetGenX2020(50, 200, 1, 8, 33, 1, 25, 75, 15, 65).ToList();
                     文章 = new[] {" 生徒",
                                 "にアンケートを取りました。ペットを飼ってる人は全体の", "で、そのうち",
                                 "の人が犬を飼っていました。犬を飼っている人は何人いましたか。" };
@@ -132,7 +132,7 @@ namespace BrabeZa
                     set男子の名前(out n女);
                     do
                     {
-                        f = CreateIE分数倍6年_倍倍(60, 150, 1, 10, 35, 1, 55, 95, 5, 35).ToList();
+                        f = GetGenX2020(60, 150, 1, 10, 35, 1, 55, 95, 5, 35).ToList();
                     } while (f[0].abs係数A.Get分子 % 10 == 0);
 
                     文章 = new[] {$" {n女}君の学年の生徒数は",
@@ -142,7 +142,7 @@ namespace BrabeZa
                 case 3:
                     string nランダム;
                     setランダムな名前(getRandomパン個,out nランダム);
-                    f = CreateIE分数倍6年_倍倍(50, 200, 1, 6, 33, 1, 12, 50, 35, 75).ToList();
+                    f = GetGenX2020(50, 200, 1, 6, 33, 1, 12, 50, 35, 75).ToList();
                     文章 = new[] {" 水曜日にパン屋さんに来店したお客さんは",
                                 "でした。全体の", "にあたる人が" + nランダム + "を買い、そのうちの",
                                 "は飲み物も一緒に買いました。両方買った人は何人でしたか。" };
@@ -164,7 +164,7 @@ namespace BrabeZa
                 default:
                     do
                     {
-                        f = CreateIE分数倍6年_倍倍(100, 300, 10, 60, 1500, 10, 12, 50, 35, 75).ToList();
+                        f = GetGenX2020(100, 300, 10, 60, 1500, 10, 12, 50, 35, 75).ToList();
                     } while (f[2].absVal.Get分子 % 10 > 0);
 
                     文章 = new[] {$" 本屋さんへ",
@@ -172,22 +172,22 @@ namespace BrabeZa
                                 "は本の代金です。文具の代金はいくらでしたか。" };
                     return new Question文章題(文章, new I単位Fraction[] { new 数え方(f[0].abs係数A, EN単位名.円), new 数え方(f[0].abs変数X, EN単位名.None), new 数え方(f[1].abs変数X, EN単位名.None),   }, $"{f[2].absVal}円 ", IE分分分分分分, mEN文章題の条件);
                 case 1:
-                    f = CreateIE分数倍6年_倍倍(30, 80, 1, 8, 33, 1, 10, 50, 35, 75).ToList();
+                    f = GetGenX2020(30, 80, 1, 8, 33, 1, 10, 50, 35, 75).ToList();
                     文章 = new[] {" 兄と弟が",
                                 "ずつカードを持っています。このカードを取り合うゲームをしたところ、1回目に兄はカードの", "を弟に取られ、2回目にとられたカードの",
                                 "を取り返しました。兄のカードは何枚になりましたか。" };
-                    // The answer adds f[2].absVal to the starting count: the older brother's cards
+                    // The answer takes f[2].absVal from the starting count: the older brother's cards
                     // after losing a share and winning back a share of the lost cards.
-                    return new Question文章題(文章, new I単位Fraction[] { new 数え方(f[0].abs係数A, EN単位名.枚), new 数え方(f[0].abs変数X, EN単位名.None), new 数え方(f[1].abs変数X, EN単位名.None),   }, $"{f[0].abs係数A + f[2].absVal}枚 ", IE分分分分分分, mEN文章題の条件);
+                    return new Question文章題(文章, new I単位Fraction[] { new 数え方(f[0].abs係数A, EN単位名.枚), new 数え方(f[0].abs変数X, EN単位名.None), new 数え方(f[1].abs変数X, EN単位名.None),   }, $"{f[0].abs係数A - f[2].absVal}枚 ", IE分分分分分分, mEN文章題の条件);
                 case 2:
-                    f = CreateIE分数倍6年_倍倍(100, 300, 1, 15, 55, 1, 25, 75, 30, 70).ToList();
+                    f = GetGenX2020(100, 300, 1, 15, 55, 1, 25, 75, 30, 70).ToList();
                     文章 = new[] {" 長さが",
                                 "のロープの", "を切ってもらいました。もらったロープの",
                                 "を切って使うとロープの残りは何cmですか。" };
                     return new Question文章題(文章, new I単位Fraction[] { new 数え方(f[0].abs係数A, EN単位名.CentiMeter), new 数え方(f[0].abs変数X, EN単位名.None), new 数え方(f[1].abs変数X, EN単位名.None),   }, $" {f[2].absVal}cm ", IE分分分分分分, mEN文章題の条件);
                 case 3:
                     set男子の名前(out n女);
-                    f = CreateIE分数倍6年_倍倍(25, 65, 1, 6, 33, 1, 35, 75, 45, 85).ToList();
+                    f = GetGenX2020(25, 65, 1, 6, 33, 1, 35, 75, 45, 85).ToList();
                     文章 = new[] {$" {n女}君の通う水泳教室の生徒数は",
                                 "です。全体の", "が男の子で、男の子の", "は背泳ぎができます。背泳ぎができない男の子は何人ですか。" };
                     // The answer is f[2].absVal, the boys who cannot swim backstroke, not the
@@ -215,7 +215,7 @@ namespace BrabeZa
                         // The unit price is drawn from 15 to 35 in steps of 10 by Assist.Next, and
                         // the same value goes in as the first and sixth arguments below.
                         n100分くらい = Assist.Next(this._random, 15, 35, 10);
-                        f = CreateIE分数倍6年_倍倍_百分率(50, 200, n100分くらい, 6, 33, n100分くらい, 40, 90, 4, 11, 5).ToList();
+                        f = GetGenX2020(50, 200, n100分くらい, 6, 33, n100分くらい, 40, 90, 4, 11, 5).ToList();
                     } while ((n100分くらい * f[1].abs変数X / 10).Is整数 == false);
 
                     文章 = new[] {" 1個",
@@ -227,13 +227,13 @@ namespace BrabeZa
                     // sold, so this variant fills four gaps.
                     return new Question文章題(文章, new I単位Fraction[] { new 数え方(n100分くらい, EN単位名.円), new 数え方(f[0].abs係数A / n100分くらい, EN単位名.個), new 数え方(f[1].abs変数X.As百分率に近似, EN単位名.百分率), new 数え方(f[0].abs変数X, EN単位名.None),  }, $"{f[3].absVal}円 ", IE分分分分分分, mEN文章題の条件);
                 case 1:
-                    f = CreateIE分数倍6年_倍倍_百分率(30, 80, 1, 3, 25, 1, 25, 75, 2, 8, 5).ToList();
+                    f = GetGenX2020(30, 80, 1, 3, 25, 1, 25, 75, 2, 8, 5).ToList();
                     文章 = new[] {" ダンスの参加者を募集すると",
                                 "の希望者があり、全体の",
                                 "は女の子でした。追加で参加者を募集をしたところ女の子の希望者が", "増えました。ダンスに参加する女の子は何人ですか。" };
                     return new Question文章題(文章, new I単位Fraction[] { new 数え方(f[0].abs係数A, EN単位名.人), new 数え方(f[0].abs変数X, EN単位名.None), new 数え方(f[1].abs変数X.As百分率に近似, EN単位名.百分率),   }, $"{f[3].absVal}人 ", IE分分分分分分, mEN文章題の条件);
                 case 2:
-                    f = CreateIE分数倍6年_倍倍(50, 200, 1, 6, 33, 1, 25, 65, 10, 25).ToList();
+                    f = GetGenX2020(50, 200, 1, 6, 33, 1, 25, 65, 10, 25).ToList();
                     文章 = new[] {" スーパーに来たお客さん",
                                 "うち", "にあたる人が卵を買っていきました。卵を買った人のうち",
                                 "の人は2パック、残りの人は1パックの卵を買いました。卵は何パック売れましたか。" };
@@ -241,7 +241,7 @@ namespace BrabeZa
                 case 3:
                     setランダムな名前(getRandomパン個,out nランダム);
                     // nランダム is filled but not used in this variant's wording.
-                    f = CreateIE分数倍6年_倍倍(8, 20, 10, 6, 25, 1, 5, 30, 5, 35).ToList();
+                    f = GetGenX2020(8, 20, 10, 6, 25, 1, 5, 30, 5, 35).ToList();
                     文章 = new[] {" ",
                                 "にアンケートしたところ、全体の", "にあたる人がネコをかっていました。このうち",
                                 "の人は1匹、残りの人は2匹のネコをかっていました。かわれているネコは全部で何匹になりますか。" };

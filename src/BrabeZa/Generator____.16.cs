@@ -17,7 +17,7 @@ namespace BrabeZa
                     {
                         string name;
                         set女子の名前(out name);
-                        var list = CreateIE分数倍6年_倍倍(45, 130, 1, 5, 15, 1, 20, 60, 10, 45).ToList();
+                        var list = GetGenX2020(45, 130, 1, 5, 15, 1, 20, 60, 10, 45).ToList();
                         var IEString = new[] { " " + name + "さんはお母さんと一緒に", "のクッキーを焼きました。できたクッキーの", "をおばあちゃんの家に持っていき、残ったクッキーの", "を" + name + "さんが食べました。" + name + "はクッキーを何枚 食べましたか。" };
                         var array = new 単位系.I単位Fraction[3];
                         array[0] = new 単位系.数え方(list[0].abs係数A, 単位系.EN単位名.枚);
@@ -32,7 +32,7 @@ namespace BrabeZa
                     {
                         string name;
                         set男子の名前(out name);
-                        var list = CreateIE分数倍6年_倍倍(16, 44, 50, 11, 60, 10, 10, 60, 25, 65).ToList();
+                        var list = GetGenX2020(16, 44, 50, 11, 60, 10, 10, 60, 25, 65).ToList();
                         var IEString = new[] { " " + name + "君の家から公園まで", "あります。全体の", "の地点まで歩き、そこから残りの", "を走ったところで友達に会いました。" + name + "君は友達と会うまでに何m走りましたか。 " };
                         var array = new 単位系.I単位Fraction[3];
                         array[0] = new 単位系.数え方(list[0].abs係数A, 単位系.EN単位名.Meter);
@@ -42,7 +42,7 @@ namespace BrabeZa
                     }
                 case 2:
                     {
-                        var list = CreateIE分数倍6年_倍倍(50, 200, 10, 11, 60, 10, 10, 60, 25, 65).ToList();
+                        var list = GetGenX2020(50, 200, 10, 11, 60, 10, 10, 60, 25, 65).ToList();
                         var IEString = new[] { " ", "入荷した商品があり、昨日までに全体の", "が売れました。今日、残っていた商品のうち", "が売れました。今日売れた商品は何個でしたか。" };
                         var array = new 単位系.I単位Fraction[3];
                         array[0] = new 単位系.数え方(list[0].abs係数A, 単位系.EN単位名.個);
@@ -52,12 +52,10 @@ namespace BrabeZa
                     }
                 case 3:
                     {
-                        var list = CreateIE分数倍6年_倍倍(50, 200, 1, 5, 25, 1, 20, 70, 10, 45).ToList();
+                        var list = GetGenX2020(50, 200, 1, 5, 25, 1, 20, 70, 10, 45).ToList();
                         var IEString = new[] { " ある本の", "題のクイズのうち", "を昨日までに解きました。今日、残っていたクイズの", "を解きました。今日はクイズを何問解きましたか。" };
                         var array = new 単位系.I単位Fraction[]{new 単位系.数え方( list[0].abs係数A, 単位系.EN単位名.None), new 単位系.数え方((Fraction)1 - list[0].abs変数X, 単位系.EN単位名.None), new 単位系.数え方(list[1].abs変数X, 単位系.EN単位名.None)};
-                        // The answer carries the unit ページ while the problem text asks how many
-                        // quizzes (問), so this unit is used as it stands.
-                        return new Question文章題(IEString, array, string.Format("{0}ページ ", list[1].absVal), IE分分分分分分, mEN文章題の条件);
+                        return new Question文章題(IEString, array, string.Format("{0}問 ", list[1].absVal), IE分分分分分分, mEN文章題の条件);
                     }
             }
         }
@@ -80,7 +78,7 @@ namespace BrabeZa
                         Fraction fraction;
                         do
                         {
-                            tmp = CreateIE分数倍6年_倍倍_百分率(24, 64, 1, 5, 40, 1, 25, 65, 2, 8, 5).ToList();
+                            tmp = GetGenX2020(24, 64, 1, 5, 40, 1, 25, 65, 2, 8, 5).ToList();
                             list = tmp[0];
                             fraction = list.abs係数A * ((Fraction)1 + tmp[1].abs変数X);
                         } while (!fraction.Is整数);
@@ -103,7 +101,7 @@ namespace BrabeZa
                         Fraction fraction;
                         do
                         {
-                            tmp = CreateIE分数倍6年_倍倍_百分率(24, 64, 50, 10, 45, 50, 35, 75, 2, 8, 5).ToList();
+                            tmp = GetGenX2020(24, 64, 50, 10, 45, 50, 35, 75, 2, 8, 5).ToList();
                             list = tmp[0];
                             // Same whole-number condition as the potato case: the visitor count
                             // after the increase must be an integer, or the child count could not
@@ -119,7 +117,7 @@ namespace BrabeZa
                     }
                 case 2:
                     {
-                        var tmp = CreateIE分数倍6年_倍倍(8, 18, 5, 6, 45, 5, 35, 85, 45, 95).ToList();
+                        var tmp = GetGenX2020(8, 18, 5, 6, 45, 5, 35, 85, 45, 95).ToList();
                         var IEString = new[] { " 赤い金魚が", "と その", "の数の黒い金魚が水そうに入っています。金魚全体の", "を別の水そうに移したいのですが、何匹移せばよいですか。" };
                         var array = new 単位系.I単位Fraction[3];
                         // The black fish count is stated as the fraction tmp[1] of the red count.
@@ -135,7 +133,7 @@ namespace BrabeZa
                         string 名前;
                         // The 名前 variable is filled in but never used in the text of this problem.
                         setランダムな名前(getRandomパン個, out 名前);
-                        var tmp = CreateIE分数倍6年_倍倍(8, 18, 50, 6, 45, 50, 35, 85, 45, 95).ToList();
+                        var tmp = GetGenX2020(8, 18, 50, 6, 45, 50, 35, 85, 45, 95).ToList();
                         var IEString = new[] { " 赤色のペンキが", "と その", "の量の青色のペンキがあります。この2色のペンキを混ぜ合わせ、その", "を使いました。何mLのペンキを使いましたか。" };
                         var array = new []{new 単位系.数え方(tmp[0].abs係数A, 単位系.EN単位名.MilliLiters), new 単位系.数え方(tmp[1].abs変数X, 単位系.EN単位名.None), new 単位系.数え方(tmp[0].abs変数X, 単位系.EN単位名.None)};
                         return new Question文章題(IEString, array, string.Format("{0}mL ", tmp[3].absVal), IE分分分分分分, mEN文章題の条件);
@@ -206,7 +204,7 @@ namespace BrabeZa
                 default:
                 case 0:
                     {
-                        var list = CreateIE分数倍6年_倍の和差(40, 120, 1, 40, 90).ToList();
+                        var list = GetGenX2020(40, 120, 1, 40, 90).ToList();
                         var IEString = new[] { " 何個かのビー玉があります。そのうち兄が全体の", "取り、弟が全体の", "を取ると兄の取り分が", "多くなりました。ビー玉はいくつありましたか。" };
                         var array = new 単位系.I単位Fraction[3];
                         array[0] = new 単位系.数え方(list[0].abs変数X, 単位系.EN単位名.None);
@@ -221,7 +219,7 @@ namespace BrabeZa
                     {
                         string name1, name2;
                         set女子の名前(out name1, out name2);
-                        var list = CreateIE分数倍6年_倍の和差(35, 120, 1, 20, 80).ToList();
+                        var list = GetGenX2020(35, 120, 1, 20, 80).ToList();
                         var IEString = new[] { " いくつかのおはじきがあります。" + name1 + "さんが全体の", "を取り、" + name2 + "さんが全体の", "を取ると、" + name1 + "さんの取り分が", "少なくなりました。おはじきは全部でいくつありましたか。" };
                         var array = new 単位系.I単位Fraction[3];
                         // The two fractions are swapped compared with case 0, so name1 takes the
@@ -233,7 +231,7 @@ namespace BrabeZa
                     }
                 case 2:
                     {
-                        var list = CreateIE分数倍6年_倍の和差(40, 250, 1, 20, 80).ToList();
+                        var list = GetGenX2020(40, 250, 1, 20, 80).ToList();
                         var IEString = new[] { " 箱の中に赤色,青色,白色の3種類の玉が何個ずつか入っています。全体の", "は赤い玉で、", "は白い玉です。赤い玉は白い玉より", "多く入っています。箱の中に入っている玉は全部で何個ですか。" };
                         var array = new 単位系.I単位Fraction[3];
                         array[0] = new 単位系.数え方(list[0].abs変数X, 単位系.EN単位名.None);
@@ -249,7 +247,7 @@ namespace BrabeZa
                         List<Generator応用問題.Tuple3元1次方程式> tmp;
                         do
                         {
-                            tmp = CreateIE分数倍6年_倍の和差(11, 32, 100, 20, 60).ToList();
+                            tmp = GetGenX2020(11, 32, 100, 20, 60).ToList();
                             list = tmp[1];
                         } while (list.absVal.Get分子 % 10 != 0);
                         var IEString = new[] { " " + name1 + "さんと" + name2 + "さんは、毎月 同じ額のこづかいをもらっています。" + name1 + "さんがこづかいの", "を使い、" + name2 + "さんが", "を使いました。2人の使った金額の差は", "です。2人の毎月のこづかいはいくらですか。" };
@@ -273,7 +271,7 @@ namespace BrabeZa
                     {
                         string name;
                         set男子の名前(out name);
-                        var list = CreateIE分数倍6年_倍の和差(70, 270, 1, 45, 95).ToList();
+                        var list = GetGenX2020(70, 270, 1, 45, 95).ToList();
                         var IEString = new[] { "  図書館で借りた本を読んでいます。先週の間に全体の", "を、今週に入って全体の", "を読み終えると残りは", "ページになりました。この本のページ数を答えましょう。" };
                         var array = new 単位系.I単位Fraction[3];
                         array[0] = new 単位系.数え方(list[0].abs変数X, 単位系.EN単位名.None);
@@ -293,7 +291,7 @@ namespace BrabeZa
                         do
                         {
                             tmp =
-                                CreateIE分数倍6年_倍の和差(
+                                GetGenX2020(
                                     11, 32, 100, 40, 80).ToList();
                             list = tmp[1];
                         } while (list.absVal.Get分子%10 != 0);
@@ -311,7 +309,7 @@ namespace BrabeZa
                     {
                         string name1, name2;
                         set男子の名前(out name1, out name2);
-                        var list = CreateIE分数倍6年_倍の和差(80, 280, 1, 40, 90).ToList();
+                        var list = GetGenX2020(80, 280, 1, 40, 90).ToList();
                         var IEString = new[] { " 工作をするために ひもを用意しました。" + name1 + "君は全体の", "、" + name2 + "君は全体の", "を切り取って使いました。2人が切り取ったひもの長さを合わせると", "になります。初めに用意したひもの長さは何cmでしたか。" };
                         var array = new 単位系.I単位Fraction[3];
                         array[0] = new 単位系.数え方(list[0].abs変数X, 単位系.EN単位名.None);
@@ -327,7 +325,7 @@ namespace BrabeZa
                         List<Generator応用問題.Tuple3元1次方程式> tmp;
                         do
                         {
-                            tmp = CreateIE分数倍6年_倍の和差(11, 32, 100, 20, 60).ToList();
+                            tmp = GetGenX2020(11, 32, 100, 20, 60).ToList();
                             list = tmp[1];
                         } while (list.absVal.Get分子%10 != 0);
                         var IEString = new[] { " " + name + "さんは、持っていたお金の", "で本を買い、", "で雑貨を買いました。使ったお金の合計は", "です。はじめに" + name + "さんが持っていたお金はいくらでしたか。" };

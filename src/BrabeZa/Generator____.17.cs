@@ -23,7 +23,7 @@ namespace BrabeZa
                         // The numeric arguments set the ranges from which the generator draws. The
                         // resulting list is indexed directly, so it must hold at least two
                         // entries.
-                        List<Tuple3元1次方程式> tmp = CreateIE分数倍6年_倍倍(50, 200, 10, 8, 100, 10, 15, 55, 25, 73).ToList();
+                        List<Tuple3元1次方程式> tmp = GetGenX2020(50, 200, 10, 8, 100, 10, 15, 55, 25, 73).ToList();
                         IEnumerable<string> str =
                             new[] { " 家から公園まで", "あります。全体の", "を走り、残りの", "を歩いたところで友達に会いました。公園まであと何mありますか。", };
                         return new Question文章題(
@@ -35,7 +35,7 @@ namespace BrabeZa
                     }
                 case 1:
                     {
-                        List<Tuple3元1次方程式> tmp = CreateIE分数倍6年_倍倍(12, 36, 10, 45, 260, 1, 25, 75, 35, 75).ToList();
+                        List<Tuple3元1次方程式> tmp = GetGenX2020(12, 36, 10, 45, 260, 1, 25, 75, 35, 75).ToList();
                         IEnumerable<string> str =
                             new[] { " ", "ページある本があり、昨日までに全体の", "を読み終えています。今日残っていたページの", "を読むと、読んでいないのは あと何ページになりましたか。", };
                         return new Question文章題(
@@ -49,7 +49,7 @@ namespace BrabeZa
                     {
                         string name男子;
                         set男子の名前(out name男子);
-                        List<Tuple3元1次方程式> tmp = CreateIE分数倍6年_倍倍(50, 200, 10, 8, 100, 10, 15, 55, 25, 73).ToList();
+                        List<Tuple3元1次方程式> tmp = GetGenX2020(50, 200, 10, 8, 100, 10, 15, 55, 25, 73).ToList();
                         IEnumerable<string> str =
                             new[] { " " + name男子 + "君は公園へ遊びに行くことにしました。全体の", "を走り、残りの道の", "を歩いたところでコンビニによりました。コンビニから公園までは", "あります。" + name男子 + "君の家から公園までは何mですか。", };
                         return new Question文章題(
@@ -61,7 +61,7 @@ namespace BrabeZa
                     }
                 case 3:
                     {
-                        List<Tuple3元1次方程式> tmp = CreateIE分数倍6年_倍倍(3, 11, 10, 10, 80, 1, 25, 75, 35, 75).ToList();
+                        List<Tuple3元1次方程式> tmp = GetGenX2020(3, 11, 10, 10, 80, 1, 25, 75, 35, 75).ToList();
                         IEnumerable<string> str =
                             new[] { " 缶の中にビー玉が入っています。缶の中のビー玉の", "を取り出し、次に残ったビー玉の", "を取り出しました。まだ缶の中には", "のビー玉が入っています。はじめに缶に入っていたビー玉は何個でしたか。", };
                         return new Question文章題(
@@ -87,7 +87,7 @@ namespace BrabeZa
                     {
                         // Indices 2 and 3 are used, so the generated list must contain at least
                         // four entries.
-                        List<Tuple3元1次方程式> tmp = CreateIE分数倍6年_具体量と和差(24, 78, 1, 35, 75, 3, 18).ToList();
+                        List<Tuple3元1次方程式> tmp = GetGenX2020(24, 78, 1, 35, 75, 3, 18).ToList();
                         IEnumerable<string> str =
                             new[] { " おはじきがいくつかあり、これを姉妹で分けます。姉が", "取ると妹の分は、全体の", "より", "少なくなりました。おはじきは全部でいくつありましたか。", };
                         return new Question文章題(
@@ -99,7 +99,7 @@ namespace BrabeZa
                     }
                 case 1:
                     {
-                        List<Tuple3元1次方程式> tmp = CreateIE分数倍6年_具体量と和差(60, 240, 1, 35, 75, 3, 18).ToList();
+                        List<Tuple3元1次方程式> tmp = GetGenX2020(60, 240, 1, 35, 75, 3, 18).ToList();
                         IEnumerable<string> str =
                             new[] { " 兄弟が池のまわりを同じ地点からそれぞれ逆向きに歩き出しました。2人が出会うまでに兄が歩いたのは全体の", "より", "短く、弟は", "歩きました。池のまわりの長さは何mですか。", };
                         return new Question文章題(
@@ -111,7 +111,7 @@ namespace BrabeZa
                     }
                 case 2:
                     {
-                        List<Tuple3元1次方程式> tmp = CreateIE分数倍6年_具体量と和差(16, 48, 5, 35, 75, 3, 18).ToList();
+                        List<Tuple3元1次方程式> tmp = GetGenX2020(16, 48, 5, 35, 75, 3, 18).ToList();
                         IEnumerable<string> str =
                             new[] { " ひもが1本あります。このひもを全体の長さの", "より", "短いところで切ると、残りは", "でした。もとのひもの長さは何cmでしたか。", };
                         return new Question文章題(
@@ -125,7 +125,7 @@ namespace BrabeZa
                     {
                         string name;
                         setランダムな名前(getRandomパン個, out name);
-                        List<Tuple3元1次方程式> tmp = CreateIE分数倍6年_具体量と和差(24, 78, 1, 35, 75, 3, 18).ToList();
+                        List<Tuple3元1次方程式> tmp = GetGenX2020(24, 78, 1, 35, 75, 3, 18).ToList();
                         IEnumerable<string> str =
                             new[] { " 水そうに赤い金魚と黒い金魚が何匹かずつ泳いでいます。赤い金魚は全体の", "より", "少なく、残りは黒い金魚で", "います。金魚は全部で何匹いますか。", };
                         return new Question文章題(
@@ -153,7 +153,7 @@ namespace BrabeZa
                         set男子の名前(out name男子, out name女子);
                         // Only indices 0 and 1 are read here, although the same generator is used
                         // as in the difference problems.
-                        List<Tuple3元1次方程式> tmp = CreateIE分数倍6年_具体量と和差(25, 65, 1, 45, 65, 3, 18).ToList();
+                        List<Tuple3元1次方程式> tmp = GetGenX2020(25, 65, 1, 45, 65, 3, 18).ToList();
                         IEnumerable<string> str =
                             new[] { " " + name男子 + "の貯金は、" + name女子 + "君の貯金より", "多いそうです。また、" + name女子 + "君は、" + name男子 + "君の貯金の", "より", "多く貯金しています。" + name男子 + "君の貯金はいくらですか。", };
                         return new Question文章題(
@@ -169,7 +169,7 @@ namespace BrabeZa
                         set女子の名前(out name女子, out name女子2);
                         string nameランダムなもの;
                         setランダムな名前(getRandom木の実個, out nameランダムなもの);
-                        List<Tuple3元1次方程式> tmp = CreateIE分数倍6年_具体量と和差(50, 100, 1, 45, 65, 3, 18).ToList();
+                        List<Tuple3元1次方程式> tmp = GetGenX2020(50, 100, 1, 45, 65, 3, 18).ToList();
                         IEnumerable<string> str =
                             new[] { " " + name女子 + "さんと" + name女子2 + "さんは" + nameランダムなもの + "を拾いました。" + name女子 + "さんは" + nameランダムなもの + "全体の", "より", "多く拾い、" + name女子2 + "さんは", "拾ったそうです。2人が拾った" + nameランダムなもの + "は全部でいくつありましたか。", };
                         return new Question文章題(
@@ -181,7 +181,7 @@ namespace BrabeZa
                     }
                 case 2:
                     {
-                        List<Tuple3元1次方程式> tmp = CreateIE分数倍6年_具体量と和差(240, 600, 1, 45, 65, 3, 18).ToList();
+                        List<Tuple3元1次方程式> tmp = GetGenX2020(240, 600, 1, 45, 65, 3, 18).ToList();
                         IEnumerable<string> str =
                             new[] { " ある学校の生徒は、男子が全体の", "より", "多く、女子は", "です。この学校の生徒は全部で何人ですか。", };
                         return new Question文章題(
@@ -193,7 +193,7 @@ namespace BrabeZa
                     }
                 case 3:
                     {
-                        List<Tuple3元1次方程式> tmp = CreateIE分数倍6年_具体量と和差(110, 330, 10, 75, 90, 3, 18).ToList();
+                        List<Tuple3元1次方程式> tmp = GetGenX2020(110, 330, 10, 75, 90, 3, 18).ToList();
                         IEnumerable<string> str =
                             new[] { " 日曜日の動物園の来園者は、土曜日よりも", "増えました。土曜日の来園者は、日曜日の来園者の", "より", "多かったそうです。日曜日の来園者は何人でしたか。", };
                         return new Question文章題(

@@ -21,7 +21,7 @@ namespace BrabeZa
                 default:
                 case 0:
                     {
-                        list2つ組分数文章題 = CreateIE分数倍6年_倍の和差(50, 280, 1, 20
+                        list2つ組分数文章題 = GetGenX2020(50, 280, 1, 20
                             , 60).ToList();
                         @string = new string[] { " ", "", "", "" };
                         return new Question文章題(@string
@@ -35,7 +35,7 @@ namespace BrabeZa
                     }
                 case 1:
                     {
-                        list2つ組分数文章題 = CreateIE分数倍6年_倍の和差(50, 280, 1, 20
+                        list2つ組分数文章題 = GetGenX2020(50, 280, 1, 20
                             , 60).ToList();
                         @string = new string[] { " ", "", "", "" };
                         return new Question文章題(@string
@@ -49,7 +49,7 @@ namespace BrabeZa
                     }
                 case 2:
                     {
-                        list2つ組分数文章題 = CreateIE分数倍6年_倍の和差(50, 280, 1, 20
+                        list2つ組分数文章題 = GetGenX2020(50, 280, 1, 20
                             , 60).ToList();
                         @string = new string[] { " ", "", "", "" };
                         return new Question文章題(@string
@@ -191,7 +191,7 @@ namespace BrabeZa
                         set女子の名前(out 男, out 女);
                         int 合計金額倍率 = 50;
                         // Index 3 of the list holds the ratio used as the answer.
-                        var list2つ組分数文章題 = CreateIE分数倍6年_比(40, 160, 1, 2, 9, 5, 15, 25, 75).ToList();
+                        var list2つ組分数文章題 = GetGen1(40, 160, 1, 2, 9, 5, 15, 25, 75).ToList();
                         IEnumerable<string> @string = new string[] { " " + 男 + "さんの所持金が", "、" + 女 + "さんの所持金が", "のとき2人の所持金の比を答えましょう。" };
                         return new Question文章題(@string
                             , new I単位Fraction[] {
@@ -211,7 +211,7 @@ namespace BrabeZa
                         // draw.
                         while (true)
                         {
-                            list2つ組分数文章題 = CreateIE分数倍6年_比(20, 64, 1, 2, 19, 5, 20, 15, 89).ToList();
+                            list2つ組分数文章題 = GetGen1(20, 64, 1, 2, 19, 5, 20, 15, 89).ToList();
                             // 比率 is abs係数A divided by absVal of the first entry.
                             比率 = list2つ組分数文章題[0].abs係数A / list2つ組分数文章題[0].absVal;
                             // Rejects the draw when the reduced ratio's denominator equals absVal.
@@ -237,7 +237,7 @@ namespace BrabeZa
                         List<Tuple3元1次方程式> list2つ組分数文章題;
                         while (true)
                         {
-                            list2つ組分数文章題 = CreateIE分数倍6年_比(20, 80, 1, 2, 19, 5, 20, 15, 89).ToList();
+                            list2つ組分数文章題 = GetGen1(20, 80, 1, 2, 19, 5, 20, 15, 89).ToList();
                             // Rejects a first numerator that is a multiple of 10. The amount is
                             // shown in tenths of a litre, so 23 gives 23/10 L.
                             if (list2つ組分数文章題[0].absVal.Get分子 % 10 == 0) continue;
@@ -258,7 +258,7 @@ namespace BrabeZa
                         while (true)
                         {
                             // The third argument here is 10, where the other variants use 1 or 10.
-                            list2つ組分数文章題 = CreateIE分数倍6年_比(20, 48, 10, 2, 9, 5, 15, 15, 85).ToList();
+                            list2つ組分数文章題 = GetGen1(20, 48, 10, 2, 9, 5, 15, 15, 85).ToList();
                             // The first entry's abs係数A numerator must not be a multiple of 100.
                             if (list2つ組分数文章題[0].abs係数A.Get分子 % 100 == 0) continue;
                             // The first entry's absVal numerator must be a multiple of 10.
@@ -298,7 +298,7 @@ namespace BrabeZa
                             // The conditions below redraw until the distance fits. The second
                             // numerator must be at most 9, and the first abs係数A numerator must not
                             // be a multiple of 10.
-                            list2つ組分数文章題 = CreateIE分数倍6年_比(10, 32, 1, 2, 19, 5, 20, 15, 89).ToList();
+                            list2つ組分数文章題 = GetGen1(10, 32, 1, 2, 19, 5, 20, 15, 89).ToList();
                             比率 = list2つ組分数文章題[0].abs係数A / list2つ組分数文章題[0].absVal;
                             if (9 < list2つ組分数文章題[1].absVal.Get分子) continue;
                             if (list2つ組分数文章題[0].abs係数A.Get分子 % 10 == 0) continue;
@@ -324,7 +324,7 @@ namespace BrabeZa
                         {
                             // Repeats until the second numerator is 9 or less, so the transferred
                             // amount stays within 1 to 9 dL.
-                            list2つ組分数文章題2 = CreateIE分数倍6年_比(2, 6, 10, 2, 19, 5, 20, 15, 89).ToList();
+                            list2つ組分数文章題2 = GetGen1(2, 6, 10, 2, 19, 5, 20, 15, 89).ToList();
                         } while (rnd比較対象 < list2つ組分数文章題2[1].absVal.Get分子);
 
                         return new Question文章題(@string
@@ -345,7 +345,7 @@ namespace BrabeZa
                             // The bounds below keep the younger brother's weight at 25 or more.
                             // They keep the difference at 18 or less, and reject a first abs係数A
                             // numerator that is a multiple of 10.
-                            list2つ組分数文章題 = CreateIE分数倍6年_比(38, 62, 1, 2, 15, 5, 18, 55, 95).ToList();
+                            list2つ組分数文章題 = GetGen1(38, 62, 1, 2, 15, 5, 18, 55, 95).ToList();
                             比率 = list2つ組分数文章題[0].abs係数A / list2つ組分数文章題[0].absVal;
                             if (list2つ組分数文章題[0].abs係数A.Get分子 % 10 == 0) continue;
                             if (比率.Get分母 == list2つ組分数文章題[0].absVal) continue;
@@ -370,7 +370,7 @@ namespace BrabeZa
                         List<Tuple3元1次方程式> IE2つ組分数文章題;
                         while (true)
                         {
-                            IE2つ組分数文章題 = CreateIE分数倍6年_比(20, 60, 1, 2, 9, 5, 15, 65, 90).ToList();
+                            IE2つ組分数文章題 = GetGen1(20, 60, 1, 2, 9, 5, 15, 65, 90).ToList();
                             // Exits only when the answer ratio's numerator and denominator differ
                             // by something other than 1.
                             if (rnd比較対象 != Math.Abs(IE2つ組分数文章題[4].absVal.Get分母 - IE2つ組分数文章題[4].absVal.Get分子)) break;
@@ -400,7 +400,7 @@ namespace BrabeZa
                     {
                         string ka, hi;
                         setランダムな名前(getRandom池の中, out ka, out hi);
-                        var list2つ組分数文章題 = CreateIE分数倍6年_比(32, 120, 1, 2, 9, 4, 15, 11, 65).ToList();
+                        var list2つ組分数文章題 = GetGen1(32, 120, 1, 2, 9, 4, 15, 11, 65).ToList();
                         IEnumerable<string> @string = new string[] { " 池の中に" + ka + "と" + hi + "が合わせて","います。" + ka + "と" + hi + "の比は", "です。" + ka + "は何匹いますか。" };
                         return new Question文章題(@string
                             , new I単位Fraction[] {
@@ -413,7 +413,7 @@ namespace BrabeZa
                     {
                         string pan, an;
                         setランダムな名前(getRandomパン個, out pan, out an);
-                        var list2つ組分数文章題 = CreateIE分数倍6年_比(18, 80, 1, 2, 9, 5, 15, 11, 55).ToList();
+                        var list2つ組分数文章題 = GetGen1(18, 80, 1, 2, 9, 5, 15, 11, 55).ToList();
                         IEnumerable<string> @string = new string[] { " " + pan + "と" + an +  "が合わせて", "あります。" + pan + "と" + an + "の比は", "です。" + pan + "は何個ありますか。" };
                         return new Question文章題(@string
                             , new I単位Fraction[] {
@@ -424,7 +424,7 @@ namespace BrabeZa
                     }
                 case 2:
                     {
-                        var list2つ組分数文章題 = CreateIE分数倍6年_比(18, 80, 1, 2, 9, 5, 15, 11, 55).ToList();
+                        var list2つ組分数文章題 = GetGen1(18, 80, 1, 2, 9, 5, 15, 11, 55).ToList();
                         IEnumerable<string> @string = new string[] { " リンゴジュースとミカンジュースが合わせて", "売れました。売れたリンゴジュースとミカンジュースの比は", "でした。リンゴジュースは何本売れましたか。" };
                         return new Question文章題(@string
                             , new I単位Fraction[] { new 数え方( list2つ組分数文章題[0].abs係数A,EN単位名.本), new 数え方(list2つ組分数文章題[3].absVal, EN単位名.None) }
@@ -438,7 +438,7 @@ namespace BrabeZa
                         // yen out of 500 yen.
                         int 合計金額倍率 = 50;
                         set女子の名前(out 男, out 女);
-                        var list2つ組分数文章題 = CreateIE分数倍6年_比(18, 80, 1, 2, 9, 5, 15, 11, 55).ToList();
+                        var list2つ組分数文章題 = GetGen1(18, 80, 1, 2, 9, 5, 15, 11, 55).ToList();
                         IEnumerable<string> @string = new string[] { " " + 男 + "さんと" + 女 + "さんの所持金の比は ", "です。2人の所持金を合わせると", "になります。" + 男 + "さんの所持金はいくらですか" };
                         return new Question文章題(@string
                             , new I単位Fraction[] {

@@ -69,7 +69,7 @@ namespace BrabeZa
                 case 1:
                 {
                     setランダムな名前(getRandom色, out name1, out name2);
-                    abc = CreateIE分数倍6年_比(24, 100, 1, 2, 9, 4, 15, 15, 85).ToList();
+                    abc = GetGen1(24, 100, 1, 2, 9, 4, 15, 15, 85).ToList();
                     string[] c = { " かごの中の"+name1+"色の玉と"+name2+"色の玉の数の比は", "です。"+name2+"色の玉は", "入っていました。"+name1+"色の玉は何個入っていましたか。" };
                     // The text segments in c alternate with the data items. The first data item
                     // goes between c[0] and c[1], and the second between c[1] and c[2], so the
@@ -84,12 +84,12 @@ namespace BrabeZa
                 case 2:
                 {
                     setランダムな名前(getRandomパン個, out name1, out name2);
-                    abc = CreateIE分数倍6年_比(32, 120, 1, 2, 9, 4, 15, 11, 65).ToList();
+                    abc = GetGen1(32, 120, 1, 2, 9, 4, 15, 11, 65).ToList();
                     string[] c = { " パン屋さんに並んでいる"+name1+"と"+name2+"の数の比は", "でした。" +name2+"は", "ありました"+name1+"は何個ありましたか。" };
                     return new Question文章題(
                         c,
-                        new I単位Fraction[] { new 数え方(abc[3].absVal, EN単位名.None), new 数え方(abc[0].absVal, EN単位名.個) },
-                        new 数え方(abc[1].absVal.Get分子, EN単位名.個)
+                        new I単位Fraction[] { new 数え方(abc[3].absVal, EN単位名.None), new 数え方(abc[1].absVal, EN単位名.個) },
+                        new 数え方(abc[0].absVal.Get分子, EN単位名.個)
                         , IE比整整整整
                         , mEN文章題の条件);
                 }
@@ -97,7 +97,7 @@ namespace BrabeZa
                 {
                     // Here the known count comes before the ratio in the sentence, so the data
                     // order is swapped and the IE整比整整整 layout is used instead of IE比整整整整.
-                    abc = CreateIE分数倍6年_比(32, 120, 1, 2, 9, 4, 15, 45, 95).ToList();
+                    abc = GetGen1(32, 120, 1, 2, 9, 4, 15, 45, 95).ToList();
                     string[] c = { " 水そうの中に赤い金魚が", "と、黒い金魚が何匹かいます。赤い金魚と黒い金魚の数の比は、", "です。黒い金魚は何匹いますか。" };
                     return new Question文章題(
                         c,
@@ -112,7 +112,7 @@ namespace BrabeZa
                     // Both amounts are scaled by the same 50, so the ratio still holds and every
                     // yen value is a multiple of 50. For example, a drawn value of 7 becomes 350円.
                     const int m100 = 50;
-                    abc = CreateIE分数倍6年_比(24, 110, 1, 2, 9, 4, 15, 25, 75).ToList();
+                    abc = GetGen1(24, 110, 1, 2, 9, 4, 15, 25, 75).ToList();
                     string[] c = { " "+name1+"さんと"+name2+"さんの所持金の比は", "で、"+name1+"さんは",
                             "もっています。"+name2+"さんの所持金はいくらですか。" };
                     return new Question文章題(
@@ -126,7 +126,7 @@ namespace BrabeZa
                 default:
                 {
                     setランダムな名前(getRandom色, out name1, out name2);
-                    abc = CreateIE分数倍6年_比(360, 800, 1, 2, 9, 4, 15, 45, 74).ToList();
+                    abc = GetGen1(360, 800, 1, 2, 9, 4, 15, 45, 74).ToList();
                     string[] c = {" Ｋ小学校の生徒数とＦ小学校の生徒数の比は ", "で、Ｋ小学校の生徒数は","です。Ｆ小学校の生徒数は何人ですか。",};
                     return new Question文章題(
                         c,
@@ -161,20 +161,20 @@ namespace BrabeZa
             {
                 case 1:
                 {
-                    abc = CreateIE分数倍6年_比(20, 48, 10, 2, 9, 5, 15, 51, 93).ToList();
+                    abc = GetGen1(20, 48, 10, 2, 9, 5, 15, 51, 93).ToList();
                     var b = new string[] { " ", "のひもがあります。これを長さの比が", "になるように切りました。長いほうのひもの長さを答えましょう。" };
                     return new Question文章題(b, new I単位Fraction[] { new 数え方(abc[0].abs係数A.Get分子 ,100,EN単位名.Meter), new 数え方(abc[3].absVal, EN単位名.None) }, new 数え方(abc[0].absVal.Get分子, 100, EN単位名.Meter), IE整比整整整, mEN文章題の条件);
                 }
                 case 2:
                 {
-                    abc = CreateIE分数倍6年_比(35, 120, 1, 2, 9, 5, 15, 34, 67).ToList();
+                    abc = GetGen1(35, 120, 1, 2, 9, 5, 15, 34, 67).ToList();
                     var c = new string[] { " ", "のビー玉があります。これを兄と弟の取り分の比が", "になるように分けました。弟のビー玉は何個になりましたか。" };
                     return new Question文章題(c, new I単位Fraction[] { new 数え方(abc[0].abs係数A, EN単位名.個), new 数え方(abc[3].absVal, EN単位名.None) }, new 数え方(abc[1].absVal, EN単位名.個), IE整比整整整, mEN文章題の条件);
                 }
                 case 3:
                 {
                     setランダムな名前(getRandom粉kg, out name1);
-                    abc = CreateIE分数倍6年_比(35, 120, 1, 2, 9, 5, 15, 34, 67).ToList();
+                    abc = GetGen1(35, 120, 1, 2, 9, 5, 15, 34, 67).ToList();
                     var d = new string[] { " ", "のおはじきがあります。これを姉と妹の取り分の比が", "になるように分けました。姉のビー玉は何個になりましたか。" };
                     return new Question文章題(d, new I単位Fraction[] { new 数え方(abc[0].abs係数A, EN単位名.個), new 数え方(abc[3].absVal, EN単位名.None) }, new 数え方(abc[0].absVal, EN単位名.個), IE整比整整整, mEN文章題の条件);
                 }
@@ -184,7 +184,7 @@ namespace BrabeZa
                     set男子の名前(out name1);
                     // The ratio text is abc[3] and the length parts come from abc[0]. The IE小比小小小
                     // layout is chosen for this case.
-                    abc = CreateIE分数倍6年_比(20, 48, 1, 2, 9, 5, 15, 51, 93).ToList();
+                    abc = GetGen1(20, 48, 1, 2, 9, 5, 15, 51, 93).ToList();
                     var a = new string[] { " ", "のロープを切ると、2本の長さの比が", "になりました。長いほうのロープは何mになりましたか。" };
                     return new Question文章題(a, new I単位Fraction[] { new 数え方(abc[0].abs係数A.Get分子, 10,EN単位名.Meter), new 数え方(abc[3].absVal, EN単位名.None) }, new 数え方(abc[0].absVal.Get分子, 10, EN単位名.Meter), IE小比小小小, mEN文章題の条件);
                 }
@@ -210,7 +210,7 @@ namespace BrabeZa
 				case 1:
 				{
 					set男子の名前(out name1, out name2);
-					abc = CreateIE分数倍6年_比(18, 80, 1, 2, 9, 5, 15, 24, 76).ToList();
+					abc = GetGen1(18, 80, 1, 2, 9, 5, 15, 24, 76).ToList();
 					var c = new string[] { " 重さが", "のねんどがあります。" + name1 + "君と" + name2 + "君は、このねんどを",
 					"の比で分けました。2人はそれぞれ何gのねんどを持っていますか。" };
 					// The total is the scaled abs係数A, while the answers are the scaled abc[0] and
@@ -228,7 +228,7 @@ namespace BrabeZa
 				}
 				case 2:
 				{
-					abc = CreateIE分数倍6年_比(18, 80, 1, 2, 9, 5, 15, 24, 76).ToList();
+					abc = GetGen1(18, 80, 1, 2, 9, 5, 15, 24, 76).ToList();
 					var c = new string[] { " ", "の油を、容器Ａ,容器Ｂの分けたところ、その比が" ,
 					"になりました。それぞれの容器の油の量を答えましょう" };
 					var data = new I単位Fraction[] { new 数え方(abc[0].abs係数A.Get分子, 10, EN単位名.Liters), new 数え方(abc[3].absVal, EN単位名.None) };
@@ -243,7 +243,7 @@ namespace BrabeZa
 				case 3:
 				{
 					set男子の名前(out name1);
-					abc = CreateIE分数倍6年_比(16, 36, 1, 2, 9, 5, 15, 34, 76).ToList();
+					abc = GetGen1(16, 36, 1, 2, 9, 5, 15, 34, 76).ToList();
 					var c = new string[] { " " + name1 + "君が家から", "離れた公園へ歩いています。歩いた道のりと残りの道のりが",
 					"になったところでひとやすみしました。" + name1 + "君はあと何km歩くと公園につきますか。" };
 					var data = new I単位Fraction[] { new 数え方(abc[0].abs係数A.Get分子 ,10 ,EN単位名.KiloMeter), new 数え方(abc[3].absVal, EN単位名.None) };
@@ -258,7 +258,7 @@ namespace BrabeZa
 					// rectangles whose sides are both round tens out of the worksheet.
 					do
 					{
-						abc = CreateIE分数倍6年_比(20, 50, 1, 3, 19, 7, 20, 24, 76).ToList();
+						abc = GetGen1(20, 50, 1, 3, 19, 7, 20, 24, 76).ToList();
 					} while ((abc[0].absVal.Get分子 % 10) == 0 && (abc[1].absVal.Get分子 % 10) == 0);
 
 					var c = new string[] { " まわりの長さが", "で、たてと横の長さの比が",
@@ -279,7 +279,7 @@ namespace BrabeZa
 				default:
 				{
 					setランダムな名前(getRandom粉kg, out name1);
-					abc = CreateIE分数倍6年_比(42, 132, 1, 2, 9, 5, 15, 34, 67).ToList();
+					abc = GetGen1(42, 132, 1, 2, 9, 5, 15, 34, 67).ToList();
 					string[] c = { " ある水泳クラブに通っている生徒の数は", "で、男の子と女の子の比は",
 					  "です。この水泳クラブの男の子と女の子はそれぞれ何人ですか" };
 					var data = new I単位Fraction[] { new 数え方(abc[0].abs係数A.Get分子 , EN単位名.人), new 数え方(abc[3].absVal, EN単位名.None) };

@@ -16,7 +16,7 @@ namespace BrabeZa {
 					do {
 						// Numerators are multiplied by 50 into metres, so a numerator of 23 is
 						// shown as 1150 m.
-						tuple = CreateIE分数倍6年_比(12, 80, 1, 3, 19, 7, 20, 25, 60).ToList();
+						tuple = GetGen1(12, 80, 1, 3, 19, 7, 20, 25, 60).ToList();
 						t = tuple[0];
 					} while (t.absVal.Get分子 % 10 == 0 && tuple[1].absVal.Get分子 % 10 == 0);
 
@@ -30,7 +30,7 @@ namespace BrabeZa {
 					do {
 						// The quantities are passed to 数え方 as a numerator and 10, in tenths of a
 						// metre.
-						tuple = CreateIE分数倍6年_比(20, 50, 1, 3, 19, 7, 20, 19, 81).ToList();
+						tuple = GetGen1(20, 50, 1, 3, 19, 7, 20, 19, 81).ToList();
 						t2 = tuple[0];
 
 					} while (t2.absVal.Get分子 % 10 == 0 && tuple[1].absVal.Get分子 % 10 == 0);
@@ -45,7 +45,7 @@ namespace BrabeZa {
 				case 2:
 					Tuple3元1次方程式 t3;
 					do {
-						tuple = CreateIE分数倍6年_比(20, 70, 1, 2, 19, 5, 20, 15, 89).ToList();
+						tuple = GetGen1(20, 70, 1, 2, 19, 5, 20, 15, 89).ToList();
 						t3 = tuple[0];
 					} while (t3.absVal.Get分子 % 10 == 0);
 					return new Question文章題(
@@ -58,7 +58,7 @@ namespace BrabeZa {
 
 					Tuple3元1次方程式 t4;
 					do {
-						tuple = CreateIE分数倍6年_比(20, 80, 1, 2, 19, 5, 20, 15, 89).ToList();
+						tuple = GetGen1(20, 80, 1, 2, 19, 5, 20, 15, 89).ToList();
 						t4 = tuple[0];
 					} while (t4.absVal.Get分子 % 10 == 0);
 
@@ -70,7 +70,7 @@ namespace BrabeZa {
 				case 4:
 					Tuple3元1次方程式 t5;
 					do {
-						tuple = CreateIE分数倍6年_比(120, 250, 1, 3, 9, 4, 15, 40, 90).ToList();
+						tuple = GetGen1(120, 250, 1, 3, 9, 4, 15, 40, 90).ToList();
 						t5 = tuple[0];
 					} while (t5.absVal.Get分子 % 10 == 0);
 
@@ -98,7 +98,7 @@ namespace BrabeZa {
 				default:
 					Tuple3元1次方程式 t;
 					do {
-						tuple = CreateIE分数倍6年_比(12, 40, 1, 3, 19, 7, 20, 40, 80).ToList();
+						tuple = GetGen1(12, 40, 1, 3, 19, 7, 20, 40, 80).ToList();
 						t = tuple[0];
 					} while (t.absVal.Get分子 % 10 == 0 && tuple[1].absVal.Get分子 % 10 == 0);
 
@@ -112,7 +112,7 @@ namespace BrabeZa {
 
 					Tuple3元1次方程式 t2;
 					do {
-						tuple = CreateIE分数倍6年_比(20, 50, 1, 3, 19, 7, 20, 24, 76).ToList();
+						tuple = GetGen1(20, 50, 1, 3, 19, 7, 20, 24, 76).ToList();
 						t2 = tuple[0];
 
 					} while (t2.absVal.Get分子 % 10 == 0 && tuple[1].absVal.Get分子 % 10 == 0);
@@ -130,7 +130,7 @@ namespace BrabeZa {
 					setランダムな名前(getRandom色, out 女子, out 男子);
 					Tuple3元1次方程式 t4;
 					do {
-						tuple = CreateIE分数倍6年_比(20, 80, 1, 2, 19, 5, 20, 15, 89).ToList();
+						tuple = GetGen1(20, 80, 1, 2, 19, 5, 20, 15, 89).ToList();
 						t4 = tuple[0];
 					} while (t4.absVal.Get分子 % 10 == 0);
 
@@ -143,7 +143,7 @@ namespace BrabeZa {
 
 					Tuple3元1次方程式 t5;
 					do {
-						tuple = CreateIE分数倍6年_比(12, 25, 10, 3, 9, 4, 15, 55, 89).ToList();
+						tuple = GetGen1(12, 25, 10, 3, 9, 4, 15, 55, 89).ToList();
 						t5 = tuple[0];
 					} while (t5.absVal.Get分子 % 10 == 0);
 
@@ -175,7 +175,7 @@ namespace BrabeZa {
 					set女子の名前(out 女子, out 男子);
 					c倍A = 50;
 					do {
-						tuple = CreateIE分数倍6年_比(20, 88, 1, 2, 9, 4, 15, 35, 85).ToList();
+						tuple = GetGen1(20, 88, 1, 2, 9, 4, 15, 35, 85).ToList();
 						// The difference d is kept between 8 and 24. At 50 yen per unit, the
 						// purchase is 400 to 1200 yen.
 						d = tuple[0].absVal - tuple[1].absVal;
@@ -188,7 +188,7 @@ namespace BrabeZa {
 				case 1:
 					setランダムな名前(getRandom池の中, out 女子, out 男子);
 					do {
-						tuple = CreateIE分数倍6年_比(32, 120, 1, 2, 9, 4, 15, 55, 85).ToList();
+						tuple = GetGen1(32, 120, 1, 2, 9, 4, 15, 55, 85).ToList();
 						d = tuple[0].absVal - tuple[1].absVal;
 
 					} while (((d / 2).Get分母) > 1);
@@ -197,7 +197,7 @@ namespace BrabeZa {
 					return new Question文章題(new[] { " 兄と弟の持っているカードの枚数の比は", "で、兄はカードを", "持っています。兄が何枚かのカードを弟にわたすと2人のカードの枚数が同じになりました。何枚のカードをわたしましたか。"
 						}, new I単位Fraction[] { new 数え方(tuple[3].absVal, EN単位名.None), new 数え方(tuple[0].absVal, EN単位名.枚) }, new 数え方((tuple[0].absVal-  tuple[1].absVal)/2, EN単位名.枚), IE比整整整整, mEN文章題の条件);
 				case 2:
-					tuple = CreateIE分数倍6年_比(15, 44, 1, 2, 9, 4, 15, 15, 85).ToList();
+					tuple = GetGen1(15, 44, 1, 2, 9, 4, 15, 15, 85).ToList();
 					// The absolute value is taken so the printed difference is positive whichever
 					// numerator is larger. The answer fraction is tuple[1]'s numerator over
 					// tuple[0]'s.
@@ -205,7 +205,7 @@ namespace BrabeZa {
 					, new I単位Fraction[] { new 数え方((tuple[0].absVal - tuple[1].absVal).Get絶対値, EN単位名.None), new 数え方(tuple[3].absVal.Get逆数(), EN単位名.None) }, new 数え方(tuple[1].absVal.Get分子, tuple[0].absVal.Get分子, EN単位名.None), IE整分分整整, mEN文章題の条件);
 
 				case 3:
-					tuple = CreateIE分数倍6年_比(32, 120, 1, 2, 9, 4, 15, 11, 65).ToList();
+					tuple = GetGen1(32, 120, 1, 2, 9, 4, 15, 11, 65).ToList();
 					// The sum goes through Get絶対値 in the same way as the difference in case 2.
 					return new Question文章題(new[] { " ある分数の分子と分母の和は", "です。また、この分数約分すると", "になります。この分数を答えましょう。"
 						}, new I単位Fraction[] { new 数え方((tuple[0].absVal + tuple[1].absVal).Get絶対値, EN単位名.None), new 数え方(tuple[3].absVal.Get逆数(), EN単位名.None) }

@@ -38,6 +38,8 @@ namespace BrabeZa
             // fx and 1-fx share fx's denominator, so this is the part-to-rest ratio. For example,
             // fx=3/5 gives 1-fx=2/5, so the ratio is 3:2.
             yield return new Tuple3元1次方程式(1, new Fraction(fx.Get分子, (1 - fx).Get分子));
+            // The whole-to-part ratio A : A*fx. For example, fx=3/5 gives 5:3.
+            yield return new Tuple3元1次方程式(1, new Fraction(fx.Get分母, fx.Get分子));
         }
 
         IEnumerable<Tuple3元1次方程式> GetGen2(int minA, int maxA, int pStepA, int min割合, int max割合)

@@ -716,6 +716,7 @@ namespace BrabeZa
         private IEnumerable<Tuple3元1次方程式> CreateIE分数倍6年_値の比(int minA, int maxA, int pStepA, int minB, int maxB, int pStepB, int minFX分子, int maxFX分子, int minFX分母, int maxFX分母, int min割合, int max割合)
         {
             Fraction _fX;
+            var _list候補 = new List<Tuple3元1次方程式>();
             // Same enumeration as CreateIE分数倍6年_比, with an outer loop over a second amount B that
             // is passed through unchanged as the third value.
             for (int B = minB; B <= maxB; B += pStepB)
@@ -724,79 +725,42 @@ namespace BrabeZa
                 {
                     for (int X分子 = minFX分子; X分子 <= maxFX分子; ++X分子)
                     {
-                        for (int X分母 = minFX分子 > X分子 ? minFX分子 : X分子 + 1; X分母 <= maxFX分母; ++X分母)
+                        for (int X分母 = minFX分母 > X分子 ? minFX分母 : X分子 + 1; X分母 <= maxFX分母; ++X分母)
                         {
                             _fX = new Fraction(X分子, X分母);
                             if (1 != _fX.Get分母)
                             {
                                 int _min割合X = _fX.As百分率に近似;
-                                if (_min割合X >= min割合 && max割合 >= _min割合X)
+                                if (_min割合X >= min割合 && max割合 >= _min割合X && (A * _fX).Is整数 && (B * _fX).Is整数)
                                 {
-                                    yield return new Tuple3元1次方程式((Fraction)A, _fX, (Fraction)B);
+                                    _list候補.Add(new Tuple3元1次方程式((Fraction)A, _fX, (Fraction)B));
                                 }
                             }
                         }
                     }
                 }
             }
+            // One candidate drawn at random gives the two amounts A and B with the same ratio X.
+            var _t = _list候補[_random.Next(_list候補.Count)];
+            yield return new Tuple3元1次方程式(_t.i係数A, _t.i変数X);
+            yield return new Tuple3元1次方程式(_t.i係数B, _t.i変数X);
             yield break;
         }
 
         /// <summary>
-        /// CreateIE分数倍6年_比 の Fraction 版。量 A を分数で刻む。整数の値を渡すと int 版と同じ列になる。
+        /// CreateIE分数倍6年_比 の Fraction 版。整数の値を渡し、GetGen1 と同じ組を返す。
         /// </summary>
         private IEnumerable<Tuple3元1次方程式> CreateIE分数倍6年_比(Fraction minA, Fraction maxA, Fraction pStepA, int minFX分子, int maxFX分子, Fraction minFX分母, Fraction maxFX分母, int min割合, int max割合)
         {
-            Fraction _fX;
-            for (Fraction A = minA; A <= maxA; A += pStepA)
-            {
-                for (int X分子 = minFX分子; X分子 <= maxFX分子; ++X分子)
-                {
-                    for (int X分母 = minFX分子 > X分子 ? minFX分子 : X分子 + 1; X分母 <= maxFX分母; ++X分母)
-                    {
-                        _fX = new Fraction(X分子, X分母);
-                        if (1 != _fX.Get分母)
-                        {
-                            int _min割合X = _fX.As百分率に近似;
-                            if (_min割合X >= min割合 && max割合 >= _min割合X)
-                            {
-                                yield return new Tuple3元1次方程式(A, _fX);
-                            }
-                        }
-                    }
-                }
-            }
-            yield break;
+            return GetGen1(minA.Get分子, maxA.Get分子, pStepA.Get分子, minFX分子, maxFX分子, minFX分母.Get分子, maxFX分母.Get分子, min割合, max割合);
         }
 
         /// <summary>
-        /// CreateIE分数倍6年_値の比 の Fraction 版。量 A と B を分数で刻む。整数の値を渡すと int 版と同じ列になる。
+        /// CreateIE分数倍6年_値の比 の Fraction 版。整数の値を渡し、int 版と同じ組を返す。
         /// </summary>
         private IEnumerable<Tuple3元1次方程式> CreateIE分数倍6年_値の比(Fraction minA, Fraction maxA, Fraction pStepA, int minB, Fraction maxB, int pStepB, int minFX分子, int maxFX分子, int minFX分母, int maxFX分母, int min割合, int max割合)
         {
-            Fraction _fX;
-            for (Fraction B = minB; B <= maxB; B += pStepB)
-            {
-                for (Fraction A = minA; A <= maxA; A += pStepA)
-                {
-                    for (int X分子 = minFX分子; X分子 <= maxFX分子; ++X分子)
-                    {
-                        for (int X分母 = minFX分子 > X分子 ? minFX分子 : X分子 + 1; X分母 <= maxFX分母; ++X分母)
-                        {
-                            _fX = new Fraction(X分子, X分母);
-                            if (1 != _fX.Get分母)
-                            {
-                                int _min割合X = _fX.As百分率に近似;
-                                if (_min割合X >= min割合 && max割合 >= _min割合X)
-                                {
-                                    yield return new Tuple3元1次方程式(A, _fX, B);
-                                }
-                            }
-                        }
-                    }
-                }
-            }
-            yield break;
+            return CreateIE分数倍6年_値の比(minA.Get分子, maxA.Get分子, pStepA.Get分子, minB, maxB.Get分子, pStepB, minFX分子, maxFX分子, minFX分母, maxFX分母, min割合, max割合);
         }
 
         /// <summary>

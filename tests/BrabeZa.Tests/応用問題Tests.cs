@@ -109,6 +109,26 @@ namespace BrabeZa.Tests {
         }
 
         [Fact]
+        public void 比の文章題6年の比と差から求める答えは差を比の差で割った量の倍になる() {
+            var adapter = 作成(EN文章題の条件.徹底N613N比の文章題3);
+
+            int checked数 = 0;
+            foreach (var q in 集める(adapter, 30)) {
+                // 「比はa:bで、…より d 多く」の問題は、d ÷ |a-b| の a 倍・b 倍・(a+b) 倍のどれかが答え
+                var m = Regex.Match(q.Get問題AsString, @"(?<![\d:])(\d+):(\d+)(?![\d:])");
+                var v = 与えた値(q);
+                var answers = 欄<I単位Fraction>(q, "mI単位Answer群");
+                if (!m.Success || v.Count != 2 || answers.Count != 1 || q.Get問題AsString.Contains("いくら入って")) { continue; }
+                decimal a = decimal.Parse(m.Groups[1].Value), b = decimal.Parse(m.Groups[2].Value);
+                if (a == b) { continue; }
+                var 量 = v.SelectMany(d => new[] { a, b, a + b }.Select(k => d * k / System.Math.Abs(a - b))).ToList();
+                Assert.Contains(answers[0].GetValue, 量);
+                checked数++;
+            }
+            Assert.True(checked数 > 0);
+        }
+
+        [Fact]
         public void 筆算の形式では文章題を作らない() {
             var adapter = 作成(EN文章題の条件.基本N401N和差算4年1差の２数, EN問題の出力形式.筆算);
             Assert.False(adapter.HasQuestion);
