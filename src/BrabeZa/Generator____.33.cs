@@ -16,17 +16,18 @@ namespace BrabeZa
 			switch ( mEN数と計算の条件 )
 			{
 				case EN数と計算の条件.練習N544N分数の約分:
-					// The random source is filtered lazily, so only as many fractions are drawn as
-					// Take needs to reach the requested count.
-					qs = getランダムな分数Enumerator( Enumerable.Range( 1, 99 ), Enumerable.Range( 1, 99 ), EN分数の表示形式.真分数 ).Where( n => n.Has分母が他方の分母の倍数 ).Select( n => new Question数と計算<Fraction>( n, Fraction.Get約分( n ), mEN数と計算の条件 ) );
+					// The fractions are drawn unreduced, since getランダムな分数Enumerator yields only
+					// reduced ones. The random source is filtered lazily, so only as many fractions
+					// are drawn as Take needs to reach the requested count.
+					qs = getランダムなNumPack２項Enumerator( Enumerable.Range( 1, 99 ) ).Select( n => new Fraction( n.Num1, n.Num2 ) ).Where( n => n.Is真分数 && n.Has分母が他方の分母の倍数 ).Select( n => new Question数と計算<Fraction>( n, Fraction.Get約分( n ), mEN数と計算の条件 ) );
 					m演算タイプ = EN演算タイプ.EN分数の約分;
 					break;
 				case EN数と計算の条件.練習N545N分数の約分N公約数を使う:
-					qs = getランダムな分数Enumerator( Enumerable.Range( 1, 99 ), Enumerable.Range( 1, 99 ), EN分数の表示形式.真分数 ).Where( n => n.Has最大公約数による約分 ).Select( n => new Question数と計算<Fraction>( n, Fraction.Get約分( n ), mEN数と計算の条件 ) );
+					qs = getランダムなNumPack２項Enumerator( Enumerable.Range( 1, 99 ) ).Select( n => new Fraction( n.Num1, n.Num2 ) ).Where( n => n.Is真分数 && n.Has最大公約数による約分 ).Select( n => new Question数と計算<Fraction>( n, Fraction.Get約分( n ), mEN数と計算の条件 ) );
 					m演算タイプ = EN演算タイプ.EN分数の約分;
 					break;
 				case EN数と計算の条件.まとめN546N分数の約分のまとめ:
-					qs = getランダムな分数Enumerator( Enumerable.Range( 1, 99 ), Enumerable.Range( 1, 99 ), EN分数の表示形式.真分数 ).Where( n => n.Is約分可能 ).Select( n => new Question数と計算<Fraction>( n, Fraction.Get約分( n ), mEN数と計算の条件 ) );
+					qs = getランダムなNumPack２項Enumerator( Enumerable.Range( 1, 99 ) ).Select( n => new Fraction( n.Num1, n.Num2 ) ).Where( n => n.Is真分数 && n.Is約分可能 ).Select( n => new Question数と計算<Fraction>( n, Fraction.Get約分( n ), mEN数と計算の条件 ) );
 					m演算タイプ = EN演算タイプ.EN分数の約分;
 					break;
 				case EN数と計算の条件.練習N551N分数の通分N分母同士が素:

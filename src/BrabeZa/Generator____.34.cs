@@ -285,6 +285,29 @@ namespace BrabeZa
 
 
                 }
+                else if (p出力する分数のタイプ == EN分数の表示形式.仮分数 || p出力する分数のタイプ == EN分数の表示形式.帯分数)
+                {
+
+                    int _分子 = Math.Abs(_分子comp);
+                    int _分母 = _分母comp;
+
+                    _約分 = MyMath.Get最大公約数(_分子, _分母);     //最大公約数
+
+                    // As for 真分数, only reduced fractions are kept. A 仮分数 has a numerator no
+                    // smaller than its denominator; a 帯分数 must also not be a whole number.
+                    if (_約分 != 1 || _分子 < _分母 || (p出力する分数のタイプ == EN分数の表示形式.帯分数 && _分母 == 1))
+                    {
+                        _ieSigns正負.MoveNext();
+                        _ie分子.MoveNext();
+                        _ie分母.MoveNext();
+
+                        continue;
+                    }
+                    _分母int = _分母 * _low符号;
+                    _分子int = _分子 * _up符号;
+                    _分母off13 = 0;
+
+                }
                 else if (p出力する分数のタイプ == EN分数の表示形式.仮分数と真分数)
                 {
                     
@@ -383,15 +406,16 @@ namespace BrabeZa
                         int _domin5 = _ieSet通分.Current;
                         int _最大公約数LCM = _commonDivisorLCM;
                         int _reminder;
-                        int _stocks;
-                        // Another Euclid loop on _domin5 and _commonDivisorLCM. When it stops,
-                        // _stocks holds the last divisor, which is their greatest common divisor.
-                        do     //最小公倍数
+                        int _stocks = _最大公約数LCM;
+                        // Another remainder loop on _domin5 and _commonDivisorLCM, tested before each
+                        // step like the loops above so that it never divides by a zero remainder.
+                        // When _domin5 is a multiple of _commonDivisorLCM it does not run at all.
+                        while ((_domin5 % _最大公約数LCM) >0)     //最小公倍数
                         {
                             _reminder= _domin5 % _最大公約数LCM;
                             _stocks = _最大公約数LCM;
                             _最大公約数LCM = _reminder % _最大公約数LCM;
-                        } while ((_domin5 % _最大公約数LCM) >0);
+                        }
 
                         // The draw is kept only when the reduced denominator divides _stocks. That
                         // divisor becomes the common denominator _分母off.
@@ -406,13 +430,11 @@ namespace BrabeZa
                         }
 
                         _分母off = _stocks;
-                        // In this branch the denominator is passed as 0 and the scaled numerator
-                        // goes in the third argument.
-                        _分母int = 0;
+                        // As in the branch above, the drawn numerator and denominator are yielded
+                        // unreduced with their signs, and with no whole part.
+                        _分母int = Math.Abs(_分母comp) * _low符号;
                         _分子int = Math.Abs(_分子comp) * _up符号;
-                        // Integer arithmetic, evaluated left to right. Example: numerator 3, _約分
-                        // 1, _分母off 12, denominator 4 gives 3 / 1 * 12 / 4 = 9.
-                        _分母off13 = (int)(_分子comp / _約分 * _分母off / _分母);
+                        _分母off13 = 0;
 
                     }
                 }
@@ -874,15 +896,6 @@ namespace BrabeZa
                     default:
                         continue;
 
-                }
-
-                // The product-size check is applied to sums and differences too, which discards
-                // pairs whose product reaches one million.
-                var _decimal誤差 = _decimal1 * _decimal2 * _del;
-
-                if (_decimal誤差 >= 1000000)
-                {
-                    continue;
                 }
 
                 yield return new Question概数(_decimal1, _decimal2, _del, _記号);

@@ -426,14 +426,13 @@ namespace BrabeZa {
 		}
 		//------------------------------
 		private IEnumerable<int> getランダムな倍数の見分け方の指定数字(IEnumerable<string> pIE倍数の種類) {
-			foreach(string str in pIE倍数の種類) {
+			foreach(string str in getランダムな整数Enumerator(Enumerable.Range(0, pIE倍数の種類.Count())).Select(i => pIE倍数の種類.ElementAt(i))) {
 				foreach(var v in str) {
-					if(v != '（') continue;
-					// Only the one character right after the first full-width '（' is parsed, so
-					// the value is always a single digit. The inner break stops at that first
-					// bracket. A string without '（' yields nothing, so the result can be shorter
-					// than the input.
-					yield return int.Parse(str.Substring(str.IndexOf('（') + 1, 1));
+					if(v != '(') continue;
+					// The number between '(' and 'の' is parsed; the labels write it with
+					// full-width digits, which are made plain first. The inner break stops at
+					// that first bracket.
+					yield return int.Parse(str.Substring(str.IndexOf('(') + 1, str.IndexOf('の') - str.IndexOf('(') - 1).Normalize(System.Text.NormalizationForm.FormKC));
 					break;
 				}
 			}

@@ -46,6 +46,24 @@ namespace BrabeZa.Tests {
         }
 
         [Fact]
+        public void 約分のまとめは約分できる真分数をその既約分数に直す() {
+            var adapter = 作成("まとめN546N分数の約分のまとめ");
+
+            Assert.True(adapter.HasQuestion);
+            var questions = adapter.GetEnumerator().Cast<Question数と計算<Fraction>>().ToList();
+            Assert.NotEmpty(questions);
+            foreach (var q in questions) {
+                var f = q.GetTarget.Single();
+                var 解 = q.GetConverted.Single();
+                int 最大公約数 = Enumerable.Range(1, f.Get分母).Last(n => f.Get分子 % n == 0 && f.Get分母 % n == 0);
+                Assert.InRange(f.Get分子, 1, f.Get分母 - 1);
+                Assert.True(最大公約数 > 1);
+                Assert.Equal(f.Get分子 / 最大公約数, 解.Get分子);
+                Assert.Equal(f.Get分母 / 最大公約数, 解.Get分母);
+            }
+        }
+
+        [Fact]
         public void 方眼紙の用紙はその名の用紙を描く() {
             var adapter = 作成("用紙N714N方眼紙N10mmNマスNV線灰");
 
