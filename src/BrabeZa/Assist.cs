@@ -67,9 +67,9 @@ namespace BrabeZa
         /// </summary>
         internal const string C鍵括弧分数 = "鍵括弧分数";
         /// <summary>
-        /// 「1」と「-1」の符号
+        /// 分数の分子と分母につける符号。プリントの分数は正の数だけなので「1」
         /// </summary>
-        internal static readonly IEnumerable<int> KSign正負 = new int[] { 1, -1 };
+        internal static readonly IEnumerable<int> KSign正負 = new int[] { 1 };
         internal static readonly IEnumerable<Exp式の要素> IE記号加減乗除 = new Exp式の要素[]
         {
             Exp式の要素.たす, Exp式の要素.ひく, Exp式の要素.かける, Exp式の要素.わる

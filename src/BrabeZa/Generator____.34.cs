@@ -229,8 +229,8 @@ namespace BrabeZa
 
                 _ieSetSign.MoveNext();
                 int _up符号 = _ieSetSign.Current;  //分子の符号
-                // The denominator sign is the numerator sign times an independent random sign. The
-                // numerator and denominator therefore match or differ in sign at random.
+                // The denominator sign is the numerator sign times a sign drawn from KSign正負, which
+                // holds only 1, so every fraction is positive.
                 int _low符号 = _up符号 * _ieSigns正負.Current;  //分母との符号
 
 

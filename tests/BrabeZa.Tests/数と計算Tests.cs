@@ -64,6 +64,19 @@ namespace BrabeZa.Tests {
         }
 
         [Fact]
+        public void 通分の分数はすべて正の数() {
+            var adapter = 作成("練習N551N分数の通分N分母同士が素");
+
+            Assert.True(adapter.HasQuestion);
+            var questions = adapter.GetEnumerator().Cast<Question数と計算<Fraction>>().ToList();
+            Assert.NotEmpty(questions);
+            foreach (var q in questions) {
+                Assert.All(q.GetTarget.Concat(q.GetConverted), f => Assert.True(f.Get分子 > 0 && f.Get分母 > 0, f.ToString()));
+                Assert.DoesNotContain("-", q.Get問題と解AsString);
+            }
+        }
+
+        [Fact]
         public void 方眼紙の用紙はその名の用紙を描く() {
             var adapter = 作成("用紙N714N方眼紙N10mmNマスNV線灰");
 
