@@ -413,15 +413,14 @@ namespace BrabeZa
         /// <returns></returns>
         public bool Equals(Question円錐 otehrQuestion)
         {
-            if (otehrQuestion == (Question円錐)null)
+            if (otehrQuestion == (Question円錐)null || mEN図形の問題の条件 != otehrQuestion.mEN図形の問題の条件)
             {
                 return false;
             }
             else
             {
-                // The cut fields take part only for the cut condition. Equality and the hash
-                // branch on this object's condition only, and the other question's condition is
-                // never compared.
+                // Questions of different conditions are never equal. The cut fields take part
+                // only for the cut condition, which both questions then share.
                 if (mEN図形の問題の条件 == EN図形の問題の条件.カットされた円錐の体積を求める)
                 {
                     return ( mI底面の半径.GetValue == otehrQuestion.mI底面の半径.GetValue ) &&
@@ -431,9 +430,7 @@ namespace BrabeZa
                 }
                 else
                 {
-                    // Radius and height alone decide equality here, so surface and lateral
-                    // questions on the same cone compare equal even when their slant heights
-                    // differ.
+                    // Radius and height alone decide equality here.
                     return ( mI底面の半径.GetValue == otehrQuestion.mI底面の半径.GetValue ) &&
                        ( mI円錐の高さ.GetValue == otehrQuestion.mI円錐の高さ.GetValue );
                 }

@@ -100,6 +100,16 @@ namespace BrabeZa.Tests {
         }
 
         [Fact]
+        public void カットされた円錐は同じ半径と高さの円錐と等しくない() {
+            CentiMeter r = new CentiMeter(6), h = new CentiMeter(9);
+            var cut = new Question円錐(r, h, new CentiMeter(4), new CentiMeter(3), 公式.Get円錐の体積(r, h),
+                EN図形の問題の条件.カットされた円錐の体積を求める);
+            var plain = new Question円錐(r, new CentiMeter(12), h, 公式.Get円錐の体積(r, h), EN図形の問題の条件.円錐の体積を求める半径から);
+            Assert.False(cut.Equals(plain));
+            Assert.False(plain.Equals(cut));
+        }
+
+        [Fact]
         public void 知らない条件ではプリントを作らない() {
             Assert.False(new Generator量と測定().CreateQuestion("存在しない条件", 10));
         }
