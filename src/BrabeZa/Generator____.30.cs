@@ -811,30 +811,6 @@ namespace BrabeZa
             { }
 
             /// <summary>
-            /// 構築時の1番目の値(係数a)。
-            /// </summary>
-            internal object item1
-            {
-                get { return this.i係数A; }
-            }
-
-            /// <summary>
-            /// 構築時の2番目の値(不明数X)。
-            /// </summary>
-            internal object item2
-            {
-                get { return this.i変数X; }
-            }
-
-            /// <summary>
-            /// 構築時の3番目の値(係数b)。
-            /// </summary>
-            internal object item3
-            {
-                get { return this.i係数B; }
-            }
-
-            /// <summary>
             /// 2元1次方程式。
             /// </summary>
             /// <param name="pFX">

@@ -578,113 +578,91 @@ namespace BrabeZa
         }
 
         /// <summary>
-        /// Reuses the "small/small" sequence and keeps only items whose first two values are
-        /// fractions. It then tries every larger numerator over the same denominator as the first
-        /// value. Numerators equal to those of Y1 or Y2 are skipped, as are unit fractions, and the
-        /// remaining candidates are filtered by percentage.
+        /// One random draw of a whole W and two parts that make W: the first is D1 more than F1 of
+        /// W, the second D2 less than F2 of W. W is a number from min全体 to max全体 times
+        /// p係数全体, and F1·W and F2·W are whole. [0] holds the two parts (abs係数A the first,
+        /// absVal W), [1] is W·F1 + D1 and [2] is W·F2 − D2.
         /// </summary>
         private IEnumerable<Tuple3元1次方程式> CreateIE分数倍6年_倍の交わり_大小(int min全体, int max全体, int p係数全体, int min割合X, int max割合X)
         {
-            int _iMin割合X = min割合X;
-            int _iMax割合X = max割合X;
-            foreach (var _idTuple in CreateIE分数倍6年_倍の交わり_小小(min全体, max全体, p係数全体, min割合X, max割合X))
+            int A, Y1, Y2;
+            Fraction _f分数X, _f分数Y;
+            while (true)
             {
-                // Values are compared by their runtime type because the tuple items are not
-                // statically typed as Fraction.
-                if ((Type)ENType._分数.As_Type() == _idTuple.item1.GetType() && (Type)ENType._分数.As_Type() == _idTuple.item2.GetType())
+                A = _random.Next(min全体, max全体 + 1) * p係数全体;
+                _f分数X = get倍の交わりの割合(min割合X, max割合X);
+                _f分数Y = get倍の交わりの割合(min割合X, max割合X);
+                if (!(A * _f分数X).Is整数 || !(A * _f分数Y).Is整数)
                 {
-                    Fraction _f分数X = _idTuple.item1 as Fraction;
-                    Fraction _f分数Y1 = (Fraction)_idTuple.item2;
-                    Fraction _f分数Y2 = _idTuple.item3 as Fraction;
-                    for (int X分子 = _f分数X.Get分子 + 1; X分子 < _f分数X.Get分母; X分子++)
-                    {
-                        if (X分子 == _f分数Y1.Get分子 || X分子 == _f分数Y2.Get分子)
-                        {
-                            continue;
-                        }
-                        else
-                        {
-                            var _idFX = new Fraction(X分子, _f分数X.Get分母);
-                            if (_idFX.IsUnitFraction)
-                            {
-                                continue;
-                            }
-                            else
-                            {
-                                int _i割合X = _idFX.As百分率に近似;
-                                if (_i割合X >= _iMin割合X && _iMax割合X >= _i割合X)
-                                {
-                                    yield return new Tuple3元1次方程式(_f分数X, _f分数Y1, _f分数Y2, _idFX);
-                                }
-                            }
-                        }
-                    }
+                    continue;
+                }
+                // W·F1 + D1 and W·F2 − D2 sum to W, so D2 = D1 − W·(1 − F1 − F2). D1 is drawn
+                // below W·F1, and the draw is kept when the second part stays above 0. D2 equal
+                // to D1 (F1 + F2 = 1) would leave W open, so that draw is not kept either.
+                Y1 = _random.Next(1, (A * _f分数X).Get分子);
+                Y2 = Y1 - ((1 - _f分数X - _f分数Y) * A).Get分子;
+                if (0 < Y2 && Y2 != Y1 && Y2 < (A * _f分数Y).Get分子)
+                {
+                    break;
                 }
             }
-            yield break;
+            yield return new Tuple3元1次方程式(A * _f分数X + Y1, 1, A * _f分数Y - Y2, 1);
+            yield return new Tuple3元1次方程式(A, _f分数X, 1, Y1);
+            yield return new Tuple3元1次方程式(A, _f分数Y, -1, Y2);
         }
 
+        /// <summary>
+        /// One random draw of a whole W and two parts that make W: the first is D1 less than F1 of
+        /// W, the second D2 less than F2 of W, so F1 + F2 is more than 1. W, F1 and F2 are drawn as
+        /// in CreateIE分数倍6年_倍の交わり_大小. [0] holds the two parts (abs係数A the first, absVal
+        /// W), [1] is W·F1 − D1 and [2] is W·F2 − D2.
+        /// </summary>
         private IEnumerable<Tuple3元1次方程式> CreateIE分数倍6年_倍の交わり_小小(int min全体, int max全体, int p係数全体, int min割合X, int max割合X)
         {
-            int _iMinX1 = min割合X / 100 + 1;
-            int _iMaxX1 = max割合X / 100;
-            for (int A = min全体; A <= max全体; A += p係数全体)
+            int A, Y1, Y2, _i差の和;
+            Fraction _f一次額, _idFY1, _f和;
+            while (true)
             {
-                for (int X1分子 = _iMinX1; X1分子 <= _iMaxX1; ++X1分子)
+                A = _random.Next(min全体, max全体 + 1) * p係数全体;
+                _f一次額 = get倍の交わりの割合(min割合X, max割合X);
+                _idFY1 = get倍の交わりの割合(min割合X, max割合X);
+                _f和 = _f一次額 + _idFY1;
+                if (!(A * _f一次額).Is整数 || !(A * _idFY1).Is整数)
                 {
-                    do
-                    {
-                        Fraction _f一次額 = new Fraction(X1分子, 100);
-                        _f一次額 += (Fraction)_random.Next(min割合X % 100, (max割合X - min割合X <= 1 ? 99 : 100));
-                        int _i割合X = _f一次額.As百分率に近似;
-                        if (_i割合X >= min割合X && max割合X >= _i割合X)
-                        {
-                            // Y1分母 runs from the denominator of the first amount up to just below
-                            // twice its numerator.
-                            for (int Y1分母 = _f一次額.Get分母; Y1分母 < _f一次額.Get分子 * 2; ++Y1分母)
-                            {
-                                for (int Y1分子 = _f一次額.Get分子; Y1分子 > 0 && _f一次額.Get分子 == Y1分母 - Y1分子; --Y1分子)
-                                {
-                                    if (2 != Y1分母 - Y1分子)
-                                    {
-                                        for (int 整数YA = 1; ; ++整数YA)
-                                        {
-                                            var _idFY1 = new Fraction(整数YA * (Y1分母 - Y1分子), 整数YA * Y1分母);
-                                            // The inner counter stops before it reaches 整数YA, so
-                                            // the two scale factors are always different.
-                                            for (int 整数YB = 1; 整数YA != 整数YB; ++整数YB)
-                                            {
-                                                Fraction _f和 = _idFY1 + new Fraction(整数YB * _f一次額.Get分子, 整数YB * _f一次額.Get分母);
-                                                // The sum must have a whole part of at least 1 and a
-                                                // fractional part below 1, so that it reads as a
-                                                // mixed number.
-                                                if (0 < _f和.ConvertTo帯分数().Get整数部 && _f和.Get分子 < _f和.Get分母)
-                                                {
-                                                    int _i最小公倍数 = MyMath.Get最小公倍数(A, _f和.Get分母);
-                                                    // Same least-common-multiple reduction as in
-                                                    // CreateIE分数倍6年_倍倍: the result is A divided by the
-                                                    // sum's denominator in lowest terms.
-                                                    Fraction _f一次量 = new Fraction(_i最小公倍数 / _f和.Get分母, _i最小公倍数 / A);
-                                                    yield return new Tuple3元1次方程式((Fraction)A, _f一次量, _idFY1, _f和);
-                                                }
-                                                if (1 == MyMath.Get最大公約数(Y1分子, Y1分母) || 1 == MyMath.Get最大公約数(整数YB * _f一次額.Get分子, 整数YB * _f一次額.Get分母))
-                                                {
-                                                    break;
-                                                }
-                                            }
-                                            if (1 == MyMath.Get最大公約数(Y1分子, _f一次額.Get分子) || 1 == MyMath.Get最大公約数(整数YA * (Y1分母 - Y1分子), 整数YA * Y1分母))
-                                            {
-                                                break;
-                                            }
-                                        }
-                                    }
-                                }
-                            }
-                        }
-                    } while (max割合X - min割合X >= 2);
+                    continue;
+                }
+                // W·F1 − D1 and W·F2 − D2 sum to W, so D1 + D2 = W·(F1 + F2 − 1), which must be at
+                // least 2. The draw is kept when both parts stay above 0.
+                _i差の和 = ((_f和 - 1) * A).Get分子;
+                if (_i差の和 < 2)
+                {
+                    continue;
+                }
+                Y1 = _random.Next(1, _i差の和);
+                Y2 = _i差の和 - Y1;
+                if (Y1 < (A * _f一次額).Get分子 && Y2 < (A * _idFY1).Get分子)
+                {
+                    break;
                 }
             }
-            yield break;
+            yield return new Tuple3元1次方程式(A * _f一次額 - Y1, 1, A * _idFY1 - Y2, 1);
+            yield return new Tuple3元1次方程式(A, _f一次額, -1, Y1);
+            yield return new Tuple3元1次方程式(A, _idFY1, -1, Y2);
+        }
+
+        /// <summary>
+        /// An irreducible proper fraction, not a unit fraction, with a denominator from 3 to 11 (as
+        /// GetGenX2020 draws them) and a rounded percentage from min割合X to max割合X.
+        /// </summary>
+        private Fraction get倍の交わりの割合(int min割合X, int max割合X)
+        {
+            Fraction _idFX;
+            do
+            {
+                int _i分母 = _random.Next(3, 12);
+                _idFX = new Fraction(_random.Next(2, _i分母), _i分母);
+            } while (_idFX.Is約分可能 || _idFX.As百分率に近似 < min割合X || max割合X < _idFX.As百分率に近似);
+            return _idFX;
         }
 
         private IEnumerable<Tuple3元1次方程式> CreateIE分数倍6年_比(int minA, int maxA, int pStepA, int minFX分子, int maxFX分子, int minFX分母, int maxFX分母, int min割合, int max割合)

@@ -129,6 +129,27 @@ namespace BrabeZa.Tests {
         }
 
         [Fact]
+        public void 分数と割合4は1枚を作り倍の交わりの2つの部分は全体を分ける() {
+            Assert.NotEmpty(集める(作成(EN文章題の条件.応用N609N分数と割合4), 10));
+
+            // 小小は全体のF1よりD1少ない部分とF2よりD2少ない部分、大小は1つ目がF1よりD1多い部分
+            var gen = new Generator応用問題();
+            foreach (var (name, i符号) in new[] { ("CreateIE分数倍6年_倍の交わり_小小", -1), ("CreateIE分数倍6年_倍の交わり_大小", 1) }) {
+                var method = typeof(Generator応用問題).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                for (int i = 0; i < 20; i++) {
+                    var t = ((IEnumerable<Generator応用問題.Tuple3元1次方程式>)method.Invoke(gen, new object[] { 25, 65, 4, 24, 76 })).ToList();
+                    Fraction W = t[0].absVal;
+                    Fraction 部分1 = t[1].abs変数X * W + i符号 * t[1].abs変数Y, 部分2 = t[2].abs変数X * W - t[2].abs変数Y;
+                    Assert.True(部分1.Is整数 && 部分2.Is整数 && t[1].abs変数Y.Is整数 && t[2].abs変数Y.Is整数, name);
+                    Assert.True(0 < 部分1.Get分子 && 0 < 部分2.Get分子 && 0 < t[1].abs変数Y.Get分子 && 0 < t[2].abs変数Y.Get分子, name);
+                    Assert.Equal(W, 部分1 + 部分2);
+                    Assert.Equal(部分1, t[0].abs係数A);
+                    Assert.True(t[1].abs変数X + t[2].abs変数X != 1, name);   // F1 + F2 が 1 なら全体が決まらない
+                }
+            }
+        }
+
+        [Fact]
         public void 筆算の形式では文章題を作らない() {
             var adapter = 作成(EN文章題の条件.基本N401N和差算4年1差の２数, EN問題の出力形式.筆算);
             Assert.False(adapter.HasQuestion);
