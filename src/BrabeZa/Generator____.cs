@@ -586,27 +586,29 @@ namespace BrabeZa
         private IEnumerable<Tuple3元1次方程式> CreateIE分数倍6年_倍の交わり_大小(int min全体, int max全体, int p係数全体, int min割合X, int max割合X)
         {
             int A, Y1, Y2;
-            Fraction _f分数X, _f分数Y;
+            Fraction _f分数X, _f分数Y, _f量X, _f量Y;
             while (true)
             {
                 A = _random.Next(min全体, max全体 + 1) * p係数全体;
                 _f分数X = get倍の交わりの割合(min割合X, max割合X);
                 _f分数Y = get倍の交わりの割合(min割合X, max割合X);
-                if (!(A * _f分数X).Is整数 || !(A * _f分数Y).Is整数)
+                _f量X = A * _f分数X;
+                _f量Y = A * _f分数Y;
+                if (!_f量X.Is整数 || !_f量Y.Is整数)
                 {
                     continue;
                 }
                 // W·F1 + D1 and W·F2 − D2 sum to W, so D2 = D1 − W·(1 − F1 − F2). D1 is drawn
                 // below W·F1, and the draw is kept when the second part stays above 0. D2 equal
                 // to D1 (F1 + F2 = 1) would leave W open, so that draw is not kept either.
-                Y1 = _random.Next(1, (A * _f分数X).Get分子);
-                Y2 = Y1 - ((1 - _f分数X - _f分数Y) * A).Get分子;
-                if (0 < Y2 && Y2 != Y1 && Y2 < (A * _f分数Y).Get分子)
+                Y1 = _random.Next(1, _f量X.Get分子);
+                Y2 = Y1 - (A - _f量X - _f量Y).Get分子;
+                if (0 < Y2 && Y2 != Y1 && Y2 < _f量Y.Get分子)
                 {
                     break;
                 }
             }
-            yield return new Tuple3元1次方程式(A * _f分数X + Y1, 1, A * _f分数Y - Y2, 1);
+            yield return new Tuple3元1次方程式(_f量X + Y1, 1, _f量Y - Y2, 1);
             yield return new Tuple3元1次方程式(A, _f分数X, 1, Y1);
             yield return new Tuple3元1次方程式(A, _f分数Y, -1, Y2);
         }
@@ -620,32 +622,33 @@ namespace BrabeZa
         private IEnumerable<Tuple3元1次方程式> CreateIE分数倍6年_倍の交わり_小小(int min全体, int max全体, int p係数全体, int min割合X, int max割合X)
         {
             int A, Y1, Y2, _i差の和;
-            Fraction _f一次額, _idFY1, _f和;
+            Fraction _f一次額, _idFY1, _f一次量, _f量Y1;
             while (true)
             {
                 A = _random.Next(min全体, max全体 + 1) * p係数全体;
                 _f一次額 = get倍の交わりの割合(min割合X, max割合X);
                 _idFY1 = get倍の交わりの割合(min割合X, max割合X);
-                _f和 = _f一次額 + _idFY1;
-                if (!(A * _f一次額).Is整数 || !(A * _idFY1).Is整数)
+                _f一次量 = A * _f一次額;
+                _f量Y1 = A * _idFY1;
+                if (!_f一次量.Is整数 || !_f量Y1.Is整数)
                 {
                     continue;
                 }
                 // W·F1 − D1 and W·F2 − D2 sum to W, so D1 + D2 = W·(F1 + F2 − 1), which must be at
                 // least 2. The draw is kept when both parts stay above 0.
-                _i差の和 = ((_f和 - 1) * A).Get分子;
+                _i差の和 = (_f一次量 + _f量Y1 - A).Get分子;
                 if (_i差の和 < 2)
                 {
                     continue;
                 }
                 Y1 = _random.Next(1, _i差の和);
                 Y2 = _i差の和 - Y1;
-                if (Y1 < (A * _f一次額).Get分子 && Y2 < (A * _idFY1).Get分子)
+                if (Y1 < _f一次量.Get分子 && Y2 < _f量Y1.Get分子)
                 {
                     break;
                 }
             }
-            yield return new Tuple3元1次方程式(A * _f一次額 - Y1, 1, A * _idFY1 - Y2, 1);
+            yield return new Tuple3元1次方程式(_f一次量 - Y1, 1, _f量Y1 - Y2, 1);
             yield return new Tuple3元1次方程式(A, _f一次額, -1, Y1);
             yield return new Tuple3元1次方程式(A, _idFY1, -1, Y2);
         }
