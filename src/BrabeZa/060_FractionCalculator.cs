@@ -409,11 +409,11 @@ namespace BrabeZa{
 		}
 
 		/// <summary>
-		/// Accepts only denominators of exactly 1, 10 or 100, so a value held with denominator 4
-		/// fails even though it has two decimal places.
+		/// Accepts any denominator that divides 100, so a value held with denominator 4
+		/// passes because it has two decimal places.
 		/// </summary>
 		static private bool Is解が小数第２位まで( Fraction pFraction ){
-			return pFraction.Get分母 == 1 || pFraction.Get分母 == 10 || pFraction.Get分母 == 100 ;
+			return 100 % pFraction.Get分母 == 0 ;
 		}
 
 		internal static Fraction Get2項式の解( Fraction fA, Fraction fB, Exp式の要素 p演算子1 ){
