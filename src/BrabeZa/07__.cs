@@ -204,16 +204,13 @@ namespace BrabeZa {
 				return (false);
 			}
 
-			// Two sectors count as equal when their reduced central-angle fractions share a
-			// denominator; radius and the asked-for quantity are not compared, so a sector
-			// question is a duplicate of any other with the same reduced denominator.
-			return (this.mI中心角.AsFraction.Get約分().Get分母 == otehrQuestion.mI中心角.AsFraction.Get約分().Get分母);
+			// Two sectors count as equal when their central angles are equal; radius and the
+			// asked-for quantity are not compared.
+			return (this.mI中心角.GetValue == otehrQuestion.mI中心角.GetValue);
 		}
 
 		public override int GetHashCode() {
-			// Hashes the raw angle while Equals compares only the reduced denominator, so two
-			// equal sectors can hash differently; hash-based duplicate checks treat them as
-			// distinct.
+			// Hashes the central angle, the same value Equals compares.
 			return (this.mI中心角.GetValue.GetHashCode());
 		}
 		public static bool operator == (Question扇形 pQuestion1, Question扇形 pQuestion2) {
