@@ -89,10 +89,10 @@ namespace BrabeZa
                         return "の円柱の側面積 ";
                     case EN図形の問題の条件.カットされた円柱の体積を求める４分割:
                         return "のカットされた円柱の体積 ";
-                    // The quarter-cut surface-area case prints the lateral-area wording, although
-                    // Answer returns the stored surface area for it.
+                    // The quarter-cut surface-area case prints the surface-area wording, matching
+                    // the stored surface area that Answer returns for it.
                     case EN図形の問題の条件.カットされた円柱の表面積を求める４分割:
-                        return "のカットされた円柱の側面積 ";
+                        return "のカットされた円柱の表面積 ";
                     case EN図形の問題の条件.くり抜かれた円柱の体積を求める:
                         return "図のようにくり抜かれた円柱の体積 ";
                     default:
