@@ -28,7 +28,7 @@ namespace BrabeZa {
                         // its own ranges sized to fit the amounts in its story.
                         tup3List = GetGenX2020(50, 120, 1, 10, 35, 1, 60, 95, 55, 95).ToList();
 
-                        stringarray = new[] { " 貯金箱に100円玉,50円玉,10円玉が何枚かずつ入っています。100円玉は",
+                        stringarray = new[] { " 貯金箱に100円玉,10円玉,1円玉が何枚かずつ入っています。100円玉は",
                                               "入っていますが、これは10円玉の枚数の", 
                                               "です。10円玉の枚数は1円玉の枚数の",
                                               "です。貯金箱に硬貨は何枚入っていますか。" };
