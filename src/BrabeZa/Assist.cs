@@ -874,8 +874,8 @@ namespace BrabeZa
 
                 rndLen = allItemCount;
 
-                // Output comes in rounds, and each round yields every index below rndLen exactly
-                // once. For 7 items from a 3-item source there are 3 rounds: 3, 3 and 1 item.
+                // Output comes in rounds, and each round yields rndLen distinct indices, none
+                // twice. For 7 items from a 3-item source there are 3 rounds: 3, 3 and 1 item.
                 rndLoop = getItemMaxCount / rndLen;      //この回数はシーケンスの要素の繰り返し数を表わす
 
                 //あまりが発生しているか調べる
@@ -888,8 +888,8 @@ namespace BrabeZa
                 {
                     ht.Clear();    //ディクショナリを初期化
 
-                    // In the last, partial round, indices are drawn only from 0 to rndLeasing-1.
-                    // With 7 from 3, the final item is always list[0].
+                    // In the last, partial round, rndLeasing distinct indices are drawn from the
+                    // whole list.
                     if (rndLeasing > 0 && rndLpCnt == rndLoop - 1)
                         rndLen = rndLeasing; //余りがある場合は、最後の要素数を変える
                     else
@@ -898,7 +898,7 @@ namespace BrabeZa
                     //ハッシュテーブルの中身がrndLen与えられた個数と等しくなるまで繰り返す
                     while (ht.Count < rndLen)
                     {
-                        int i = rd.Next(0, rndLen);     //取得するIndexを抽出する
+                        int i = rd.Next(0, allItemCount);     //取得するIndexを抽出する
                         if (ht[i] != null)
                             continue;       //重複したら再抽出
 
