@@ -83,12 +83,12 @@ namespace BrabeZa
             }
         }
         /// <summary>
-        /// The check is against dicTittle, but the read is from dicComment. A value with a title
-        /// but no CommentAttribute throws KeyNotFoundException here.
+        /// The check and the read are both against dicComment. A value without CommentAttribute
+        /// returns the fallback text.
         /// </summary>
         internal static string ToStrコメント(T condition)
         {
-            if (dicTittle.ContainsKey(condition))
+            if (dicComment.ContainsKey(condition))
             {
                 return dicComment[condition].Value;
             }
