@@ -296,7 +296,7 @@ namespace BrabeZa
                         pos商の位置 += cntzero;
                         // i counts the quotient digits consumed. It starts past the zeros so that
                         // the loop below reads the next digit.
-                        i++;
+                        i += cntzero;
                     }
                     else
                     {
