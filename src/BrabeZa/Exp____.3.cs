@@ -305,7 +305,7 @@ namespace BrabeZa
 				yield return new Exp式の構成(
 					EN括弧の位置.括弧BC, new Collection<Exp式の要素>() { Exp式の要素.かける, Exp式の要素.かける });
 				yield return new Exp式の構成(
-					EN括弧の位置.括弧AB, new Collection<Exp式の要素>() { Exp式の要素.かける, Exp式の要素.かける });
+					EN括弧の位置.括弧AB, new Collection<Exp式の要素>() { Exp式の要素.かける, Exp式の要素.わる });
 				yield return new Exp式の構成(
 					EN括弧の位置.括弧BC, new Collection<Exp式の要素>() { Exp式の要素.かける, Exp式の要素.わる });
 			}
