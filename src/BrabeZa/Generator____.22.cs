@@ -129,13 +129,11 @@ namespace BrabeZa
             while (_A船が先に進んだ距離.GetValue % 0.01m > 0 || _B船が進んだ距離.GetValue % 0.01m > 0 || !分母TEMP.Contains(_追いついた時間.GetFraction.Get分母));
             switch (pNumber)
             {
-                // The case labels here are 17, 18 and default, even though the trailing comments
-                // number these problems 20–22.
-                case (17):
+                case (20):
                     _sentence = new[] { " 流れの速さが", "の川があります。この川を静水上での速さが", "の船Ａが下り始めました。", "後に船Ａと同じ場所から 静水上での速さが", "の船Ｂが下り始めました。船Ｂは船Ａに追いつくまでに何km 川を下りますか。" };
                     return new Question文章題(_sentence, new 単位系.I単位Fraction[] { _川の速さ, _船Aの速さ, _A船が先に進んだ時間, _船Bの速さ }, _B船が進んだ距離, IE小小整小小, this.mEN文章題の条件); //20
 
-                case (18):
+                case (21):
                     _sentence = new[] { " 流れの速さが", "の川があります。この川を静水上での速さが", "の船Ａが下り始めました。", "後に船Ａと同じ場所から 静水上での速さが", "の船Ｂが下り始めました。船Ｂは船Ａに追いつくまでに何分間 川を下りますか。" };
                     // This variant asks for the catch-up time in minutes, so the hour value is
                     // converted.
