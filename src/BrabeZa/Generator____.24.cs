@@ -397,7 +397,7 @@ namespace BrabeZa
                                     m歩き出す時間.GetFraction, EN単位名.Meter);
                         } while (2000 < a.GetValue || 0 < a.GetValue % 10 || m歩き出す時間.GetValue == 10);
                         return new Question文章題(question文,
-                            new I単位Fraction[] { a, m子供の速さ, m母の速さ }, m歩き出す時間, IE小小整小, mEN文章題の条件);
+                            new I単位Fraction[] { a, m子供の速さ, m母の速さ }, m歩き出す時間, IE小小小整, mEN文章題の条件);
                     }
                 case 17:
                     {
@@ -442,7 +442,7 @@ namespace BrabeZa
                                     m歩き出す時間.GetFraction, EN単位名.Meter);
                         } while (2000 < a.GetValue || 0 < a.GetValue % 10 || m歩き出す時間.GetValue == 10);
                         return new Question文章題(question文, new I単位Fraction[] { a, m歩き出す時間, m姉の速さ },
-                            m兄の速さ, IE小小小整, mEN文章題の条件);
+                            m兄の速さ, IE小整小小, mEN文章題の条件);
                     }
                 case 19:
                     {
@@ -516,7 +516,7 @@ namespace BrabeZa
                         } while (m兄の速さ.GetFraction <= m姉の速さ.GetFraction ||
                         a.GetValue < 1200 || 2000 < a.GetValue || 0 < a.GetValue % 10);
                         return new Question文章題(question文,
-                            new I単位Fraction[] { a, m歩き出す時間, m姉の速さ }, m兄の速さ, IE整小小小, mEN文章題の条件);
+                            new I単位Fraction[] { a, m歩き出す時間, m姉の速さ }, m兄の速さ, IE小整小小, mEN文章題の条件);
                     }
             }
         }
