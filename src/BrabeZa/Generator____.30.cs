@@ -1357,8 +1357,8 @@ namespace BrabeZa
                 get
                 {
                     // For example A=12, B=24, C=2 gives 倍AC = 6 and 倍BA = 2, so the result is 6*2
-                    // + 2 + 1 = 15.
-                    return this.get倍AC * this.get倍BA + this.get倍BA + 1;
+                    // + 6 + 1 = 19.
+                    return this.get倍AC * this.get倍BA + this.get倍AC + 1;
                 }
             }
         }
