@@ -168,8 +168,8 @@ namespace BrabeZa {
 						do {
 							B = Assist.Next(_random, minB, maxB, pStepB);
 							c++;
-						} while (0 < B % 割合.Get分母 || c < 5);
-						if (c == 5) B = 0;
+						} while (0 < B % 割合.Get分母 && c < 5);
+						if (0 < B % 割合.Get分母) B = 0;
 						if (B != 0) {
 							break;
 						}
