@@ -88,10 +88,10 @@ namespace BrabeZa
 					m演算タイプ = EN演算タイプ.EN分数の通分;
 					break;
 			}
-			// Take runs before Distinct, so duplicate questions are dropped after the cap and the
-			// list can end up shorter than i作成する問題数. If mEN数と計算の条件 matches no case, qs is still
-			// null here and Take throws ArgumentNullException.
-			mListQuestions.AddRange( qs.Take( i作成する問題数 ).Distinct() );
+			// Distinct runs before Take, so duplicate questions are skipped before the cap and the
+			// list is filled up to i作成する問題数. If mEN数と計算の条件 matches no case, qs is still
+			// null here and Distinct throws ArgumentNullException.
+			mListQuestions.AddRange( qs.Distinct().Take( i作成する問題数 ) );
 		}
 
 		/// <summary>
@@ -157,7 +157,7 @@ namespace BrabeZa
 					m演算タイプ = EN演算タイプ.EN数の大小;
 					break;
 			}
-			mListQuestions.AddRange( qs.Take( i作成する問題数 ).Distinct() );
+			mListQuestions.AddRange( qs.Distinct().Take( i作成する問題数 ) );
 		}
 		#endregion
 	}
