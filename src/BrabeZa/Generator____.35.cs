@@ -351,10 +351,10 @@ namespace BrabeZa
 					break;
 
 			}
-			// Take runs before Distinct, so repeated questions are dropped after counting and
-			// fewer than i作成する問題数 may be added. If mEN数と計算の条件 matches no case, question is still
-			// null and Take throws.
-			this.mListQuestions.AddRange( question.Take( this.i作成する問題数 ).Distinct() );
+			// Distinct runs before Take, so repeated questions are dropped before counting and
+			// up to i作成する問題数 different questions are added. If mEN数と計算の条件 matches no case, question is still
+			// null and Distinct throws.
+			this.mListQuestions.AddRange( question.Distinct().Take( this.i作成する問題数 ) );
 		}
 	}
 }
