@@ -334,7 +334,7 @@ namespace BrabeZa
                 }).ToArray();
                 var kas = 本の数か.Select(x =>
                 {
-                    int _i = _random.Next(3, 11);
+                    int _i = _random.Next(109, 212);
                     var _o = new 数え方(_i, EN単位名.本);
                     sum2 += _o.GetValue;
                     return _o;
