@@ -866,7 +866,7 @@ namespace BrabeZa
         /// </summary>
         private void get長さの問題群()
         {
-            IEnumerable<Question長さ> IEQ長さ = null;
+            IEnumerable<Question長さ> IEQ長さ = Enumerable.Empty<Question長さ>();
 
             this.m演算タイプ = EN演算タイプ.EN単位の換算;
 
