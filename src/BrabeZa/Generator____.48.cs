@@ -324,8 +324,8 @@ namespace BrabeZa
                             _d水かさ1 = Assist.Next(this._random, 1, _d水かさ2 - 10, 10);
                         }
 
-                        var _decimal水かさ1ちがい = Math.Min(_d水かさ2, _d水かさ1);
-                        var _decimal水かさ2ちがい = Math.Max(_d水かさ2, _d水かさ1);
+                        var _decimal水かさ1ちがい = Math.Max(_d水かさ2, _d水かさ1);
+                        var _decimal水かさ2ちがい = Math.Min(_d水かさ2, _d水かさ1);
 
                         if (!Generator量と測定.Is水かさの表示が可能か(_decimal水かさ1ちがい, _decimal水かさ2ちがい, "ちがい"))
                             continue;
@@ -358,8 +358,8 @@ namespace BrabeZa
             // second.
             if ("ちがい" == p等号)
             {
-                // Every caller passes the Math.Min result first, so a difference question reaching
-                // this check always returns false here.
+                // Every caller passes the larger amount first, so only an equal pair returns
+                // false here.
                 if (p水かさ1 <= p水かさ2)
                     return false;
             }
