@@ -214,7 +214,7 @@ namespace BrabeZa
                     _iQs = getかかった時間の問題Enumerator(mEN量と測定の問題の条件, 1);
                     break;
                 case EN量と測定の問題の条件.基本N371N分数N30分がなぜ小数:
-                    _iQs = get前後の時刻の問題Enumerator(mEN量と測定の問題の条件, 30);
+                    _iQs = get前後の時刻の問題Enumerator(mEN量と測定の問題の条件, 30, 30);
                     break;
                 case EN量と測定の問題の条件.練習N372N分数N15分が小数に:
                     _iQs = get前後の時刻の問題Enumerator(mEN量と測定の問題の条件, 15);
