@@ -250,6 +250,7 @@ namespace BrabeZa
 						int _i時 = this._random.Next(0, 2);
 						// Minutes are 0 to 60 in steps of ten.
 						int _i分 = this._random.Next(0, 7) * 10;
+						if (_i時 == 0 && _i分 == 0) { continue; }
 						Fraction pFraction時間;
 						if (_i時 == 0)
 						{
@@ -261,9 +262,7 @@ namespace BrabeZa
 						}
 						Fraction pFraction分;
 
-						// 60 divided by the time then times speed; with _i時 0 and _i分 0 the time
-						// is zero, so this division depends on how Fraction handles a zero
-						// denominator.
+						// 60 divided by the time then times speed; a zero time is skipped above.
 						pFraction分 = new Fraction(60, 1) / pFraction時間 * pFraction速さ;
 
 						単位系.I時間 currentI時間;
