@@ -103,11 +103,11 @@ namespace BrabeZa
             // applied.
             if (mQuestionSelector.CancSelect)
             {
-                mListQuestions.AddRange((from _q in _IE問題候補 where mQuestionSelector.filteringQuestion(_q) select _q).Take(_max).Distinct());
+                mListQuestions.AddRange((from _q in _IE問題候補 where mQuestionSelector.filteringQuestion(_q) select _q).Distinct().Take(_max));
             }
             else
             {
-                mListQuestions.AddRange((from _q in _IE問題候補 select _q).Take(_max).Distinct());
+                mListQuestions.AddRange((from _q in _IE問題候補 select _q).Distinct().Take(_max));
             }
         }
 
