@@ -335,7 +335,7 @@ namespace BrabeZa
 										case EN図形の問題の条件.四角柱の体積を求める底面積から底面が台形:
 										case EN図形の問題の条件.四角柱の体積を求める３辺から底面が台形:
 											yield return new Question四角柱(_cm幅1, _cm幅2, _cmLength, _cm奥行1, _cm高さ1,
-												(_cm幅1 * _cm奥行1),
+												公式.Get台形の面積(_cm幅1, _cm幅2, _cm奥行1),
 												公式.Get四角柱底面が台形の体積(_cm幅1, _cm幅2, _cm奥行1, _cm高さ1), _currentEN図形の問題の条件);
 											break;
 									}
