@@ -81,15 +81,15 @@ namespace BrabeZa
 			var _int作成する問題数=i作成する問題数;
 			
 			// Filtering happens before Take, so the count applies to accepted questions only.
-			// Distinct runs after Take, so duplicates are removed from the taken batch and fewer
-			// than the requested count can be added.
+			// Distinct runs before Take, so duplicates are skipped and the count applies to
+			// distinct questions.
 			if(mQuestionSelector.CancSelect){
 				mListQuestions.AddRange(_IEQuestion問題
 					.Where(_q=>mQuestionSelector.filteringQuestion (_q))
-					.Take (_int作成する問題数)
-					.Distinct() );
+					.Distinct()
+					.Take (_int作成する問題数) );
 			}else{
-				mListQuestions.AddRange (_IEQuestion問題.Take(_int作成する問題数).Distinct());
+				mListQuestions.AddRange (_IEQuestion問題.Distinct().Take(_int作成する問題数));
 			}
 
 
@@ -151,10 +151,10 @@ namespace BrabeZa
 			if(mQuestionSelector.CancSelect){
 				mListQuestions.AddRange(_IEQuestion問題
 					.Where(_q=>mQuestionSelector.filteringQuestion (_q))
-					.Take (_int作成する問題数)
-					.Distinct() );
+					.Distinct()
+					.Take (_int作成する問題数) );
 			}else{
-				mListQuestions.AddRange (_IEQuestion問題.Take(_int作成する問題数).Distinct());
+				mListQuestions.AddRange (_IEQuestion問題.Distinct().Take(_int作成する問題数));
 			}
 
 
@@ -294,10 +294,10 @@ namespace BrabeZa
 			if(mQuestionSelector.CancSelect){
 				mListQuestions.AddRange(_IEQuestion問題
 					.Where(_q=>mQuestionSelector.filteringQuestion (_q))
-					.Take (_int作成する問題数)
-					.Distinct() );
+					.Distinct()
+					.Take (_int作成する問題数) );
 			}else{
-				mListQuestions.AddRange (_IEQuestion問題.Take(_int作成する問題数).Distinct());
+				mListQuestions.AddRange (_IEQuestion問題.Distinct().Take(_int作成する問題数));
 			}
 
 
