@@ -236,7 +236,7 @@ namespace BrabeZa {
 
 					// All amounts are divided by 10 before being shown in decilitres.
 					return new Question文章題(
-						new[] { " 青色のペンキ", "と白色のペンキ", "を混ぜて壁をぬりました。同じ色をさらに作るには、青色のペンキ", "に対して白色のペンキを何L加えるとよいですか。"  },
+						new[] { " 青色のペンキ", "と白色のペンキ", "を混ぜて壁をぬりました。同じ色をさらに作るには、青色のペンキ", "に対して白色のペンキを何dL加えるとよいですか。"  },
 						new I単位Fraction[] { new 数え方(tuple[0].abs係数A / 10, EN単位名.DeciLiters), new 数え方(tuple[0].absVal / 10, EN単位名.DeciLiters), new 数え方(tuple[1].abs係数A / 10, EN単位名.DeciLiters) },
 					new 数え方(tuple[1].absVal / 10, EN単位名.DeciLiters), IE小小小小, mEN文章題の条件);
 
