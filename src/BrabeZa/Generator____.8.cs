@@ -291,7 +291,7 @@ namespace BrabeZa
 
         Question文章題 get消去算5年の基本_差額1揃()
         {
-            return get消去算5年の練習_加減両方n倍(_random.Next(0, 4));
+            return get消去算5年の基本_差額1揃(_random.Next(0, 4));
         }
     }
 }
