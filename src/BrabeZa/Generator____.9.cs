@@ -315,8 +315,8 @@ namespace BrabeZa
                 else
                 {
                     // With a negative difference, the shortfall is taken up to the next multiple:
-                    // Y2 = -(5 - 3) = -2, and X2 becomes 11, so 5*11 - 2 = 53 still holds.
-                    _i実際の端数Y2 = -1 * (_i実際のA2 - (_iVal % _i実際のA2));
+                    // Y2 = 5 - 3 = 2, emitted with a -1 coefficient, and X2 becomes 11, so 5*11 - 2 = 53 still holds.
+                    _i実際の端数Y2 = _i実際のA2 - (_iVal % _i実際のA2);
                     _i実際のX2 += 1; // Yがマイナスだと、Xが増えてしまう
                 }
                 // Plan and actual values must differ, and the remainder must be nonzero and
