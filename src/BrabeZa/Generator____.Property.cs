@@ -83,15 +83,13 @@ namespace BrabeZa
                 {
                     f2 = new Fraction(_random.Next(2, 7), listTable2.Next());
                 } while (f1 == f2 || f1.Get分母 == f2.Get分母);
-                do
-                {
-                    cOMMON分母 = listTable3.Next();
-                    // Dividing by a factor from 2 to 5 multiplies the denominator. A retry divides
-                    // the already divided fractions again, so the loop only stops once both
-                    // denominators are 12 or less. For example, 3/4 divided by 2 becomes 3/8.
-                    f1 /= cOMMON分母; f2 /= cOMMON分母;
-                }
-                while (12 < f1.Get分母 || 12 < f2.Get分母);
+                cOMMON分母 = listTable3.Next();
+                // Dividing by a factor from 2 to 5 multiplies the denominator. If either
+                // denominator then exceeds 12, the pair is redrawn from a new A.
+                // For example, 3/4 divided by 2 becomes 3/8.
+                f1 /= cOMMON分母; f2 /= cOMMON分母;
+                if (12 < f1.Get分母 || 12 < f2.Get分母)
+                    continue;
                 // A pair rejected by Is分母が1方の倍数 is redrawn from a new A.
                 if (Fraction.Is分母が1方の倍数(f1, f2))
                     continue;
