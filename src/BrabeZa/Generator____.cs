@@ -452,8 +452,8 @@ namespace BrabeZa
                                     }
                                 }
                                 // Leaves the scaling loop once X2分子/X2分母, or its scaled form, has
-                                // greatest common divisor 1.
-                                if (1 == MyMath.Get最大公約数(X2分子, X2分母) || 1 == MyMath.Get最大公約数(整数X2 * X2分子, 整数X2 * X2分母))
+                                // greatest common divisor 1, or the scaled denominator reaches 100.
+                                if (1 == MyMath.Get最大公約数(X2分子, X2分母) || 1 == MyMath.Get最大公約数(整数X2 * X2分子, 整数X2 * X2分母) || 整数X2 * X2分母 >= _iMinFX2分母)
                                 {
                                     break;
                                 }
@@ -486,12 +486,12 @@ namespace BrabeZa
                                 // X2 is a count of hundredths, scaled by 整数X2 in the same way as
                                 // in CreateIE分数倍6年_倍倍.
                                 _fX2 = new Fraction(整数X2 * X2分子, 整数X2 * 100);
-                                if (0 < _iMax割合X1 / 100)
+                                if (0 < _iMax百分率X2 / 100)
                                 {
                                     _fX2 += (Fraction)_random.Next(_iMin百分率X2 / 100, _iMax百分率X2 / 100 + 1);
                                 }
                                 int _i割合X2 = _fX2.As百分率に近似;
-                                if (_i割合X2 >= _iMin割合X1 && _iMax割合X1 >= _i割合X2)
+                                if (_i割合X2 >= _iMin百分率X2 && _iMax百分率X2 >= _i割合X2)
                                 {
                                     int _i最小公倍数 = MyMath.Get最小公倍数(A, AX1);
                                     Fraction _fX1 = new Fraction(_i最小公倍数 / AX1, _i最小公倍数 / A);
