@@ -131,8 +131,8 @@ namespace BrabeZa
             // Stored for ReCreateQuestion to reuse.
             this.i作成する問題数 = p問題数;
 
-            // Filters added in earlier calls are not cleared here; only ReCreateQuestion resets
-            // them.
+            // Filters added in earlier calls are cleared before the conditions add them again.
+            this.mQuestionSelector.ResetFilter();
             set問題の条件を設定();
             set問題を作成();
 
@@ -154,6 +154,8 @@ namespace BrabeZa
             // Default display types. Cases that do not call set設問の表示形式 again keep mixed, mixed and
             // improper.
             set設問の表示形式(EN分数の表示形式.帯分数, EN分数の表示形式.帯分数, EN分数の表示形式.仮分数);
+            mEN分数タイプ群 = null;
+            mEN演算タイプ群 = null;
             // Each outer case sets the shared ranges and filters, and then the inner switch
             // overrides them per lesson. Calls later in the block replace earlier ranges and the
             // operator symbol, so the inner switch must stay after the shared setup.
@@ -892,9 +894,9 @@ namespace BrabeZa
             int i作成する問題数 = this.i作成する問題数;
 
             // Lessons that set no list of shapes use the fixed per-term shapes and operator. The
-            // others draw the shape and operator per question. The lists are not cleared at the
-            // start of setting conditions, so a lesson that neither sets nor nulls them keeps the
-            // values from an earlier lesson.
+            // others draw the shape and operator per question. The lists are cleared at the
+            // start of setting conditions, so a lesson that does not set them uses the fixed
+            // shapes and operator.
             var query分数問題 = (mEN分数タイプ群 == null
                                         ? GetRandomQuestion分数が疎Enumerator()
                                         : GetRandomQuestionEnumerator2(mEN分数タイプ群, mEN演算タイプ群));
