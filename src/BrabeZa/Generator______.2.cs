@@ -77,6 +77,7 @@ namespace BrabeZa
             this.count問題数 = p問題数;
 
             this.isModePlactice = false;
+            this.m演算タイプ = default(EN演算タイプ);
             this.mQuestionSelector.ResetFilter();
             this.mFilter.Clear();
 
