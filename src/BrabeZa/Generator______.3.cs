@@ -210,7 +210,7 @@ namespace BrabeZa
                     break;
                 case EN整数のたし算の条件.徹底N134N８９をたすたし算:
                     setUseNumPack(1, 9, 8, 2);                    
-                    mFilterIsRange.SetFilterlingMinMax(5, 13);
+                    mFilterIsRange.SetFilterlingMinMax(9, 18);
                     break;
                 case EN整数のたし算の条件.徹底N135N２から５をたすたし算:
                     setUseNumPack(1, 9, 2, 4);                    
@@ -644,6 +644,7 @@ namespace BrabeZa
                 var count = Ncount < N0 ? Ncount : N0;
                 var _num1 = useNumPac1.First();
                 useNumPac2.Take(count).Foreach((n) => mListQuestions.Add(new Question整数のたし算(_num1, n)));
+                Ncount -= count;
 
             }
 
