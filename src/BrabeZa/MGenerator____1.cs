@@ -565,7 +565,7 @@ namespace BrabeZa
                                 // whole number of litres.
                                 A = (decimal)_random.Next(1, 25);
                                 B = (decimal)Assist.Next(_random, 1, 25, 100);
-                                if (A % 10 == 0 || B % 10 == 0) continue;
+                                if (A % 10 == 0 || B % 1000 == 0) continue;
                                 // Either order is printed, but the answer is always in mL. For
                                 // example, 3 dL + B mL gives 300 + B mL.
                                 if (_random.Next(0, 2) != 0)
