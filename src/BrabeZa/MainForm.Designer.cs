@@ -1249,7 +1249,8 @@ namespace BrabeZa {
             // クリアToolStripMenuItem
             // 
             this.クリアToolStripMenuItem.Name = "クリアToolStripMenuItem";
-            this.クリアToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X)));
+            this.クリアToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) 
+            | System.Windows.Forms.Keys.X)));
             this.クリアToolStripMenuItem.Size = new System.Drawing.Size(225, 22);
             this.クリアToolStripMenuItem.Text = "クリア(&X)";
             this.クリアToolStripMenuItem.ToolTipText = "リスト内の問題を消去します。";
