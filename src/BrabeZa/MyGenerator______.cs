@@ -123,6 +123,10 @@ namespace BrabeZa
 			if (mListQuestions.Count > 0) { mListQuestions.Clear(); }
 			i作成する問題数 = p問題数;
 
+			use乗数 = false;
+			m乗数 = new List<int>() { 10, 10, 100, 100, 1000 };
+			en演算タイプ = EN演算タイプ.None;
+
 			mQuestionSelector.ResetFilter();
 			mFilter.Clear();
 			mFilterIsRange.Clear();
@@ -455,7 +459,6 @@ namespace BrabeZa
 					mFilter.AddFilterくり上がりの桁指定for１桁用(Assist.IE_10);
 					mFilter.AddFilterくり上がりの桁指定for１桁用(Assist.IE_010);
 					mFilter.AddFilterくり上がりの桁指定for１桁用(Assist.IE_001);
-					mFilter.AddFilterくり上がりの桁指定for１桁用(Assist.IE_000);
 					en演算タイプ = EN演算タイプ.EN除算3桁わる1桁;
 					break;
 				case EN整数のわり算の条件.徹底N444N３桁わる１桁N商に０を含む:
