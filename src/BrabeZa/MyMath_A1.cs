@@ -20,16 +20,16 @@ namespace BrabeZa
         }
         static internal bool Is三角形ABC内包点P(double pAx, double pAy, double pBx, double pBy, double pCx, double pCy, double pPx, double pPy)
         {
-            // 重心 Ｏ(Ox, Oy) と点Pを結ぶ線分が、三角形ABCのどの辺とも交差しなければ、Pは三角形の内側にある
+            // 三角形ABCのどの辺の直線についても点Pが重心 Ｏ(Ox, Oy) と同じ側にあれば、Pは三角形の内側にある
             var Ox = (pAx + pBx + pCx) / 3d;
             var Oy = (pAy + pBy + pCy) / 3d;
 
-            // All three edges are tested against the segment from the centroid O to P. Since O is
-            // always inside the triangle, P is inside exactly when that segment crosses no edge.
+            // Each edge line is tested for whether P lies on the same side as the centroid O. Since O is
+            // always inside the triangle, P is inside exactly when no edge line separates it from O.
             if (
-                !Is線分が交差するか(pAx, pAy, pBx, pBy, Ox, Oy, pPx, pPy) &&
-                !Is線分が交差するか(pBx, pBy, pCx, pCy, Ox, Oy, pPx, pPy) &&
-                !Is線分が交差するか(pCx, pCy, pAx, pAy, Ox, Oy, pPx, pPy)
+                Get３点の回転方向(pAx, pAy, pBx, pBy, Ox, Oy) * Get３点の回転方向(pAx, pAy, pBx, pBy, pPx, pPy) >= 0 &&
+                Get３点の回転方向(pBx, pBy, pCx, pCy, Ox, Oy) * Get３点の回転方向(pBx, pBy, pCx, pCy, pPx, pPy) >= 0 &&
+                Get３点の回転方向(pCx, pCy, pAx, pAy, Ox, Oy) * Get３点の回転方向(pCx, pCy, pAx, pAy, pPx, pPy) >= 0
             ) return true;
             else return false;
         }
