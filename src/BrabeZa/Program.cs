@@ -210,7 +210,7 @@ namespace BrabeZa
                         string AのFの名前;
                         setランダムな名前(getRandom野菜個, out AのEの名前);
                         setランダムな名前(getRandom果物個1, out AのFの名前);
-                        var 三元 = CreateTupleツルカメトンボ算5年_倍Fixed(2, 8, 8, 1, 2, 10, 2, 10, 2).ToList();
+                        var 三元 = CreateTupleツルカメトンボ算5年_倍Fixed(2, 8, 2, 1, 2, 10, 2, 10, 8).ToList();
                         IEnumerable<string> 問題文 = new string[]{
                         " タコ,イカ,カモメが合わせて",
                         "います。それらの足の数を合計すると",
