@@ -82,8 +82,8 @@ namespace BrabeZa
             IEnumerable<int> _Ii商の各桁を引数群に分解 = _IEi商を引数群に分解.Select(n => _num割る数 * n);
             List<List<bool>> _bくり上がりの有無を示す配列群 = new List<List<bool>>();
             // Each flag list comes from adding the dividend minus one partial product back to that
-            // partial product, lowest digit first. Its length is the digit count of the first
-            // argument.
+            // partial product, lowest digit first. Its length is the larger digit count of the
+            // two arguments.
             _bくり上がりの有無を示す配列群.
                    AddRange(_Ii商の各桁を引数群に分解.Select(
                 _iを引数群適用後の各値で計算 =>

@@ -306,7 +306,7 @@ namespace BrabeZa
         }
 
         /// <summary>
-        /// Item2 is always 0 for a long, so the number of ranks is the digit count of _a alone. For
+        /// The number of ranks is the larger digit count of _a and _b. For
         /// example, 58 and 67 give 8+7=15&gt;=10, then 58+67=125&gt;=100, so true, true.
         /// </summary>
         internal static IEnumerable<bool> Isくり上がりの有無GetEnumerator(long _a, long _b)
@@ -315,7 +315,7 @@ namespace BrabeZa
             long _targetB = _b;
 
             int _seisuuArank = Get何桁か(_targetA).Item1;
-            int _seisuuBrank = Get何桁か(_targetB).Item2;
+            int _seisuuBrank = Get何桁か(_targetB).Item1;
             int _start = 1;
             int _end = _seisuuArank > _seisuuBrank ? _seisuuArank : _seisuuBrank;
             decimal _ketaawase = 1E1M;
@@ -352,18 +352,16 @@ namespace BrabeZa
         }
 
         /// <summary>
-        /// This applies the same sum test as Isくり上がりの有無GetEnumerator, one flag per digit of _a,
-        /// lowest first.
+        /// This applies the same sum test as Isくり上がりの有無GetEnumerator, one flag per digit of _a + _b
+        /// (the minuend), lowest first.
         /// </summary>
         internal static IEnumerable<bool> Isくり下がりの有無GetEnumerator(long _a, long _b)
         {
             long _targetA = _a;
             long _targetB = _b;
 
-            int _seisuuArank = Get何桁か(_targetA).Item1;
-            int _seisuuBrank = Get何桁か(_targetB).Item2;
             int _start = 1;
-            int _end = _seisuuArank > _seisuuBrank ? _seisuuArank : _seisuuBrank;
+            int _end = Get何桁か(_targetA + _targetB).Item1;
             decimal _ketaawase = 1E1M;
             for (int _rank = 1; _rank <= _end; _rank++)
             {
