@@ -504,9 +504,8 @@ namespace BrabeZa
 
                     _rctX基準整数 += pDrawItems.Add記号文字列(_q計算記号文字列の最小幅, " ＝ ", _rctX基準整数, _rctY基準整数);
 
-                    // Uses the format of the original speed, not the stored format for the
-                    // converted speed.
-                    _rctX基準整数 = pDrawItems.Add空欄と速さの単位の表示(_q空欄1文字分, _q計算記号文字列の最小幅, this.mConverted速さ, _rctX基準整数, _rctY基準分数, this.m分数の表示形式for速さ, is解答付き);
+                    // Uses the stored format for the converted speed.
+                    _rctX基準整数 = pDrawItems.Add空欄と速さの単位の表示(_q空欄1文字分, _q計算記号文字列の最小幅, this.mConverted速さ, _rctX基準整数, _rctY基準分数, this.m分数の表示形式for変換後の速さ, is解答付き);
 
                     break;
                 case EN演算タイプ.EN速さの計算:
