@@ -53,16 +53,12 @@ namespace BrabeZa
         }
 
         /// <summary>
-        /// The hash uses the first problem string when there is one, so questions with the same
-        /// title share a bucket. Without strings it falls back to the same ToString text that
-        /// Equals compares.
+        /// The hash is the same for every question of this type. Equals can join two questions
+        /// by name or by text, so no single field is shared by every pair that Equals joins.
         /// </summary>
         public override int GetHashCode()
         {
-            if (mSDF.Get問題中の文字列.Any())
-                return mSDF.Get問題中の文字列.First().GetHashCode();
-            else
-                return ToString().GetHashCode();
+            return typeof(Question平均).GetHashCode();
         }
 
         public static bool operator ==(Question平均 pQuestion1, Question平均 pQuestion2)
