@@ -298,7 +298,8 @@ namespace BrabeZa {
 			}
 			//	null以外なら、プロパティで比較して判定する。
 
-			return this.mI横.GetValue == otehrQuestion.mI横.GetValue;
+			return this.mI横.GetValue == otehrQuestion.mI横.GetValue
+				&& this.mIたて.GetValue == otehrQuestion.mIたて.GetValue;
 		}
 
 		//	プロパティによって、比較の仕方を変えたいときは書き換える。
