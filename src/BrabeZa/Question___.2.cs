@@ -173,7 +173,7 @@ namespace BrabeZa
 
         public override int GetHashCode()
         {
-            return mIE問題文群.GetHashCode();
+            return GetType().GetHashCode();
         }
 
         public static bool operator ==(Question単位量 pQuestion1, Question単位量 pQuestion2)
