@@ -116,9 +116,9 @@ namespace BrabeZa
                             switch (element.Get記号)
                             {
                                 case "分数":
-                                    // The index i advances only on fraction elements here, while
-                                    // Get問題AsString also advances it on placeholder letters; the
-                                    // format list must suit whichever walk reads it.
+                                    // The index i advances on fraction elements here and, as in
+                                    // Get問題AsString, on placeholder letters, so both walks read
+                                    // the format list alike.
                                     sb.Append(element.GetFraction.ToString(this.mEN各値の表示形式群.ElementAt<EN分数の表示形式>(i)));
                                     i++;
                                     break;
@@ -127,6 +127,18 @@ namespace BrabeZa
                                     sb.Append(element.GetFraction.ToString(this.mEN各値の表示形式群.ElementAt<EN分数の表示形式>(i)));
                                     i++;
                                     sb.Append(" ]");
+                                    break;
+                                case "Ａ":
+                                case "Ｂ":
+                                case "Ｃ":
+                                case "Ｄ":
+                                case "□":
+                                case "ａ":
+                                case "ｂ":
+                                case "ｘ":
+                                case "ｙ":
+                                    sb.Append(element.Get記号);
+                                    i++;
                                     break;
                                 default:
                                     sb.Append(element.Get記号);
@@ -193,7 +205,7 @@ namespace BrabeZa
                         case "[×]":
                         case "[÷]":
                             // Operator slots take no format entry, so i is not advanced here,
-                            // unlike the drawing code which advances f3 for them.
+                            // as in the drawing code.
                             sb.Append("[     ]"); //5文字
                             break;
                         case "＋":
@@ -267,9 +279,8 @@ namespace BrabeZa
                     case "□":
                     case "ｘ":
                     case "ａ":
-                        // Only the numerator is yielded, converted to a Fraction; the denominator
-                        // is dropped.
-                        yield return (Fraction)element.GetFraction.Get分子;
+                        // The whole fraction is yielded, numerator and denominator alike.
+                        yield return element.GetFraction;
                         break;
                     default:
                         continue;
@@ -566,11 +577,8 @@ namespace BrabeZa
                                     // Paired with the w半 / 2 + 2 step above so x moves by exactly
                                     // k; integer division makes w半 / 2 equal 5.
                                     x += k - w半 / 2 - 2;
-                                    // f3 is bumped here even though operator boxes have no
-                                    // display-format entry, so later fractions read the format
-                                    // list one position further on; the list passed in must be
-                                    // laid out to match this counting.
-                                    f3++;
+                                    // Operator boxes have no display-format entry, so f3 is not
+                                    // advanced here, matching Get問題AsString.
                                     break;
                                 }
                             case "Ａ":
