@@ -153,7 +153,8 @@ namespace BrabeZa
                         // only the equals text and value remain.
                         IEnumerable<Exp式の要素> iESkiped = mExp問題の要素群.SkipWhile(exp => exp.Get記号 != "＝").Skip(1);
                         StringBuilder sb = new StringBuilder();
-                        i_repeat = 0;
+                        i_repeat = mExp問題の要素群.TakeWhile(exp => exp.Get記号 != "＝")
+                            .Count(exp => new[] { "分数", "鍵括弧分数", "Ａ", "Ｂ", "Ｃ", "Ｄ", "□", "ａ", "ｂ", "ｘ", "ｙ" }.Contains(exp.Get記号));
                         foreach (Exp式の要素 each in iESkiped)
                         {
                             switch (each.Get記号)
@@ -735,7 +736,6 @@ namespace BrabeZa
                             }
                         }
                         args書き開始のx座標 += varlen鍵括弧分数 - args半角文字の幅 / 2 - 2;
-                        i_repeat++;
                         break;
                     case "Ａ":
                     case "Ｂ":
