@@ -295,10 +295,9 @@ namespace BrabeZa
 
         public override int GetHashCode()
         {
-            // This hashes the list reference, not its contents. Two Equals-equal instances
-            // therefore usually get different hash codes, and hash-based collections will not
-            // treat them as duplicates.
-            return mIE問題文群.GetHashCode();
+            // Equals can match on either the first answer or the final text piece, so no field
+            // hash agrees with it. All instances share one hash code and Equals decides.
+            return typeof(Question文章題).GetHashCode();
         }
 
         public static bool operator ==(Question文章題 pQuestion1, Question文章題 pQuestion2)
