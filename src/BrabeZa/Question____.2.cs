@@ -355,19 +355,19 @@ namespace BrabeZa
                 return false;
             }
 
-            // object.Equals on two List<int> compares references, so two questions built
-            // separately with the same numbers are not equal here.
-            return object.Equals(this.mマス横群, otehrQuestion.mマス横群)
-                && object.Equals(this.mマス縦群, otehrQuestion.mマス縦群);
+            // The lists are compared value by value, so two questions built separately with the
+            // same numbers in the same order are equal here.
+            return this.mマス横群.SequenceEqual(otehrQuestion.mマス横群)
+                && this.mマス縦群.SequenceEqual(otehrQuestion.mマス縦群);
         }
 
         public override int GetHashCode()
         {
-            // The hash comes from the list references, which matches the reference comparison in
+            // The hash comes from the list contents, which matches the value comparison in
             // Equals.
             if (mマス横群 != null)
             {
-                return this.mマス横群.GetHashCode() ^ this.mマス縦群.GetHashCode();
+                return unchecked(this.mマス横群.Aggregate(17, (h, v) => h * 31 + v) ^ this.mマス縦群.Aggregate(19, (h, v) => h * 31 + v));
             }
             else
             {
