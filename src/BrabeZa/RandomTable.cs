@@ -117,7 +117,7 @@ namespace BrabeZa
             {
                 // The null check only works for reference types; for value types default(T) is
                 // never null, so Min is recomputed on every read and never cached.
-                if (mMin == null)
+                if (mMin == null || typeof(T).IsValueType)
                 {
                     mMin = randomList.Min();
                 }
