@@ -54,7 +54,7 @@ namespace BrabeZa
 
                     tsL_temp = CreateIE分数倍6年_分乗分(_rndTable3_15, 15, 30, 160, 125, 399).ToList();
 
-                    timeConstraint = new[] { " 1㎡あたりに", "の肥料を与えることにしました。", "の畑では肥料は何g必要ですか。" };
+                    timeConstraint = new[] { " 1㎡あたりに", "の肥料を与えることにしました。", "の畑では肥料は何kg必要ですか。" };
 
                     return new Question文章題(timeConstraint,
                         new 単位系.I単位Fraction[] { new 単位系.数え方(tsL_temp[0].abs係数A, 単位系.EN単位名.KiloGrams), new 単位系.数え方(tsL_temp[0].abs変数X, 単位系.EN単位名.平方メートル) },
@@ -240,7 +240,7 @@ namespace BrabeZa
                 case 5:
                     tsL_temp = CreateIE分数倍6年_整乗分(_rndTable3_15, 15, 50, 160, 3, 9, 1).ToList();
 
-                    timeConstraint = new[] { " ある肥料は畑1㎡あたりに", "必要です。この肥料を", "の畑にまくためには何g用意すればよいですか" };
+                    timeConstraint = new[] { " ある肥料は畑1㎡あたりに", "必要です。この肥料を", "の畑にまくためには何kg用意すればよいですか" };
                     return new Question文章題(timeConstraint,
                         new 単位系.I単位Fraction[] { new 単位系.数え方(tsL_temp[0].abs係数A, 単位系.EN単位名.KiloGrams), new 単位系.数え方(tsL_temp[0].abs変数X, 単位系.EN単位名.平方メートル) },
                         new 単位系.数え方(tsL_temp[0].absVal, 単位系.EN単位名.KiloGrams),
