@@ -487,7 +487,7 @@ namespace BrabeZa
 							case " － ":
 								_num10の位 = _random.Next(2, 11);
 								_d長さ1 = _num10の位 * 100 + Assist.Next(_random, 1, 20, 5);
-								_d長さ2 = Assist.Next(_random, 1, _num10の位 - 1, 10) + Assist.Next(_random, 1, 20, 5);
+								_d長さ2 = Assist.Next(_random, 1, _num10の位 - 1, 100) + Assist.Next(_random, 1, 20, 5);
 
 								// An equal pair is redrawn here. The general check below also
 								// rejects a larger subtrahend.
