@@ -47,7 +47,7 @@ EN量と測定の問題の条件
 		/// and 4, with the minute hand on 6.
 		/// </summary>
 		[Tittle("とけい(2)")]
-		[Comment("したのじこくにあわせて、とけいのはりをかきましょう。")]
+		[Comment("つぎのとけいがしめす じこくをこたえましょう。")]
 		練習N102N何分でしょうN30分刻み = 102,
 		/// <summary>
 		/// Quarter-hour steps put the minute hand only on 12, 3, 6 or 9; on 9 it reads as 45
