@@ -317,8 +317,8 @@ namespace 単位系
         public static explicit operator 数え方(CentiMeter pCentiMeter)
         {
             // The int cast drops the fraction toward zero (2.7 becomes 2), and the count is tagged
-            // MilliMeter even though the value is in centimetres.
-            return new 数え方((int)pCentiMeter.m長さ, EN単位名.MilliMeter);
+            // CentiMeter to match the value.
+            return new 数え方((int)pCentiMeter.m長さ, EN単位名.CentiMeter);
         }
         #endregion
         #endregion
