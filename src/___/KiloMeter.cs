@@ -314,8 +314,8 @@ namespace 単位系
         public static explicit operator 数え方(KiloMeter pKiloMeter)
         {
             // The int cast drops the fraction toward zero, so 1.9 becomes 1, and the count is
-            // tagged Meter.
-            return new 数え方((int)pKiloMeter.m長さ, EN単位名.Meter);
+            // tagged KiloMeter.
+            return new 数え方((int)pKiloMeter.m長さ, EN単位名.KiloMeter);
         }
         #endregion
         #endregion
