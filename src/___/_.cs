@@ -275,8 +275,8 @@ namespace 単位系
 		//	厘 → y%
 		public static explicit operator Percent(厘 p厘)
 		{
-			// Multiplies the 厘 value by 10.
-			return new Percent(p厘.GetFraction * 10);
+			// Divides the 厘 value by 10.
+			return new Percent(p厘.GetFraction / 10);
 		}
 
 		public string Get単位の分類名
