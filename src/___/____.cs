@@ -675,9 +675,7 @@ namespace 単位系 {
                         break;
                     default:
                         yield return pTarget;
-                        throw new ArgumentOutOfRangeException(
-                            $"単位拡張.GetI単位の分解Enumerator( I単位Decimal pTarget ) {pTarget.Get単位}"
-                        );
+                        break;
                 }
             }
         }
@@ -804,9 +802,6 @@ namespace 単位系 {
                         yield return pTarget;
                         break;
                 }
-                throw new ArgumentOutOfRangeException(
-                    $"単位拡張.GetI単位の分解Enumerator( I単位Fraction pTarget ) {pTarget.Get単位}"
-                );
             }
         }
 
