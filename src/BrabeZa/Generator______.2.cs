@@ -624,6 +624,7 @@ namespace BrabeZa
                 // Practice mode uses only the first multiplicand.
                 var n = this.useNumPac1.First();
                 this.useNumPac2.Take(u).Foreach((x) => { this.mListQuestions.Add(new Question整数のかけ算(n, x)); });
+                iQ -= u;
             }
 
             if (this.mQuestionSelector.CancSelect)
