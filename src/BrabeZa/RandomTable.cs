@@ -171,8 +171,7 @@ namespace BrabeZa
 
                     if (iAmari > 0 && iLoopCount2 == iLoopCount - 1)
                     {
-                        // The partial pass draws only from the first iAmari items, so later items
-                        // never appear in it.
+                        // The partial pass draws iAmari distinct items from the whole list.
                         iCount6 = iAmari;
                     }
                     else
@@ -186,7 +185,7 @@ namespace BrabeZa
                         {
                             // Rejection sampling: the loop retries until it hits an unused index,
                             // so late draws in a large pass can take many tries.
-                            iNoSelect = mRandom.Next(0, iCount6);
+                            iNoSelect = mRandom.Next(0, Count);
                         }
                         while (mHashtable[iNoSelect] != null);
 
