@@ -54,12 +54,15 @@ namespace BrabeZa.Tests {
             Assert.True(checked数 > 0);
         }
 
-        [Fact]
-        public void ツルカメ算の答えは頭数と足の数の合計を満たす() {
+        [Theory]
+        [InlineData(EN文章題の条件.基本N413Nツルカメ算)]
+        [InlineData(EN文章題の条件.基本N522Nツルカメ算2)]
+        public void ツルカメ算の答えは頭数と足の数の合計を満たす(EN文章題の条件 p条件) {
             var 足 = new Dictionary<string, int> {
                 { "ツル", 2 }, { "カメ", 4 }, { "ワニ", 4 }, { "ダチョウ", 2 }, { "カブトムシ", 6 }, { "トカゲ", 4 },
-                { "バッタ", 6 }, { "クモ", 8 }, { "タコ", 8 }, { "イカ", 10 }, { "ネコ", 4 }, { "スズメ", 2 } };
-            var adapter = 作成(EN文章題の条件.基本N413Nツルカメ算);
+                { "バッタ", 6 }, { "クモ", 8 }, { "タコ", 8 }, { "イカ", 10 }, { "ネコ", 4 }, { "スズメ", 2 },
+                { "イヌ", 4 }, { "トンボ", 6 }, { "カモメ", 2 } };
+            var adapter = 作成(p条件);
             Assert.True(adapter.HasQuestion);
 
             int checked数 = 0;
@@ -67,10 +70,10 @@ namespace BrabeZa.Tests {
                 var v = 与えた値(q);
                 var strs = 欄<string>(q, "mStr文字列群");
                 if (v.Count != 2 || strs.Count != 1) { continue; }
-                // 「ツル3羽 ,カメ5匹」「10円玉4枚 ,5円玉3枚」の形の答え
+                // 「ツル3羽 ,カメ5匹」「10円玉4枚 ,5円玉3枚」「タコ1匹 ,イカ2匹 ,カモメ2羽」の形の答え
                 var pairs = Regex.Matches(strs[0], @"(.+?)(\d+)(羽|匹|頭|枚)").Cast<Match>()
                     .Select(m => new { name = m.Groups[1].Value.TrimStart(' ', ','), count = int.Parse(m.Groups[2].Value) }).ToList();
-                if (pairs.Count != 2) { continue; }
+                if (pairs.Count < 2) { continue; }
                 int 合計 = 0, 足の合計 = 0;
                 bool known = true;
                 foreach (var p in pairs) {
@@ -83,6 +86,20 @@ namespace BrabeZa.Tests {
                 if (!known) { continue; }
                 Assert.Equal(v[0], 合計);
                 Assert.Equal(v[1], 足の合計);
+                checked数++;
+            }
+            Assert.True(checked数 > 0);
+        }
+
+        [Theory]
+        [InlineData(EN文章題の条件.基本N602N分数の文章題2N積)]
+        [InlineData(EN文章題の条件.まとめN614N比のまとめ)]
+        public void 重さとかさを問う文章題は問うた単位で答える(EN文章題の条件 p条件) {
+            int checked数 = 0;
+            foreach (var q in 集める(作成(p条件), 40)) {
+                var m = Regex.Match(q.Get問題と解AsString, @"何(kg|g|dL|L)(?![a-zA-Z]).* 答え\s*(.*)$");
+                if (!m.Success) { continue; }
+                Assert.Matches(@"[\d\]]" + m.Groups[1].Value + @"\s*$", m.Groups[2].Value);
                 checked数++;
             }
             Assert.True(checked数 > 0);

@@ -31,6 +31,13 @@ namespace BrabeZa.Tests {
             }
         }
 
+        [Fact]
+        public void たす数が８か９のたし算の解は９から１８() {
+            var _questions = 作成(new Generator整数の足し算(), "徹底N134N８９をたすたし算");
+            Assert.All(_questions, q => Assert.InRange(q.Answer, 9, 18));
+            Assert.Contains(_questions, q => q.Answer > 13);
+        }
+
         [Theory]
         [InlineData("まとめN115N１９までのひき算のまとめ")]
         [InlineData("まとめN346N４桁ひく４桁のまとめ")]
@@ -58,6 +65,13 @@ namespace BrabeZa.Tests {
             foreach (var q in 作成(new Generator整数のわり算(), str項目)) {
                 Assert.Equal(q.Get割られる数 / q.Get割る数, q.Get商);
                 Assert.Equal(q.Get割られる数 % q.Get割る数, q.Get余);
+            }
+        }
+
+        [Fact]
+        public void くり上がり１回のわり算は部分積にくり上がりがある() {
+            foreach (var q in 作成(new Generator整数のわり算(), "練習N443N３桁わる１桁Nくり上がり１回")) {
+                Assert.True(q.Get商.ToString().Any(c => (c - '0') * q.Get割る数 >= 10), q.Get問題と解AsString);
             }
         }
 

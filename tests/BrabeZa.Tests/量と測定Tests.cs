@@ -110,6 +110,20 @@ namespace BrabeZa.Tests {
         }
 
         [Fact]
+        public void 底面が台形の四角柱の体積は底面積かける高さ() {
+            foreach (Question四角柱 q in 作成("練習N612N四角柱の体積N底面が台形", 20)) {
+                if (q.Str計算記号Enumerator().First() != "底面積が") continue;
+                var i値 = q.Get問題の値Enumerator().ToList();
+                Assert.Equal(i値[0].GetValue * i値[1].GetValue, q.Answer.GetValue);
+            }
+        }
+
+        [Fact]
+        public void カットされた円柱は表面積を問う() {
+            Assert.All(作成("徹底N617N円柱の面積と体積", 48), q => Assert.DoesNotContain("カットされた円柱の側面積", q.Get問題と解AsString));
+        }
+
+        [Fact]
         public void 知らない条件ではプリントを作らない() {
             Assert.False(new Generator量と測定().CreateQuestion("存在しない条件", 10));
         }
