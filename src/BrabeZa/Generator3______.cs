@@ -213,15 +213,15 @@ namespace BrabeZa
 
             if (mQuestionSelector.CancSelect)
             {
-                // Take(n) runs before Distinct. Duplicates are dropped after n are taken, so the
-                // list can end up shorter than n.
+                // Distinct runs before Take(n), so duplicates are skipped and up to n different
+                // questions are taken.
                 mListQuestions.AddRange(
-                    GetRandomQuestionEnumerator().Where((Questionr3つの数の計算 _q) => { return mQuestionSelector.filteringQuestion(_q); }).Take(n).Distinct());
+                    GetRandomQuestionEnumerator().Where((Questionr3つの数の計算 _q) => { return mQuestionSelector.filteringQuestion(_q); }).Distinct().Take(n));
             }
             else
             {
                 mListQuestions.AddRange(
-                    GetRandomQuestionEnumerator().Take(n).Distinct());
+                    GetRandomQuestionEnumerator().Distinct().Take(n));
             }
 
             // Any shortfall from duplicates, or from too few questions passing the filters, is

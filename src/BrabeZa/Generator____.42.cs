@@ -166,10 +166,9 @@ namespace BrabeZa
 				default:
 					break;
 			}
-			// Take runs before Distinct, so duplicates are dropped only after the count is cut,
-			// and fewer than i作成する問題数 questions can be added. _qList stays null for any condition
-			// without a case, and this line would then throw.
-			mListQuestions.AddRange(_qList.Take(i作成する問題数).Distinct());
+			// Distinct runs before Take, so duplicates are skipped before the count is cut. _qList
+			// stays null for any condition without a case, and this line would then throw.
+			mListQuestions.AddRange(_qList.Distinct().Take(i作成する問題数));
 		}
 		#endregion 倍と割合の問題群
 		#region 倍と割合の換算の問題群
@@ -207,9 +206,8 @@ namespace BrabeZa
 				default:
 					break;
 			}
-			// Same order as in get倍と割合の問題群: Take before Distinct can leave fewer questions than
-			// asked for, and an unhandled condition leaves _qList null.
-			mListQuestions.AddRange(_qList.Take(i作成する問題数).Distinct());
+			// Same order as in get倍と割合の問題群, and an unhandled condition leaves _qList null.
+			mListQuestions.AddRange(_qList.Distinct().Take(i作成する問題数));
 		}
 		private IEnumerable<Question倍と割合> getランダムな割合の換算の問題群ランダム表示(EN数量関係の条件 pEN数量関係の条件)
 		{

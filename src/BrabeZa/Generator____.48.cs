@@ -237,9 +237,8 @@ namespace BrabeZa
 
             var _i作成する問題数 = this.i作成する問題数;
 
-            // Take is applied before Distinct, so duplicates are dropped after counting. The list
-            // can therefore receive fewer than i作成する問題数 questions.
-            this.mListQuestions.AddRange(_iQ水かさ.Take(_i作成する問題数).Distinct());
+            // Distinct is applied before Take, so duplicates are dropped before counting.
+            this.mListQuestions.AddRange(_iQ水かさ.Distinct().Take(_i作成する問題数));
         }
 
         private IEnumerable<Question水かさ> get水かさの問題Enumerator(EN量と測定の問題の条件 pEN量と測定の問題の条件)
@@ -475,12 +474,12 @@ namespace BrabeZa
             var _i作成する問題数 = this.i作成する問題数;
 
             // When selection is on, the filter runs before Take, so rejected questions do not
-            // count toward the total. Distinct still runs after Take, so the final count can be
-            // short.
+            // count toward the total. Distinct also runs before Take, so duplicates do not count
+            // either.
             if (this.mQuestionSelector.CancSelect)
-                this.mListQuestions.AddRange(_iQ単位.Where(_q => this.mQuestionSelector.filteringQuestion(_q)).Take(_i作成する問題数).Distinct());
+                this.mListQuestions.AddRange(_iQ単位.Where(_q => this.mQuestionSelector.filteringQuestion(_q)).Distinct().Take(_i作成する問題数));
             else
-                this.mListQuestions.AddRange(_iQ単位.Take(_i作成する問題数).Distinct());
+                this.mListQuestions.AddRange(_iQ単位.Distinct().Take(_i作成する問題数));
         }
 
         private IEnumerable<Question単位> get水かさの合成の問題Enumerator(EN量と測定の問題の条件 pEN量と測定の問題の条件)

@@ -273,18 +273,17 @@ namespace BrabeZa
 
             if (mQuestionSelector.CancSelect == true)
             {
-                // Distinct runs after Take. Duplicate questions therefore lower the count below _c
-                // instead of being replaced by new ones. If the filter rejects most candidates,
-                // the 10000-pass cap in each generator ends enumeration and fewer than _c
-                // questions are added.
+                // Distinct runs before Take, so duplicate questions are replaced by new ones. If
+                // the filter rejects most candidates, the 10000-pass cap in each generator ends
+                // enumeration and fewer than _c questions are added.
                 mListQuestions.AddRange(
-                    _iQs.Where(_q => mQuestionSelector.filteringQuestion(_q)).Take(_c).Distinct()
+                    _iQs.Where(_q => mQuestionSelector.filteringQuestion(_q)).Distinct().Take(_c)
                     );
             }
             else
             {
                 mListQuestions.AddRange(
-                    _iQs.Take(_c).Distinct()
+                    _iQs.Distinct().Take(_c)
                     );
             }
         }
@@ -689,18 +688,17 @@ namespace BrabeZa
 
             int _c = i作成する問題数;
 
-            // This uses the same selection rule as the clock questions. Distinct after Take can
-            // leave fewer than i作成する問題数 items.
+            // This uses the same selection rule as the clock questions.
             if (mQuestionSelector.CancSelect == true)
             {
                 mListQuestions.AddRange(
-                    _iQs.Where(_q => mQuestionSelector.filteringQuestion(_q)).Take(_c).Distinct()
+                    _iQs.Where(_q => mQuestionSelector.filteringQuestion(_q)).Distinct().Take(_c)
                     );
             }
             else
             {
                 mListQuestions.AddRange(
-                    _iQs.Take(_c).Distinct()
+                    _iQs.Distinct().Take(_c)
                     );
             }
         }

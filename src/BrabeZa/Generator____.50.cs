@@ -66,17 +66,16 @@ namespace BrabeZa
 			int i問題の数 = this.i作成する問題数;
 			if (mQuestionSelector.CancSelect)
 			{
-				// Filter first, then Take, then Distinct: duplicates are removed after counting,
-				// so fewer than the requested number may be added.
+				// Filter first, then Distinct, then Take: duplicates are removed before counting.
 				mListQuestions.AddRange(
 				Q問題列
 					.Where(_q => mQuestionSelector.filteringQuestion(_q))
-					.Take(i問題の数).Distinct()
+					.Distinct().Take(i問題の数)
 				);
 			}
 			else
 			{
-				mListQuestions.AddRange(Q問題列.Take(i問題の数).Distinct());
+				mListQuestions.AddRange(Q問題列.Distinct().Take(i問題の数));
 			}
 		}
 
@@ -385,12 +384,12 @@ namespace BrabeZa
 				mListQuestions.AddRange(
 				Q問題列
 					.Where(_q => mQuestionSelector.filteringQuestion(_q))
-					.Take(i問題の数).Distinct()
+					.Distinct().Take(i問題の数)
 				);
 			}
 			else
 			{
-				mListQuestions.AddRange(Q問題列.Take(i問題の数).Distinct());
+				mListQuestions.AddRange(Q問題列.Distinct().Take(i問題の数));
 			}
 		}
 

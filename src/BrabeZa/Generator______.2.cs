@@ -630,13 +630,13 @@ namespace BrabeZa
             if (this.mQuestionSelector.CancSelect)
             {
                 // Filtering comes before Take, so up to iQ accepted questions are collected from
-                // at most 10000 draws. Distinct comes after Take, so duplicates reduce the count,
-                // and the top-up below covers the shortfall.
-                this.mListQuestions.AddRange(GetRandomQuestionEnumerator().Where((_q) => this.mQuestionSelector.filteringQuestion(_q)).Take(iQ).Distinct());
+                // at most 10000 draws. Distinct also comes before Take, so duplicates are skipped,
+                // and the top-up below covers any shortfall.
+                this.mListQuestions.AddRange(GetRandomQuestionEnumerator().Where((_q) => this.mQuestionSelector.filteringQuestion(_q)).Distinct().Take(iQ));
             }
             else
             {
-                this.mListQuestions.AddRange(GetRandomQuestionEnumerator().Take(iQ).Distinct());
+                this.mListQuestions.AddRange(GetRandomQuestionEnumerator().Distinct().Take(iQ));
             }
 
             // Any shortfall from Distinct or strict filters is filled from questions already in

@@ -649,19 +649,19 @@ namespace BrabeZa
             }
 
             // The filter is applied before Take, so up to Ncount passing questions are collected
-            // out of at most 10000 draws. Distinct runs after Take, so duplicate pairs shrink the
-            // result below Ncount. If the filters reject every draw, nothing is added here.
+            // out of at most 10000 draws. Distinct also runs before Take, so duplicate pairs are
+            // skipped. If the filters reject every draw, nothing is added here.
             if (mQuestionSelector.CancSelect)
             {
                 mListQuestions.AddRange(
                     GetRandomQuestionEnumerator()
                     .Where((_q) => mQuestionSelector.filteringQuestion(_q))
-                    .Take(Ncount)
-                    .Distinct());
+                    .Distinct()
+                    .Take(Ncount));
             }
             else
             {
-                mListQuestions.AddRange(GetRandomQuestionEnumerator().Take(Ncount).Distinct());
+                mListQuestions.AddRange(GetRandomQuestionEnumerator().Distinct().Take(Ncount));
             }
 
             // Any shortfall, whether from duplicates or rare matches, is filled from questions

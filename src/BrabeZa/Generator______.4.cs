@@ -643,12 +643,12 @@ namespace BrabeZa
             if (mQuestionSelector.CancSelect)
             {
                 //filteringのあるとき
-                mListQuestions.AddRange(GetRandomQuestionEnumerator().Where(_q => mQuestionSelector.filteringQuestion(_q)).Take(i問題数).Distinct());
+                mListQuestions.AddRange(GetRandomQuestionEnumerator().Where(_q => mQuestionSelector.filteringQuestion(_q)).Distinct().Take(i問題数));
             }
             else
             {
                 //filteringのないとき
-                mListQuestions.AddRange(GetRandomQuestionEnumerator().Take(i問題数).Distinct());
+                mListQuestions.AddRange(GetRandomQuestionEnumerator().Distinct().Take(i問題数));
             }
 
             // Listの数が1枚の最大問題数に満たない場合は作成済みの問題から持ってきて追加する

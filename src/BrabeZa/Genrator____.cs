@@ -98,14 +98,13 @@ namespace BrabeZa
             // that pass the filter.
             if (mQuestionSelector.CancSelect)
             {
-                // Distinct runs after Take, so duplicates among the taken items shrink the list
-                // below i取る数. The list also comes up short if the source or the filter yields
-                // fewer items.
-                rE = rEnumerable.Where(_q => mQuestionSelector.filteringQuestion(_q)).Take(i取る数).Distinct().ToList();
+                // Distinct runs before Take, so duplicates are skipped. The list comes up short if
+                // the source or the filter yields fewer items.
+                rE = rEnumerable.Where(_q => mQuestionSelector.filteringQuestion(_q)).Distinct().Take(i取る数).ToList();
             }
             else
             {
-                rE = rEnumerable.Take(i取る数).Distinct().ToList();
+                rE = rEnumerable.Distinct().Take(i取る数).ToList();
             }
             mListQuestions.AddRange(rE);
         }

@@ -799,20 +799,20 @@ namespace BrabeZa
 			// 作成する問題数
 			int count = i作成する問題数;
 
-			// Take comes after Where, so count means count of accepted questions. Distinct then
-			// runs on those count questions, so duplicates make the list shorter than requested.
+			// Take comes after Where and Distinct, so count means count of accepted, different
+			// questions.
 			if (mQuestionSelector.CancSelect)
 			{
 				//選択式であるので、MuQuestionsに足して、重複を省く
 				mListQuestions.AddRange(
-					GetRandomQuestionEnumerator().Where(_q => mQuestionSelector.filteringQuestion(_q)).Take(count).Distinct()
+					GetRandomQuestionEnumerator().Where(_q => mQuestionSelector.filteringQuestion(_q)).Distinct().Take(count)
 				);
 			}
 			else
 			{
 				//単にMyQuestionsに問題を足して、重複を省き、指定された問題数を取得する。
 				mListQuestions.AddRange(
-				   GetRandomQuestionEnumerator().Take(count).Distinct()
+				   GetRandomQuestionEnumerator().Distinct().Take(count)
 				);
 			}
 
