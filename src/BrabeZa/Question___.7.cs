@@ -397,8 +397,8 @@ namespace BrabeZa
             }
         }
         /// <summary>
-        /// Yields only the numerator of each value-bearing element, as a Fraction. Operators,
-        /// brackets and other letters are skipped.
+        /// Yields the fraction of each value-bearing element, numerator and denominator alike.
+        /// Operators, brackets and other letters are skipped.
         /// </summary>
         internal IEnumerable<Fraction> Get分数群Enumerator()
         {
@@ -415,7 +415,7 @@ namespace BrabeZa
                     case "□":
                     case "ｘ":
                     case "ａ":
-                        yield return (Fraction)item.GetFraction.Get分子;
+                        yield return item.GetFraction;
                         break;
                     default:
                         break;
