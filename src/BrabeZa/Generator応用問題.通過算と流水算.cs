@@ -438,12 +438,12 @@ namespace BrabeZa
             var _max = 10000;
             for (var _count = 0; _count < _max; _count++)
             {
-                yield return vr(_rndTable.Next());
+                yield return get流水算の問題(_rndTable.Next());
             }
         }
 
 
-        private Question文章題 vr(int pNumber)
+        private Question文章題 get流水算の問題(int pNumber)
         {
             switch (pNumber)
             {

@@ -833,14 +833,14 @@ namespace BrabeZa
                     }
                 }
 
-                decimal aaa;
+                decimal _d平均値の端数;
                 // The remainder is computed again here, after the loop, because the entries have
                 // changed.
                 if (0 < _dataBox.Average() % _d平均値の最小桁数) {
-                    aaa = _dataBox.Average() % _d平均値の最小桁数;
+                    _d平均値の端数 = _dataBox.Average() % _d平均値の最小桁数;
                     // Lowering the first value can make it negative or equal to another entry. The
                     // checks below then reject the attempt.
-                    _dataBox[0] = _dataBox[0] - aaa;
+                    _dataBox[0] = _dataBox[0] - _d平均値の端数;
                 }
 
                 if (_dataBox.Distinct().Count() >= _i使用データ数
@@ -894,8 +894,7 @@ namespace BrabeZa
 
             // Distinct runs after Take, so any duplicates are dropped and the list can end up with
             // fewer than i作成する問題数 questions.
-            int iABC = this.i作成する問題数;
-            this.mListQuestions.AddRange(IEQ長さ.Take(iABC).Distinct());
+            this.mListQuestions.AddRange(IEQ長さ.Take(this.i作成する問題数).Distinct());
         }
 
         /// <summary>
