@@ -214,7 +214,7 @@ namespace BrabeZa.Tests {
         public void バージョン情報とヘルプが開く() {
             string strViewer = Path.Combine(mDir, "viewer.sh");
             string strArgs = Path.Combine(mDir, "viewer-args.txt");
-            File.WriteAllText(strViewer, "#!/bin/sh\necho \"$@\" > " + strArgs + "\n");
+            File.WriteAllText(strViewer, "#!/bin/sh\necho \"$@\" > " + strArgs + ".tmp && mv " + strArgs + ".tmp " + strArgs + "\n");
             Process.Start("chmod", "+x " + strViewer).WaitForExit();
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", strViewer);
 
