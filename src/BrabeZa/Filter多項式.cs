@@ -26,15 +26,7 @@ namespace BrabeZa
 
         internal static bool Is解が小数第２位まで(Question多項式 pQuestion多項式)
         {
-            return (pQuestion多項式.Get解AsFraction.Get分母 == 1) ||
-                    (pQuestion多項式.Get解AsFraction.Get分母 == 2) ||
-                    (pQuestion多項式.Get解AsFraction.Get分母 == 4) ||
-                    (pQuestion多項式.Get解AsFraction.Get分母 == 5) ||
-                    (pQuestion多項式.Get解AsFraction.Get分母 == 10) ||
-                    (pQuestion多項式.Get解AsFraction.Get分母 == 20) ||
-                    (pQuestion多項式.Get解AsFraction.Get分母 == 25) ||
-                    (pQuestion多項式.Get解AsFraction.Get分母 == 50) ||
-                    (pQuestion多項式.Get解AsFraction.Get分母 == 100);
+            return FractionCalcurator.Is解が小数第２位まで(pQuestion多項式.Get解AsFraction);
         }
 
         internal static bool IsLimit２項の和が１０の倍数(Question多項式 pQuestion多項式)

@@ -412,7 +412,7 @@ namespace BrabeZa{
 		/// Accepts any denominator that divides 100, so a value held with denominator 4
 		/// passes because it has two decimal places.
 		/// </summary>
-		static private bool Is解が小数第２位まで( Fraction pFraction ){
+		static internal bool Is解が小数第２位まで( Fraction pFraction ){
 			return 100 % pFraction.Get分母 == 0 ;
 		}
 
