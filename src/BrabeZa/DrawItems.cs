@@ -1805,6 +1805,11 @@ namespace BrabeZa {
                 }
             } else if (pStr単位.StartsWith("平方", StringComparison.Ordinal)) {
                 switch (pStr単位) {
+                    case "平方センチメートル":
+                        add文字列Get半角文字の出力幅 = this.Add文字列Get半角文字の出力幅(fontType, font半角Width, "cm", px, py);
+                        this.mListTuple文字列.Add(new Tuple文字列(fontType == DrawItems.font解答14赤 ? DrawItems.font指数10赤 : DrawItems.font名前10, "2", px + add文字列Get半角文字の出力幅, py - py_adjust));
+                        return 3 * font半角Width;
+
                     case "平方メートル":
                         add文字列Get半角文字の出力幅 = this.Add文字列Get半角文字の出力幅(fontType, font半角Width, "m", px, py);
                         this.mListTuple文字列.Add(new Tuple文字列(fontType == DrawItems.font解答14赤 ? DrawItems.font指数10赤 : DrawItems.font名前10, "2", px + add文字列Get半角文字の出力幅, py - py_adjust));

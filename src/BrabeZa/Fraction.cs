@@ -92,8 +92,8 @@ namespace BrabeZa
         }
 
         /// <summary>
-        /// Computed on first use and cached; after ConvertToDecimal or GetTuple約分 zero the fields,
-        /// the cached value still refers to the old numerator and denominator.
+        /// Computed on first use and cached; after ConvertToDecimal or GetTuple約分 turn a zero
+        /// fraction into 0/1, the cached value still refers to the old denominator.
         /// </summary>
         private int i最大公約数
         {
@@ -485,20 +485,19 @@ namespace BrabeZa
             //小数を分数で表現する
 
             double _i10のべき乗 = 0;
-            decimal _dVlue小数 = pValue % 1; //小数部
+            decimal _dVlue小数 = Math.Abs(pValue % 1); //小数部
             while (_dVlue小数 % 1 > 0)
             {
                 _dVlue小数 = _dVlue小数 * 10;
                 _i10のべき乗++;
             }
-            // Goes through double, so values with many digits or magnitudes beyond int range lose
-            // precision or overflow in the cast.
-            return new Fraction((int)(((double)pValue) * Math.Pow(10, _i10のべき乗)), (int)Math.Pow(10, _i10のべき乗));
+            // Magnitudes beyond int range overflow in the cast.
+            return new Fraction((int)(pValue * (decimal)Math.Pow(10, _i10のべき乗)), (int)Math.Pow(10, _i10のべき乗));
         }
 
         /// <summary>
-        /// Zeroing the fields here changes the object in place although the GCD and Is整数 caches
-        /// keep their old values.
+        /// A zero numerator or denominator sets this instance to 0/1 in place, although the GCD and
+        /// Is整数 caches keep their old values.
         /// </summary>
         internal decimal ConvertToDecimal()
         {
@@ -507,7 +506,7 @@ namespace BrabeZa
             if (i分子 == 0 || i分母 == 0)
             {
                 i分子 = 0;
-                i分母 = 0;
+                i分母 = 1;
                 return 0;
             }
             return i分子 * (1 / (decimal)i分母);
@@ -515,8 +514,7 @@ namespace BrabeZa
 
         /// <summary>
         /// Splits into a whole part and a reduced proper remainder, e.g. 14/4 reduces to 7/2 and
-        /// returns 3 and 1/2; -7/2 gives whole part 3 times the sign again, so read the sign
-        /// handling with care.
+        /// returns 3 and 1/2; -7/2 gives -3 and -1/2.
         /// </summary>
         internal Tuple帯分数 ConvertTo帯分数()
         {
@@ -545,16 +543,15 @@ namespace BrabeZa
             while (_i分子 >= _i分母)
             {
                 _i分子 = _i分子 - _i分母;
-                // Counted with the sign already applied, then multiplied by the sign again when
-                // returned.
+                // Counted with the sign already applied.
                 _i整数部 = _i整数部 + _i符号;
             }
-            return new Tuple帯分数(_i符号 * _i整数部, new Fraction(_i符号 * _i分子, _i分母));
+            return new Tuple帯分数(_i整数部, new Fraction(_i符号 * _i分子, _i分母));
 
         }
 
         /// <summary>
-        /// Unlike Get約分, a zero numerator or denominator clears both fields of this instance before
+        /// Unlike Get約分, a zero numerator or denominator sets this instance to 0/1 before
         /// returning 0/1.
         /// </summary>
         internal Tuple<int, int> GetTuple約分()
@@ -562,7 +559,7 @@ namespace BrabeZa
             if (i分子 == 0 || i分母 == 0)
             {
                 i分子 = 0;
-                i分母 = 0;
+                i分母 = 1;
                 return new Tuple<int, int>(0, 1);
             }
             return new Tuple<int, int>(i分子 / i最大公約数, i分母 / i最大公約数);
@@ -710,9 +707,8 @@ namespace BrabeZa
                     return Get分子.ToString(mCurrentCulture) + "÷" + Get分母.ToString(mCurrentCulture);
 
                 case EN分数の表示形式.整数:
-                    // An integral value shows the raw numerator, so unreduced 6/3 prints 6, unlike
-                    // ToString(), which prints 3.
-                    return i分母 == 1 || Is整数 ? string.Format(mCurrentCulture, "{0}", i分子) : string.Format(mCurrentCulture, "{0}/{1}", i分子, i分母);
+                    // An integral value shows its integer, so unreduced 6/3 prints 2.
+                    return i分母 == 1 || Is整数 ? string.Format(mCurrentCulture, "{0}", i分子 / i分母) : string.Format(mCurrentCulture, "{0}/{1}", i分子, i分母);
 
                 case EN分数の表示形式.小数:
                 case EN分数の表示形式.比率:

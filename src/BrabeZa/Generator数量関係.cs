@@ -29,14 +29,14 @@ namespace BrabeZa
         EN演算タイプ m演算タイプ;
         System.Random _random = new System.Random();
         #region 使用する用変数群
-        IEnumerable<int> useI分子PacA;
-        IEnumerable<int> useI分子PacB;
-        IEnumerable<int> useI分子PacC;
-        IEnumerable<int> useI分子PacD;
-        IEnumerable<int> useI分母PacA;
-        IEnumerable<int> useI分母PacB;
-        IEnumerable<int> useI分母PacC;
-        IEnumerable<int> useI分母PacD;
+        [NonSerialized] IEnumerable<int> useI分子PacA;
+        [NonSerialized] IEnumerable<int> useI分子PacB;
+        [NonSerialized] IEnumerable<int> useI分子PacC;
+        [NonSerialized] IEnumerable<int> useI分子PacD;
+        [NonSerialized] IEnumerable<int> useI分母PacA;
+        [NonSerialized] IEnumerable<int> useI分母PacB;
+        [NonSerialized] IEnumerable<int> useI分母PacC;
+        [NonSerialized] IEnumerable<int> useI分母PacD;
         /// <summary>
         /// The fixed order of these letters determines which symbol an index refers to.
         /// </summary>
@@ -123,21 +123,20 @@ namespace BrabeZa
             // never count.
             if (mQuestionSelector.CancSelect)
             {
-                // Take runs before Distinct, so duplicates are removed after the count is reached.
-                // The list can therefore end up with fewer than i作成する問題数 questions.
+                // Distinct runs before Take, so a duplicate is replaced by the next new question.
                 mListQuestions.AddRange(
                         IEQuestion多項式
                         .Where(_q => mQuestionSelector.filteringQuestion(_q))
-                        .Take(i)
                         .Distinct()
+                        .Take(i)
                     );
             }
             else
             {
                 mListQuestions.AddRange(
                     IEQuestion多項式
-                    .Take(i)
                     .Distinct()
+                    .Take(i)
                 );
             }
         }
@@ -406,16 +405,16 @@ namespace BrabeZa
                 mListQuestions.AddRange(
                         IEQuestion多項式
                         .Where(_q => mQuestionSelector.filteringQuestion(_q))
-                        .Take(i)
                         .Distinct()
+                        .Take(i)
                     );
             }
             else
             {
                 mListQuestions.AddRange(
                     IEQuestion多項式
-                    .Take(i)
                     .Distinct()
+                    .Take(i)
                 );
             }
         }

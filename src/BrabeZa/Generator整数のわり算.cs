@@ -939,10 +939,9 @@ namespace BrabeZa
 			setUse除数Pac1 = pIE1;
 			setUse商Pac2 = pIE2;
 			mEN余の有無 = pEN余の有無;
-			// The first element of each sequence is used, not the last. For example IE連続数2から9 with
-			// Range(1, 9) gives 2 + 1 - 1 = 2. Conditions that need a specific value set
-			// i商でありうる最大値 themselves after the call.
-			i商でありうる最大値 = pIE1.First() + pIE2.First() - 1;
+			// The last quotient in the ascending sequence. For example Range(1, 9) gives 9.
+			// Conditions that need a specific value set i商でありうる最大値 themselves after the call.
+			i商でありうる最大値 = pIE2.Last();
 		}
 
 		/// <summary>

@@ -165,7 +165,7 @@ namespace BrabeZa
                     _iQs = getかかった時間の問題Enumerator(mEN量と測定の問題の条件, 60);
                     break;
                 case EN量と測定の問題の条件.基本N277N前後の時刻N何時間前後:
-                    _iQs = get前後の時刻の問題Enumerator(mEN量と測定の問題の条件, 60);
+                    _iQs = get前後の時刻の問題Enumerator(mEN量と測定の問題の条件, 60, 60);
                     break;
                 case EN量と測定の問題の条件.練習N278N合成N15分刻み:
                     _iQs = get前後の時刻の問題Enumerator(mEN量と測定の問題の条件, 15);
@@ -304,9 +304,9 @@ namespace BrabeZa
             int _hourB = 0;
             int _minuteB = 0;
 
-            // This is the count of p秒刻み-sized steps in 60 × 60. For p秒刻み = 10 it is 360, so
-            // _minuteB * p秒刻み can reach 3590 minutes.
-            int _hour秒刻み = 60 * 60 / p秒刻み;
+            // This is the count of p秒刻み-sized steps in 60 minutes. For p秒刻み = 10 it is 6, so
+            // _minuteB * p秒刻み stays within 0 to 50 minutes.
+            int _hour秒刻み = 60 / p秒刻み;
 
 
             int _count = 0;
@@ -359,7 +359,7 @@ namespace BrabeZa
                                 break;
                             case 3:
                                 //秒刻から探してくる
-                                _minuteB = _random.Next(1, 59 * 60 / p秒刻み);
+                                _minuteB = _random.Next(1, 59 / p秒刻み);
                                 _timeSpanBwithMinute = new TimeSpan(0, _minuteB * p秒刻み, 0);
                                 break;
                             default:

@@ -226,7 +226,7 @@ namespace BrabeZa
 						if (Is整数) 
 						{
 							dc = (decimal)this.getRandomIntFor百倍();
-							dk = dc / 100m;
+							dk = dc / 1000m;
 						}
 						else
 						{

@@ -381,7 +381,7 @@ namespace BrabeZa
         #endregion
         #region 公開 印刷用
 
-        internal override IEnumerable<String> Str解Enumerator() { yield return this.mExp解.ToString(); yield break; }
+        internal override IEnumerable<String> Str解Enumerator() { yield return this.Get解AsString; yield break; }
 
         internal override IEnumerable<String> Str問題の値Enumerator() { throw new NotImplementedException(); }
 

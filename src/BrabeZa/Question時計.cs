@@ -430,9 +430,9 @@ namespace BrabeZa
 
 			#region 時刻計算時には　午前と午後が無い方が簡単だと利用側の事情で休入 できる機能
 			// Callers can leave out the 午前/午後 prefix, which keeps elapsed-time arithmetic simpler.
-			// Only hours 1 through 12 get 午前. Hour 0 and hours 13 to 23 get 午後.
+			// Hours 0 through 11 get 午前. Hours 12 to 23 get 午後.
 			if( has午前午後 ) {
-				str += ( 0 < p時刻.Hours && p時刻.Hours < 13 ) ? str午前 : str午後;
+				str += ( p時刻.Hours < 12 ) ? str午前 : str午後;
 			}
 			#endregion
 

@@ -21,6 +21,12 @@ namespace BrabeZa.Tests {
         }
 
         [Fact]
+        public void プログラムの型でない本文は復元しない() {
+            string str = BinaryFormat.ToBinaryFormat(new System.Collections.Generic.SortedSet<string> { "a" });
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => BinaryFormat.UnBinaryFormat<PrintMediator>(str));
+        }
+
+        [Fact]
         public void Base64でない本文は開けない() {
             Assert.Throws<FormatException>(() => BinaryFormat.UnBinaryFormat<Tuple問題作成の条件>("GarbeDex,(A4)まひろのプリント,mhr"));
         }

@@ -6,6 +6,13 @@ using Xunit;
 namespace BrabeZa.Tests {
     public class 印刷Tests {
         [Fact]
+        public void 平方センチメートルはcmと肩の2で描く() {
+            var drawItems = new DrawItems();
+            Assert.Equal(30, drawItems.Add後置単位(DrawItems.font名前10, 10, "平方センチメートル", 0, 20));
+            Assert.Equal(new[] { "cm", "2" }, drawItems.GetTuple文字列Enumerator().Select(_t => _t.m文字列));
+        }
+
+        [Fact]
         public void 印刷プレビューは問題の位置に描く() {
             var iPrint = new PrintMediator();
             Assert.True(iPrint.NewQuestion新規作成(new Tuple問題作成の条件(EN問題作成用のジェネレータの種類.Generator整数のたし算,

@@ -24,6 +24,7 @@ namespace BrabeZa.Tests {
                 Assert.Equal(1, nums[0]);
                 Assert.Equal(Enumerable.Range(1, nums.Count), nums);
                 Assert.Contains("[", q.Get解AsString);
+                Assert.Equal(q.Get解AsString, q.Str解Enumerator().Single());
             }
         }
 

@@ -53,6 +53,13 @@ namespace BrabeZa.Tests {
         }
 
         [Fact]
+        public void 四角を使った式は重なりのない問題で埋まる() {
+            var gen = new Generator数量関係();
+            Assert.True(gen.CreateQuestion("練習N301N四角を使った式N和", 60));
+            Assert.Equal(60, gen.GetEnumerator().Distinct().Count());
+        }
+
+        [Fact]
         public void 数量関係は穴埋め算では作らない() {
             var adapter = 作成("基本N405N計算の順序4N括弧を含んだ式", EN問題の出力形式.穴埋め算);
 

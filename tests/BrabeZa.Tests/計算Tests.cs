@@ -123,6 +123,25 @@ namespace BrabeZa.Tests {
         }
 
         [Fact]
+        public void 分数の変換は値を変えない() {
+            Tuple帯分数 _帯分数 = new Fraction(-7, 2).ConvertTo帯分数();
+            Assert.Equal(-3, _帯分数.Get整数部);
+            Assert.Equal(-1, _帯分数.Get分子);
+
+            Fraction _負の小数 = Fraction.ConvertFromDecimal(-1.25m);
+            Assert.Equal(-1.25m, (decimal)_負の小数.Get分子 / _負の小数.Get分母);
+            Assert.Equal(29, Fraction.ConvertFromDecimal(0.29m).Get分子);
+
+            Assert.Equal("2", new Fraction(6, 3).ToString(EN分数の表示形式.整数));
+
+            Fraction _零 = new Fraction(0, 5);
+            Assert.Equal(0m, _零.ConvertToDecimal());
+            Assert.Equal(0, _零.GetTuple約分().Item1);
+            Assert.Equal("0", _零.ToString());
+            Assert.True(_零.Is整数);
+        }
+
+        [Fact]
         public void 三つの数の計算の解は式の値() {
             foreach (var q in 作成(new Generator3つの数の計算(), "徹底N133N和と差の混合Nランダム")) {
                 Assert.Equal(q.Num1st + q.Num2nd + q.Num3rd, q.Answer);

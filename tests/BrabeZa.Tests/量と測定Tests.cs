@@ -45,7 +45,21 @@ namespace BrabeZa.Tests {
                 var m = Regex.Match(q.Get問題と解AsString, @"^(.+)＋(.+)＝(.+)$");
                 Assert.True(m.Success, q.Get問題と解AsString);
                 Assert.Equal(分間に(m.Groups[1].Value) + 分間に(m.Groups[2].Value), 分間に(m.Groups[3].Value));
+                Assert.InRange(分間に(m.Groups[2].Value), 60, 12 * 60 + 50);
             }
+        }
+
+        [Fact]
+        public void 何時間前後の時間はちょうど何時間() {
+            foreach (Question時計 q in 作成("基本N277N前後の時刻N何時間前後", 10)) {
+                Assert.Matches(@"の ([1-9]|1[0-2])時間[後前]の", q.Get問題AsString);
+            }
+        }
+
+        [Fact]
+        public void 正午からは午後で真夜中からは午前() {
+            Assert.Equal("午後12時30分", Question時計.ConvertToString時刻(new TimeSpan(12, 30, 0), true));
+            Assert.Equal("午前12時30分", Question時計.ConvertToString時刻(new TimeSpan(0, 30, 0), true));
         }
 
         static readonly Dictionary<EN単位名, decimal> mL換算 = new Dictionary<EN単位名, decimal> {

@@ -30,11 +30,43 @@ namespace Norvono.Library
             }
         }
 
+        /// <summary>
+        /// 保存データに現れる型だけを復元する。このプログラム自身の型と、その中で使う基本の型・コレクション・デリゲートの型に限り、ほかの型は SerializationException にする
+        /// </summary>
+        sealed class 保存データの型Binder : System.Runtime.Serialization.SerializationBinder
+        {
+            static readonly System.Type[] 許可する型 = { typeof(object), typeof(string), typeof(decimal), typeof(System.TimeSpan), typeof(System.Random), typeof(System.Type), typeof(System.Collections.Hashtable), typeof(System.Drawing.Point), typeof(System.Drawing.Rectangle), typeof(System.Collections.Generic.List<>), typeof(System.Collections.Generic.IEnumerable<>), typeof(System.Collections.ObjectModel.Collection<>), typeof(System.Tuple<,>), typeof(System.Nullable<>), typeof(System.Predicate<>), typeof(System.Func<,,>) };
+            static readonly string[] 許可する型名 = { "System.UnitySerializationHolder", "System.DelegateSerializationHolder", "System.DelegateSerializationHolder+DelegateEntry", "System.Reflection.MemberInfoSerializationHolder" };
+
+            public override System.Type BindToType(string assemblyName, string typeName)
+            {
+                System.Type type = System.Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || !Is許可する型(type))
+                {
+                    throw new System.Runtime.Serialization.SerializationException("保存データに読み込めない型があります: " + typeName);
+                }
+                return type;
+            }
+
+            static bool Is許可する型(System.Type type)
+            {
+                if (type.IsArray)
+                {
+                    return Is許可する型(type.GetElementType());
+                }
+                if (type.IsGenericType && !type.IsGenericTypeDefinition)
+                {
+                    return Is許可する型(type.GetGenericTypeDefinition()) && System.Array.TrueForAll(type.GetGenericArguments(), Is許可する型);
+                }
+                return type.Assembly == typeof(BinaryFormat).Assembly || type.IsPrimitive || System.Array.IndexOf(許可する型, type) >= 0 || System.Array.IndexOf(許可する型名, type.FullName) >= 0;
+            }
+        }
+
         static System.Runtime.Serialization.Formatters.Binary.BinaryFormatter CreateBinaryFormatter()
         {
             var selector = new System.Runtime.Serialization.SurrogateSelector();
             selector.AddSurrogate(typeof(System.Random), new System.Runtime.Serialization.StreamingContext(System.Runtime.Serialization.StreamingContextStates.All), new RandomSurrogate());
-            return new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { SurrogateSelector = selector };
+            return new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { SurrogateSelector = selector, Binder = new 保存データの型Binder() };
         }
 
         /// <summary>
