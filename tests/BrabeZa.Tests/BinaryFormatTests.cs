@@ -21,6 +21,16 @@ namespace BrabeZa.Tests {
         }
 
         [Fact]
+        public void 分数の多項式のプリントも保存して開ける() {
+            var iPrint = new PrintMediator();
+            Assert.True(iPrint.NewQuestion新規作成(new Tuple問題作成の条件(EN問題作成用のジェネレータの種類.Generator数量関係の問題,
+                "基本N601N分数のたし算とひき算", 5, EN問題の出力形式.式と枠, new 用紙(En用紙タイプ.A4縦, false), "")));
+
+            string str = BinaryFormat.ToBinaryFormat(iPrint);
+            Assert.Equal(str, BinaryFormat.ToBinaryFormat(BinaryFormat.UnBinaryFormat<PrintMediator>(str)));
+        }
+
+        [Fact]
         public void プログラムの型でない本文は復元しない() {
             string str = BinaryFormat.ToBinaryFormat(new System.Collections.Generic.SortedSet<string> { "a" });
             Assert.Throws<System.Runtime.Serialization.SerializationException>(() => BinaryFormat.UnBinaryFormat<PrintMediator>(str));
